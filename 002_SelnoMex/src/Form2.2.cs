@@ -14,9 +14,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.IO;
 using System.Data.OleDb;
-using COMMPORTEvaluator;
-using SPDLib;
-using Wizard;
 
 namespace SelnoMex
 {

@@ -24,8 +24,6 @@ using DMSoft;
 using SmoothProgressBar;
 using System.Management;
 using AxSHDocVw;
-using SHDocVw;
-using IRBlasterWin32;
 using CustomMessageBox;
 
 #endregion USINGS

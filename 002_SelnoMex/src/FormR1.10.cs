@@ -20,7 +20,6 @@ namespace SelnoMex
     using System.Timers;
     using System.Windows.Forms;
     using UMD.HCIL.Piccolo;
-    using UMD.HCIL.Piccolo.Components;
     using UMD.HCIL.Piccolo.Nodes;
     using UMD.HCIL.Piccolo.Util;
 

@@ -9,7 +9,6 @@
  */
 namespace SelnoMex
 {
-    using SkinCrafter;
     using System.Windows.Forms;
 
     public partial class FormR1 : Form

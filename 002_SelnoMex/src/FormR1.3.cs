@@ -16,7 +16,6 @@ using System.Diagnostics;
 using System.Threading;
 using System.Net.Mail;
 using System.Windows.Forms;
-using HotWire;
 using CustomMessageBox;
 using System.Data.Common;
 using System.Management;

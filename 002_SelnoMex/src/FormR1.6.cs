@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using UMD.HCIL.Piccolo;
 using System.Data.OleDb;
-using LanravanTekAPI;
 using System.Management;
 using SmoothProgressBar;
 

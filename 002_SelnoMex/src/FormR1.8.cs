@@ -15,14 +15,10 @@ using System.Threading;
 
 
 using System.Windows.Forms;
-using skincrafter.net_vs2003;
-using HWBitmapCreator;
 
 
 using System.Xml.Serialization;
 
-using SHDocVw;
-using mshtml;
 
 using CustomMessageBox;
 

@@ -15,7 +15,6 @@ namespace SelnoMex
   using System.Data;
   using System.Management;
   using System.Media;
-  using SmoothProgressBar;
   using System.Drawing.Text;
   #endregion
 

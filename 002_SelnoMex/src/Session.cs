@@ -603,7 +603,7 @@ namespace SelnoMex
 			string temp1 = "";
 			temp1 = SampleTime.ToString("0.000");
 			outString = String.Format(outString, temp1);
-			string temp0 = EncrypterDecrypter.Encrypt(outString, encrypt);
+			string temp0 = UserProfile.Encrypt(outString, encrypt);
 			w.WriteLine(temp0);
 
 			string[] temp2 = new string[2];
@@ -613,49 +613,46 @@ namespace SelnoMex
 				temp1 = "";
 				temp1 = voltageCutoff.ToString("0.00");
 				outString = String.Format(outString, temp1);
-				temp0 = EncrypterDecrypter.Encrypt(outString, encrypt);
+				temp0 = UserProfile.Encrypt(outString, encrypt);
 				w.WriteLine(temp0);
 				
 				outString = "Current Cutoff: {0}";
 				temp1 = "";
 				temp1 = currentCutoff.ToString("0.0");
 				outString = String.Format(outString, temp1);
-				temp0 = EncrypterDecrypter.Encrypt(outString, encrypt);
+				temp0 = UserProfile.Encrypt(outString, encrypt);
 				w.WriteLine(temp0);
 				
 				outString = "Temperature Cutoff: {0}";
 				temp1 = "";
 				temp1 = tempCutoff.ToString("0.0");
 				outString = String.Format(outString, temp1);
-				temp0 = EncrypterDecrypter.Encrypt(outString, encrypt);
+				temp0 = UserProfile.Encrypt(outString, encrypt);
 				w.WriteLine(temp0);
 			}
 
 			outString = "Idle Times: ";
-			temp0 = EncrypterDecrypter.Encrypt(outString, encrypt);
-			w.Write(temp0);
 			for (int i = 0; i < IdleTimes.Length; i++)
 			{
-				outString = "{0}, {1}";
 				temp2[0] = IdleTimes[i].Start.ToString("0.000");
 				temp2[1] = IdleTimes[i].Span.ToString("0.000");
-				outString = String.Format(outString, temp2);
-				temp0 = EncrypterDecrypter.Encrypt(outString, encrypt);
+				outString += String.Format("{0}, {1}", temp2);
 				if (i < IdleTimes.Length - 1)
-					w.Write(temp0);
+					outString += ", ";
 			}
-			w.WriteLine();
+			temp0 = UserProfile.Encrypt(outString, encrypt);
+			w.WriteLine(temp0);
 
 			// Names the speed column RPM; the reader skips this line without checking it.
 			outString = (String.Format("{0}, {1}, {2}, {3}, {4}, {5}, {6}, {7}", "Throttle",
 				"Power-Out", "Voltage", "Ripple", "Current", "Temperature", "RPM", "Motor Temp"));
-			temp0 = EncrypterDecrypter.Encrypt(outString, encrypt);
+			temp0 = UserProfile.Encrypt(outString, encrypt);
 			w.WriteLine(temp0);
 
 			outString = String.Format("{0}, {1}, {2}, {3}, {4}, {5}, {6}, {7}",
 				throttleEnabled, pwmEnabled, voltageEnabled, rippleEnabled, currentEnabled,
 				temperatureEnabled, rpmEnabled, motorTempEnabled);
-			temp0 = EncrypterDecrypter.Encrypt(outString, encrypt);
+			temp0 = UserProfile.Encrypt(outString, encrypt);
 			w.WriteLine(temp0);
 
 			foreach (DataPoint point in Points)
@@ -669,7 +666,7 @@ namespace SelnoMex
 					point.Temperature.ToString("0.0"),
 					point.Speed.ToString("0"),
 					point.MotorTemperature.ToString("0"));
-				temp0 = EncrypterDecrypter.Encrypt(outString, encrypt);
+				temp0 = UserProfile.Encrypt(outString, encrypt);
 				w.WriteLine(temp0);
 			}
 		}
@@ -690,7 +687,7 @@ namespace SelnoMex
 			foreach (string s in list)
 			{
 				outString = "Notes: " + s.Trim();
-				outString = EncrypterDecrypter.Encrypt(outString, encrypt);
+				outString = UserProfile.Encrypt(outString, encrypt);
 				w.WriteLine(outString);
 			}
 
@@ -699,31 +696,31 @@ namespace SelnoMex
 				// Two spaces follow the colon; the reader skips five characters and trims, so the
 				// extra space does not matter.
 				outString = "ESC:  " + esc;
-				outString = EncrypterDecrypter.Encrypt(outString, encrypt);
+				outString = UserProfile.Encrypt(outString, encrypt);
 				w.WriteLine(outString);
 			}
 			if (numPoles != -1)
 			{
 				outString = "Poles:  " + numPoles.ToString();
-				outString = EncrypterDecrypter.Encrypt(outString, encrypt);
+				outString = UserProfile.Encrypt(outString, encrypt);
 				w.WriteLine(outString);
 			}
 			if (units != -1)
 			{
 				outString = "Units:  " + units.ToString();
-				outString = EncrypterDecrypter.Encrypt(outString, encrypt);
+				outString = UserProfile.Encrypt(outString, encrypt);
 				w.WriteLine(outString);
 			}
 			if (gearRatio != -1)
 			{
 				outString = "Gear Ratio:  " + gearRatio.ToString();
-				outString = EncrypterDecrypter.Encrypt(outString, encrypt);
+				outString = UserProfile.Encrypt(outString, encrypt);
 				w.WriteLine(outString);
 			}
 			if (kv != -1)
 			{
 				outString = "KV:  " + kv.ToString();
-				outString = EncrypterDecrypter.Encrypt(outString, encrypt);
+				outString = UserProfile.Encrypt(outString, encrypt);
 				w.WriteLine(outString);
 			}
 
@@ -767,7 +764,7 @@ namespace SelnoMex
 			string buffer1, buffer0;
 			while ((buffer1 = r.ReadLine()) != null)
 			{
-				buffer0 = EncrypterDecrypter.Decrypt(buffer1, encrypt);
+				buffer0 = UserProfile.Decrypt(buffer1, encrypt);
 				if (buffer0.StartsWith("Start Of Run Sample Time: "))
 				{
 					// The previous run is flushed before this header's values replace its
@@ -788,7 +785,7 @@ namespace SelnoMex
 					loopTime = double.Parse(buffer0.Substring(25).Trim());
 
 					buffer1 = r.ReadLine();
-					buffer0 = EncrypterDecrypter.Decrypt(buffer1, encrypt);
+					buffer0 = UserProfile.Decrypt(buffer1, encrypt);
 
 					if (buffer0.StartsWith("Voltage Cutoff: "))
 					{
@@ -796,7 +793,7 @@ namespace SelnoMex
 						cutoffVoltage = double.Parse(buffer0);
 
 						buffer1 = r.ReadLine();
-						buffer0 = EncrypterDecrypter.Decrypt(buffer1, encrypt);
+						buffer0 = UserProfile.Decrypt(buffer1, encrypt);
 					}
 					if (buffer0.StartsWith("Current Cutoff: "))
 					{
@@ -808,7 +805,7 @@ namespace SelnoMex
 							cutoffCurrent = double.Parse(buffer0);
 
 						buffer1 = r.ReadLine();
-						buffer0 = EncrypterDecrypter.Decrypt(buffer1, encrypt);
+						buffer0 = UserProfile.Decrypt(buffer1, encrypt);
 					}
 					if (buffer0.StartsWith("Temperature Cutoff: "))
 					{
@@ -816,7 +813,7 @@ namespace SelnoMex
 						cutoffTemp = double.Parse(buffer0);
 
 						buffer1 = r.ReadLine();
-						buffer0 = EncrypterDecrypter.Decrypt(buffer1, encrypt);
+						buffer0 = UserProfile.Decrypt(buffer1, encrypt);
 					}
 
 					if (buffer0.StartsWith("Idle Times: "))
@@ -833,7 +830,7 @@ namespace SelnoMex
 					// Unlike the plain reader, eight flag fields are always required here.
 					if ((buffer1 = r.ReadLine()) != null)
 					{
-						buffer0 = EncrypterDecrypter.Decrypt(buffer1, encrypt);
+						buffer0 = UserProfile.Decrypt(buffer1, encrypt);
 						string[] temp0 = buffer0.Split(new char[] { ',' });
 
 						throttleEnabled = bool.Parse(temp0[0].Trim());
