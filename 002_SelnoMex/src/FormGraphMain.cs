@@ -370,7 +370,7 @@ namespace SelnoMex
                 strdeviceType = ExtractESCType();
                 strdeviceVersion = ExtractCurrentVersion();
 
-                if (strdeviceType == "R2TM" && strdeviceType == "M2TM" && strdeviceType == "RPTM" && strdeviceType == "8XTM")
+                if (strdeviceType != "R2TM" && strdeviceType != "M2TM" && strdeviceType != "RPTM" && strdeviceType != "8XTM")
                 {
                     DisableDownload();
                     demoMode = true; 
@@ -3520,6 +3520,7 @@ namespace SelnoMex
             this.Name = "FormGraphMain";
             this.Text = "Lanravan Data Analyzer";
             this.Load += new System.EventHandler(this.FormGraphMain_Load);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.FormGraph_Closing);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.ResumeLayout(false);
