@@ -27,6 +27,14 @@ namespace SelnoMex
 	/// </summary>
 	public abstract class CommDevice
 	{
+		/// <summary>
+		/// Device properties; FormHW passes SN to IsConnected as its number of tries.
+		/// </summary>
+		public enum PropertyType
+		{
+			SN = 1
+		}
+
 		#region Abstract Methods
 		protected abstract void WritePacket(Packet p);
 

@@ -305,31 +305,19 @@ namespace SelnoMex
 
         #region load profile
         /// <summary>
-        /// Lets the user pick a .car profile file and reports any error raised while opening it.
+        /// Reads a .b1f or .b1r profile through UserProfile and shows its settings; nothing is
+        /// written to the ESC until the settings are written. The profile's setup string is the
+        /// device type, so a cancelled dialog, which leaves it empty, changes nothing.
         /// </summary>
         private void buttonLoadProfile_Click(object sender, EventArgs e)
         {
-            OpenFileDialog openfiledialog1 = new OpenFileDialog();
-            openfiledialog1.Filter = "User Profiles (*.car)|*car";
-            openfiledialog1.FilterIndex = 1;
-            // Uses the same path as last time
-            openfiledialog1.RestoreDirectory = true;
-            
-            if (openfiledialog1.ShowDialog() == DialogResult.OK)
+            byte[] profileValues = new byte[100];
+            UserProfile userProfileOne = new UserProfile("", profileValues, strdeviceType);
+            userProfileOne.GetUserProfileData();
+            if (userProfileOne.GetSetup.Equals(strdeviceType))
             {
-                string pathp = openfiledialog1.FileName;
-
-                // Opening the file inside try means a missing, locked or unreadable file produces
-                // a message box rather than an unhandled exception on the UI thread.
-                try
-                {
-                    StreamReader reader = new StreamReader(pathp);
-                    reader.Close();
-                }
-                catch (Exception er)
-                {
-                    MessageBox.Show("Error: " + er.Message);
-                }
+                ConvertValuesTakenFromESC(profileValues);
+                UpdateTrackbarsToShowNewValues(false);
             }
         }
         #endregion
@@ -373,34 +361,13 @@ namespace SelnoMex
 
         #region save profile
         /// <summary>
-        /// Lets the user choose a .car file path and reports any error raised while opening it for
-        /// writing.
+        /// Saves the slider settings, merged with the values read from the ESC, to a .b1f or .b1r
+        /// profile through UserProfile, which chooses the extension from the device type.
         /// </summary>
         private void buttonSaveProfile_Click(object sender, EventArgs e)
         {
-            SaveFileDialog savefiledialog1 = new SaveFileDialog();
-
-            savefiledialog1.Filter = "User Profiles (*.car)|*car";
-            savefiledialog1.FilterIndex = 1;
-            savefiledialog1.RestoreDirectory = true;
-
-            if (savefiledialog1.ShowDialog() == DialogResult.OK)
-            {
-                string pathp = savefiledialog1.FileName;
-
-                try
-                {
-                    // The StreamWriter constructor creates the file, or empties it if it already
-                    // exists, before the writer is closed again.
-                    StreamWriter writer = new StreamWriter(pathp);
-                    writer.Close();
-                }
-                catch (Exception er)
-                {
-                    MessageBox.Show("Error: " + er.Message);
-                }
-
-            }
+            UserProfile userProfileOne = new UserProfile(strdeviceType, ConvertValuesToGiveToESC(true), strdeviceType);
+            userProfileOne.SaveUserProfileData(false);
         }
         #endregion
         #endregion

@@ -132,7 +132,7 @@ namespace SelnoMex
         private int unknown_22;
         private int unknown_23;
         private int unknown_18;
-        private int throttleprofilememoryaddress;
+        internal int throttleprofilememoryaddress;
         private int abletoreadthrottleprofilememoryarea;
         
         /// <summary>
@@ -141,7 +141,7 @@ namespace SelnoMex
         /// </summary>
         public int[] formattedForTrackbarCurrentUserValues;
         private byte[] userUnformattedCurrentValues;
-        private byte[] userThrottleProfileValues;
+        internal byte[] userThrottleProfileValues;
 
         private int VC_MINIMUM;
         private int VC_MAXIMUM;
@@ -374,7 +374,7 @@ namespace SelnoMex
         private System.Windows.Forms.Panel panelBrake;
         private System.Windows.Forms.Panel panelReverse;
 
-        private bool checkConnection;
+        internal bool checkConnection;
 
         /// <summary>
         /// Public, so other classes can read and replace it. Every user of the field sees the

@@ -133,7 +133,7 @@ namespace SelnoMex
         /// </summary>
         byte[] userUnformattedCurrentValues = new byte[100];
         //This array stores Fx Device throttle profile settings
-        byte[] userThrottleProfileValues = new byte[100];
+        internal byte[] userThrottleProfileValues = new byte[100];
         /// <summary>
         /// VC trackbar is inverted, so we need 3-12 values to be mapped to 161-41 poistions
         /// </summary>
@@ -632,7 +632,7 @@ namespace SelnoMex
             // That provider is available only to 32-bit processes.
             string connectionstring;
             string startuppath = Application.StartupPath;
-            string dbpath = startuppath + @"\tekin2.esc";
+            string dbpath = startuppath + @"\lanravan2.esc";
             connectionstring = "Provider=Microsoft.Jet.OLEDB.4.0;";
             connectionstring += "Data Source=";
             connectionstring += dbpath;

@@ -397,8 +397,8 @@ namespace SelnoMex
 
 		/// <summary>
 		/// Writes eight consecutive 8-byte rows starting at throttleprofilememoryaddress, with
-		/// nextstart advancing by one per row. Rows 2 to 8 are taken from vals starting at index 8,
-		/// so vals needs at least 64 elements. The checkConnection handling matches
+		/// nextstart advancing by one per row. The rows are taken from vals[0..63], so vals needs at
+		/// least 64 elements. The checkConnection handling matches
 		/// SendFormattedSettingsToESC.
 		/// </summary>
 		public void SendThrottleProfilesToESC(Byte[] vals)
@@ -407,7 +407,7 @@ namespace SelnoMex
 			checkConnection = false;
 			try
 			{
-				byte[] testvals = new byte[8] {0, 10, 20, 30, 40, 50, 60, 70};  //test values
+				byte[] vals_throttleprofile_row1 = new byte[8] {vals[0], vals[1], vals[2], vals[3], vals[4], vals[5], vals[6], vals[7]};
 				byte[] vals_throttleprofile_row2 = new byte[8] {vals[8], vals[9], vals[10], vals[11], vals[12], vals[13], vals[14], vals[15]};
 				byte[] vals_throttleprofile_row3 = new byte[8] {vals[16], vals[17], vals[18], vals[19], vals[20], vals[21], vals[22], vals[23]};
 				byte[] vals_throttleprofile_row4 = new byte[8] {vals[24], vals[25], vals[26], vals[27], vals[minVersionForThisHotWire], vals[29], vals[30], vals[31]};
@@ -416,8 +416,7 @@ namespace SelnoMex
 				byte[] vals_throttleprofile_row7 = new byte[8] {vals[48], vals[49], vals[50], vals[51], vals[52], vals[53], vals[54], vals[55]};
 				byte[] vals_throttleprofile_row8 = new byte[8] {vals[56], vals[57], vals[58], vals[59], vals[60], vals[61], vals[62], vals[63]};
 
-				// The first row written is the fixed testvals sequence, not vals[0..7].
-				_commDev.SetProgramValues(nextstart, testvals, 0);  //testvals
+				_commDev.SetProgramValues(nextstart, vals_throttleprofile_row1, 0);
 				nextstart++;
 				_commDev.SetProgramValues(nextstart, vals_throttleprofile_row2, 0);
 				nextstart++;

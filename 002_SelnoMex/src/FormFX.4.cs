@@ -499,60 +499,30 @@ namespace SelnoMex
 		}//End of method buttonDisplayDefaults_Click()
 
 		/// <summary>
-		/// The dialog offers only *.car files. RestoreDirectory puts the working directory back
-		/// after the dialog closes.
+		/// Reads a .fxf or .fxr profile through UserProfile and shows its settings; nothing is
+		/// written to the ESC until the settings are written. The profile's setup string is the
+		/// device type, so a cancelled dialog, which leaves it empty, changes nothing.
 		/// </summary>
 		private void buttonLoadProfile_Click(object sender, System.EventArgs e)
 		{
-			OpenFileDialog loadUserProfileDialog = new OpenFileDialog();
-
-			loadUserProfileDialog.Filter = "User Profiles (*.car)|*.car";
-			loadUserProfileDialog.FilterIndex = 1;
-			loadUserProfileDialog.RestoreDirectory = true;
-
-			if (loadUserProfileDialog.ShowDialog() == DialogResult.OK)
+			byte[] profileValues = new byte[100];
+			UserProfile userProfileOne = new UserProfile("", profileValues, strdeviceType);
+			userProfileOne.GetUserProfileData();
+			if (userProfileOne.GetSetup.Equals(strdeviceType))
 			{
-				string file = loadUserProfileDialog.FileName;
-				try
-				{
-					StreamReader sr = new StreamReader(file);
-					sr.Close();
-				}
-				catch (Exception ex)
-				{
-					// Exceptions from opening the chosen file, such as a missing file or denied
-					// access, are shown in a message box rather than leaving the handler.
-					MessageBox.Show("Error: " + ex.Message);
-				}
+				ConvertValuesTakenFromESC(profileValues);
+				UpdateTrackbarsToShowNewValues(false);
 			}
 		}//End of method buttonLoadProfile_Click()
 
 		/// <summary>
-		/// The dialog offers only *.car files. A StreamWriter built from a path creates the file or
-		/// overwrites an existing one.
+		/// Saves the slider settings, merged with the values read from the ESC, to a .fxf or .fxr
+		/// profile through UserProfile, which chooses the extension from the device type.
 		/// </summary>
 		private void buttonSaveProfile_Click(object sender, System.EventArgs e)
 		{
-			SaveFileDialog saveUserProfileDialog = new SaveFileDialog();
-			saveUserProfileDialog.Filter = "User Profiles (*.car)|*.car";
-			saveUserProfileDialog.FilterIndex = 1;
-			saveUserProfileDialog.RestoreDirectory = true;
-			if (saveUserProfileDialog.ShowDialog() == DialogResult.OK)
-			{
-				string file = saveUserProfileDialog.FileName;
-			
-				try
-				{
-					StreamWriter writeText = new StreamWriter(file);
-					writeText.Close();
-				}
-				catch (Exception ex)
-				{
-					// Exceptions such as denied access or an invalid path are reported in a
-					// message box instead of leaving the handler.
-					MessageBox.Show("Error: " + ex.Message);
-				}
-			}
+			UserProfile userProfileOne = new UserProfile(strdeviceType, ConvertValuesToGiveToESC(true), strdeviceType);
+			userProfileOne.SaveUserProfileData(false);
 		}//End of method buttonSaveProfile_Click()
 
 		private void buttonThrottleProfile_Click(object sender, System.EventArgs e)

@@ -343,12 +343,12 @@ namespace SelnoMex
 		private void toolStripBrakeStrengthComboBox_Changed(System.Object sender, System.EventArgs e)
 		{
 			// set value
-			if (toolStripReverseStrengthComboBox.SelectedItem != null)
+			if (toolStripBrakeStrengthComboBox.SelectedItem != null)
 			{
-				string selectedItemAsString = toolStripReverseStrengthComboBox.SelectedItem.ToString();
+				string selectedItemAsString = toolStripBrakeStrengthComboBox.SelectedItem.ToString();
 
 				LEDValueChooser myChooserCopy = new LEDValueChooser("oneortwo", bsVals, selectedItemAsString);
-				trackBarReverseStrength.Value = myChooserCopy.GetArrayValueCorrespondingToSelection();
+				trackBarBrakeStrength.Value = myChooserCopy.GetArrayValueCorrespondingToSelection();
 				bool keepDragBrakeAndNeutralWidth = true;
 				UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
 			}

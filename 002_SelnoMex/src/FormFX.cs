@@ -218,6 +218,9 @@ namespace SelnoMex
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemMaximumBS;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemMinimumBS;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemDefaultBS;
+		private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
+		private System.Windows.Forms.ToolStripComboBox toolStripBrakeStrengthComboBox;
+		private System.Windows.Forms.Button buttonExit;
 		private System.Windows.Forms.ContextMenuStrip contextMenuBrakeProfile;
 		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator10;
@@ -236,52 +239,6 @@ namespace SelnoMex
 
 		// throttle profiles
 		#region throttle profiles variables
-		private int flash_init_val;
-		/// <summary>
-		/// One int per controller parameter, all starting at 0. The unknown_N fields are kept under
-		/// those names.
-		/// </summary>
-		private int brake_type;
-		private int brake_throttle_shift;
-		private int reverse_throttle_shift;
-		private int v_cutoff;
-		private int custom_v_cutoff;
-		private int unknown_6;
-		private int drag_brake;
-		private int punch_control;
-		private int fore_throttle_profile;
-		private int rev_throttle_profile;
-		private int anti_drag_max;
-		private int min_count1;
-		private int min_count2;
-		private int mid_count1;
-		private int mid_count2;
-		private int max_count1;
-		private int max_count2;
-		private int center_pad;
-		private int unknown_19;
-		private int unknown_20;
-		private int unknown_21;
-		private int unknown_22;
-		private int unknown_23;
-		private int unknown_18;
-		private int throttle_minimum;
-
-		/// <summary>
-		/// Unlike the compile-time constant above, this is an instance field and stays 0 until
-		/// assigned.
-		/// </summary>
-		int maxVersionForThisHotWire;
-
-		bool onlyMostRecentVersionIsInTheDB;
-
-
-		/// <summary>
-		/// Both default arrays are null until assigned, so any read before loading throws
-		/// NullReferenceException.
-		/// </summary>
-		byte[] defaultvalues;
-		byte[] defaultthrottlevalues;
 
 		private System.Windows.Forms.Label labelThrottleMinimum;
 		private System.Windows.Forms.TrackBar trackBarThrottleMinimum;
@@ -297,52 +254,6 @@ namespace SelnoMex
 		private System.Windows.Forms.Button downbuttonThrottleMinimum;
 		private System.Windows.Forms.Button upbuttonThrottleMinimum;
 		private System.Windows.Forms.Label labelThrottleMinimumLED;
-
-
-		int throttleprofilememoryaddress;
-		int abletoreadthrottleprofilememoryarea;
-		/// <summary>
-		/// The only public array here, so other classes can read it. Because arrays are references,
-		/// they can also change its elements.
-		/// </summary>
-		public int[] formattedForTrackbarCurrentUserValues;
-		byte[] userUnformattedCurrentValues;
-		byte[] userThrottleProfileValues;
-
-
-		/// <summary>
-		/// Plain fields rather than constants, so they can be reassigned at run time. The step
-		/// range runs from 2 to 81 and the volt range from 8 to 35.
-		/// </summary>
-		int VC_MINIMUM = 2;
-		int VC_MAXIMUM = 81;
-		double VC_VOLT_MAX = 35;
-		double VC_VOLT_MIN = 8;
-
-		/// <summary>
-		/// Tables indexed from 0, so any index must stay within 0..Length-1 or an
-		/// IndexOutOfRangeException is thrown. For example, dbVals has 6 entries, so indices run 0
-		/// to 5 and dbVals[3] is 50.
-		/// </summary>
-		int[] dbVals = {20, 30, 40, 50, 60, 70};
-		/// <summary>
-		/// Holds 15 entries and repeats 50 (indices 4 and 5) and 140 (indices 13 and 14). Searching
-		/// for either value finds two positions, and Array.IndexOf returns the first.
-		/// </summary>
-		int[] rsVals = {10, 20, 30, 40, 50, 50, 60, 70, 80, 90, 100, 110, 120, 140, 140};
-
-		/// <summary>
-		/// clVals has 8 entries rising by 7 until the last step of 8 (92 to 100). nwVals has 18
-		/// entries from 10 to 180 in steps of 10, and pcVals has 11 entries from 0 to 200 in steps
-		/// of 20.
-		/// </summary>
-		int[] clVals = {50, 57, 64, 71, 78, 85, 92, 100};
-		int[] nwVals = {10, 20, 30, 40, 50, 60, 70, 80, 90, 100, 110, 120, 130, 140, 150, 160, 170, 180};
-		int[] pcVals = {0, 20, 40, 60, 80, 100, 120, 140, 160, 180, 200};
-		/// <summary>
-		/// Eight multiples of 16, from 16 to 128; index i gives 16 * (i + 1), so index 3 gives 64.
-		/// </summary>
-		int[] bsVals = {16, 32, 48, 64, 80, 96, 112, 128};
 
 		/// <summary>
 		/// One int per setting, named with the same letters as the tables and sliders above: DB,
@@ -360,50 +271,11 @@ namespace SelnoMex
 		int lblBP;
 		int lblTMIN;
 
-		int[] id;                            // last update flash address per device
-
-		/// <summary>
-		/// These version arrays are all null until assigned.
-		/// </summary>
-		string[] firmwareVersions;
-
-		string[] releaseVersions;
-
-		int[]    firmwareVersiondefaultkeys;
-
-		int[] newerVersions;
-		 
-
-
-		bool newerVersionExists;
-
-		/// <summary>
-		/// checkConnection and escDisconnected both start true; every other bool field here starts
-		/// false.
-		/// </summary>
-		bool checkConnection = true;
-
 		/// <summary>
 		/// These strings are null until assigned, so string methods called on them before then
 		/// throw.
 		/// </summary>
 		string _deviceVersion;
-
-		string strdeviceVersion;
-
-		string strdeviceType;
-
-		int defaultkey;
-
-
-
-		int recordnumber;
-
-		int newerrecordquantity;
-
-		bool databound;
-
-		bool escDisconnected = true;
 
 		#endregion
 
@@ -435,8 +307,6 @@ namespace SelnoMex
 
 		public CommDevice _commDev;          // general purpose
 		public StateManager _stateMgr;       // general purpose
-
-		bool formIsExpanded = false;
 
 		/// <summary>
 		/// Windows Forms controls may only be touched from the thread that created them. Code

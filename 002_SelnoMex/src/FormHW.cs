@@ -321,7 +321,7 @@ namespace SelnoMex
             {
                 System.Diagnostics.Debug.WriteLine("Loading Help Image");
                 //path to image
-                image1 = new Bitmap(AppPath + @"\skf\Hotwirehelp.gif", true);
+                image1 = new Bitmap((AppPath + @"\skf\Hotwirehelp.gif").Replace('\\', Path.DirectorySeparatorChar), true);
                 // Replaces the designer image only if the Bitmap was built. The catch below
                 // handles ArgumentException only, and when it fires the designer image stays in
                 // place.
@@ -531,7 +531,7 @@ namespace SelnoMex
             string connectionstring;
             string appPath = Application.StartupPath;
 
-            string dbfile = appPath + @"\tekin2.esc";
+            string dbfile = appPath + @"\lanravan2.esc";
 
             //Set the connection string (key:Provider) to ("Microsoft.Jet.OLEDB.4.0")
             connectionstring = "Provider=Microsoft.Jet.OLEDB.4.0;";

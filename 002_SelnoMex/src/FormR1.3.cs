@@ -687,7 +687,7 @@ Text= "R1/R1 Pro";
                 {
                     // The true argument tells Bitmap to apply the image's embedded color
                     // management.
-                    MotionImage = new Bitmap(path + "\\skf\\RX8Motion.bmp", true);
+                    MotionImage = new Bitmap((path + "\\skf\\RX8Motion.bmp").Replace('\\', System.IO.Path.DirectorySeparatorChar), true);
                     pictureBoxMotion.Image = MotionImage;
                     labelDashTimingAdvance.Visible = true;
                     labelDashStartRPM.Location = new Point(22, 42);
@@ -700,7 +700,7 @@ Text= "R1/R1 Pro";
                 }
                 else if (mode == 1)
                 {
-                    MotionImage = new Bitmap(path + "\\skf\\RSMotion.bmp", true);
+                    MotionImage = new Bitmap((path + "\\skf\\RSMotion.bmp").Replace('\\', System.IO.Path.DirectorySeparatorChar), true);
                     pictureBoxMotion.Image = MotionImage;
                     labelDashStartRPM.Location = new Point(12, 138);
                     labelDashEndRPM.Location = new Point(58, 138);
@@ -713,7 +713,7 @@ Text= "R1/R1 Pro";
                 }
                 else
                 {
-                    MotionImage = new Bitmap(path + "\\skf\\R1Motion.bmp", true);
+                    MotionImage = new Bitmap((path + "\\skf\\R1Motion.bmp").Replace('\\', System.IO.Path.DirectorySeparatorChar), true);
                     pictureBoxMotion.Image = MotionImage;
                     labelDashTimingAdvance.Visible = true;
                     labelDashStartRPM.Visible = false;

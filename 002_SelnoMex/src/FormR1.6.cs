@@ -573,10 +573,9 @@ namespace SelnoMex
 				}
 				else
 				{
-					// Older versions copy the unknown_11 byte unchanged and set labelDashMotorType
-					// rather than the direction label.
+					// Older versions copy the unknown_11 byte unchanged and show the normal direction.
 					formattedForTrackbarCurrentUserValues[unknown_11] = temp_vals[unknown_11];
-					labelDashMotorType.Text = "Normal";
+					labelDashMotorDirection.Text = "Motor Direction: Normal";
 				}
 			}
 			catch

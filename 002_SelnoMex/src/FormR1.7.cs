@@ -674,7 +674,7 @@ namespace SelnoMex
 			try
 			{ //Fan Turnon
 				int minimumVersionForFan = Convert.ToInt16(strdeviceVersion);
-				if (minimumVersionForFan >= 235 && strdeviceType.Equals("8XTM") || strdeviceType == "M2TM")
+				if (minimumVersionForFan >= 235 && (strdeviceType.Equals("8XTM") || strdeviceType == "M2TM"))
 				{
 					// Only a byte equal to FAN_ON_TEMP selects automatic. Every other byte selects
 					// always on, yet the raw byte is written to the array in both cases.
