@@ -1,8 +1,9 @@
 -- The program's database, lanravan2.esc, as SQL text. The build runs it through sqlite3 to create
 -- lanravan2.esc beside the executable; the program reads it through the OleDb stand-in
--- (stubs/OleDb). Firmware images are small Intel HEX texts: a data record at address FFF8 holds
--- the version text the flashed device then reports (speed control: type and version, such as
--- R2TM238; adapter: "T2 " and its number).
+-- (stubs/OleDb). Firmware images are small Intel HEX texts. A data record at address FFF8 holds
+-- the version text the flashed device then reports: in usbfirmware "T2 " and the adapter's number,
+-- in a Firmware row's data2 (bootloader) and data3 (application) the row's esc_name, the type and
+-- version the speed control reports after the update.
 
 CREATE TABLE Application (
     app_major_version INTEGER NOT NULL,
@@ -32,7 +33,9 @@ CREATE TABLE Firmware (
     data3 TEXT NOT NULL
 );
 
--- setting_NN is the raw byte for position NN of the speed control's settings memory.
+-- setting_NN is the raw byte for position NN of the speed control's settings memory. A Firmware
+-- row's default_key picks the row. FormFX and Form2 read the first 24 (the rest are 0), FormR1 48
+-- or 56.
 CREATE TABLE Defaults (
     primary_key INTEGER PRIMARY KEY,
     default_key INTEGER NOT NULL,
@@ -693,7 +696,8 @@ VALUES (41, '25S3', '235', 'Version 235', 9, '25S3235',
 -- FXF0 before 029: FormFX.2.cs defaultvalues
 INSERT INTO Defaults (primary_key, default_key, setting_00, setting_01, setting_02, setting_03, setting_04, setting_05, setting_06, setting_07, setting_08, setting_09, setting_10, setting_11, setting_12, setting_13, setting_14, setting_15, setting_16, setting_17, setting_18, setting_19, setting_20, setting_21, setting_22, setting_23, setting_24, setting_25, setting_26, setting_27, setting_28, setting_29, setting_30, setting_31, setting_32, setting_33, setting_34, setting_35, setting_36, setting_37, setting_38, setting_39, setting_40, setting_41, setting_42, setting_43, setting_44, setting_45, setting_46, setting_47, setting_48, setting_49, setting_50, setting_51, setting_52, setting_53, setting_54, setting_55)
 VALUES (1, 1, 85, 1, 51, 51, 1, 2, 230, 0, 255, 3, 3, 0, 6, 148, 8, 248, 11, 93, 4, 7, 252, 241, 230, 219, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
--- FXF0 029 and later: the same values in that layout
+-- FXF0 029 and later: the same values in that layout (SetArrayIndexesForCurrentSoftwareVersion), the
+-- throttle minimum 9 (THMINDEFAULT 3, times 3) at 18 and DEF_NU3 at 25
 INSERT INTO Defaults (primary_key, default_key, setting_00, setting_01, setting_02, setting_03, setting_04, setting_05, setting_06, setting_07, setting_08, setting_09, setting_10, setting_11, setting_12, setting_13, setting_14, setting_15, setting_16, setting_17, setting_18, setting_19, setting_20, setting_21, setting_22, setting_23, setting_24, setting_25, setting_26, setting_27, setting_28, setting_29, setting_30, setting_31, setting_32, setting_33, setting_34, setting_35, setting_36, setting_37, setting_38, setting_39, setting_40, setting_41, setting_42, setting_43, setting_44, setting_45, setting_46, setting_47, setting_48, setting_49, setting_50, setting_51, setting_52, setting_53, setting_54, setting_55)
 VALUES (2, 2, 85, 1, 51, 51, 1, 2, 0, 255, 3, 3, 0, 6, 148, 8, 248, 11, 93, 4, 9, 7, 252, 241, 230, 219, 0, 230, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
 -- FXR0 before 029: FormFX.2.cs defaultvalues with the FXR values

@@ -403,15 +403,17 @@ namespace SelnoMex
             dset = new DataSet();
             dAdapter.TableMappings.Add("Table", "Firmware");
             dAdapter.Fill(dset);
-            dviewmanager = dset.DefaultViewManager;
 
-            comboBoxFirmwareVersions.DataSource = dviewmanager;
-            comboBoxFirmwareVersions.DisplayMember = "Firmware.release_version";
-            textBoxUploadData.DataBindings.Add("Text", dviewmanager, "Firmware.esc_name");
-            textBoxData1.DataBindings.Add("Text", dviewmanager, "Firmware.data1");
-            textBoxData2.DataBindings.Add("Text", dviewmanager, "Firmware.data2");
-            textBoxData3.DataBindings.Add("Text", dviewmanager, "Firmware.data3");
-            textBoxDefaultKey.DataBindings.Add("Text", dviewmanager, "Firmware.default_key");
+            // The list and the text boxes bind to the same table, so they share one position and the
+            // text boxes follow the selected version.
+            DataTable firmware = dset.Tables["Firmware"];
+            comboBoxFirmwareVersions.DataSource = firmware;
+            comboBoxFirmwareVersions.DisplayMember = "release_version";
+            textBoxUploadData.DataBindings.Add("Text", firmware, "esc_name");
+            textBoxData1.DataBindings.Add("Text", firmware, "data1");
+            textBoxData2.DataBindings.Add("Text", firmware, "data2");
+            textBoxData3.DataBindings.Add("Text", firmware, "data3");
+            textBoxDefaultKey.DataBindings.Add("Text", firmware, "default_key");
 
             myConn.Close();
             buttonDoUpdate.Enabled = true;

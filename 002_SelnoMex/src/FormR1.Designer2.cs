@@ -23,12 +23,19 @@ namespace SelnoMex
       this.labelDragBrakeLED.TabIndex = 89;
       this.labelDragBrakeLED.Text = "DB";
       this.labelDragBrakeLED.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+      // White text for the brake panel's buttons, and up buttons at 14 pt like the others: Mono draws
+      // no text in a 32 px button at 18 pt.
+      this.panelBrake.ForeColor = System.Drawing.Color.White;
+      this.upbuttonBrakeDuration.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonActiveBrake.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonBrakeMinimum.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbutton3b.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       // The push control slider is configured in InitializeComponent; its key handler is wired here.
       this.trackBarPushControl.KeyUp += new System.Windows.Forms.KeyEventHandler(this.trackBarPushControl_KeyUp);
       // 
       // upbutton0
       // 
-      this.upbutton0.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbutton0.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.upbutton0.Location = new System.Drawing.Point(5, 12);
       this.upbutton0.Name = "upbutton0";
       this.upbutton0.Size = new System.Drawing.Size(32, 32);
@@ -142,7 +149,7 @@ namespace SelnoMex
       // 
       // upbutton7
       // 
-      this.upbutton7.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbutton7.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.upbutton7.Location = new System.Drawing.Point(57, 12);
       this.upbutton7.Name = "upbutton7";
       this.upbutton7.Size = new System.Drawing.Size(32, 32);
@@ -241,6 +248,7 @@ namespace SelnoMex
       this.panelThrottle.Controls.Add(this.trackBar2);
       this.panelThrottle.Controls.Add(this.trackBar3);
       this.panelThrottle.Controls.Add(this.trackBar4);
+      this.panelThrottle.ForeColor = System.Drawing.Color.White;
       this.panelThrottle.Location = new System.Drawing.Point(0, 0);
       this.panelThrottle.Name = "panelThrottle";
       this.panelThrottle.Size = new System.Drawing.Size(424, 275);
@@ -248,7 +256,7 @@ namespace SelnoMex
       // 
       // upbutton4
       // 
-      this.upbutton4.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbutton4.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.upbutton4.Location = new System.Drawing.Point(14, 12);
       this.upbutton4.Name = "upbutton4";
       this.upbutton4.Size = new System.Drawing.Size(32, 32);
@@ -395,7 +403,7 @@ namespace SelnoMex
       // 
       // upbutton2
       // 
-      this.upbutton2.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbutton2.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.upbutton2.Location = new System.Drawing.Point(66, 12);
       this.upbutton2.Name = "upbutton2";
       this.upbutton2.Size = new System.Drawing.Size(32, 32);
@@ -533,7 +541,7 @@ namespace SelnoMex
       // 
       // upbutton3
       // 
-      this.upbutton3.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbutton3.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.upbutton3.Location = new System.Drawing.Point(118, 12);
       this.upbutton3.Name = "upbutton3";
       this.upbutton3.Size = new System.Drawing.Size(32, 32);
@@ -671,7 +679,7 @@ namespace SelnoMex
       // 
       // upbutton6
       // 
-      this.upbutton6.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbutton6.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.upbutton6.Location = new System.Drawing.Point(170, 12);
       this.upbutton6.Name = "upbutton6";
       this.upbutton6.Size = new System.Drawing.Size(32, 32);
@@ -809,7 +817,7 @@ namespace SelnoMex
       // 
       // upbuttonThrottleMinimum
       // 
-      this.upbuttonThrottleMinimum.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonThrottleMinimum.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.upbuttonThrottleMinimum.Location = new System.Drawing.Point(222, 12);
       this.upbuttonThrottleMinimum.Name = "upbuttonThrottleMinimum";
       this.upbuttonThrottleMinimum.Size = new System.Drawing.Size(32, 32);
@@ -912,7 +920,7 @@ namespace SelnoMex
       // 
       // upbuttonTimingMix
       // 
-      this.upbuttonTimingMix.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonTimingMix.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.upbuttonTimingMix.Location = new System.Drawing.Point(274, 12);
       this.upbuttonTimingMix.Name = "upbuttonTimingMix";
       this.upbuttonTimingMix.Size = new System.Drawing.Size(32, 32);
@@ -1075,6 +1083,7 @@ namespace SelnoMex
       this.panelSetup.Controls.Add(this.label7);
       this.panelSetup.Controls.Add(this.textBox4);
       this.panelSetup.Controls.Add(this.label8);
+      this.panelSetup.ForeColor = System.Drawing.Color.White;
       this.panelSetup.Location = new System.Drawing.Point(0, 0);
       this.panelSetup.Name = "panelSetup";
       this.panelSetup.Size = new System.Drawing.Size(424, 338);
@@ -1082,7 +1091,7 @@ namespace SelnoMex
       // 
       // upbuttonMT
       // 
-      this.upbuttonMT.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonMT.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.upbuttonMT.Location = new System.Drawing.Point(16, 12);
       this.upbuttonMT.Name = "upbuttonMT";
       this.upbuttonMT.Size = new System.Drawing.Size(32, 32);
@@ -1221,7 +1230,7 @@ namespace SelnoMex
       // 
       // upbuttonVoltageCutoff
       // 
-      this.upbuttonVoltageCutoff.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonVoltageCutoff.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.upbuttonVoltageCutoff.Location = new System.Drawing.Point(72, 12);
       this.upbuttonVoltageCutoff.Name = "upbuttonVoltageCutoff";
       this.upbuttonVoltageCutoff.Size = new System.Drawing.Size(32, 32);
@@ -1233,7 +1242,7 @@ namespace SelnoMex
       // 
       // upbuttonVoltageCutoffRX8
       // 
-      this.upbuttonVoltageCutoffRX8.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonVoltageCutoffRX8.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.upbuttonVoltageCutoffRX8.Location = new System.Drawing.Point(72, 12);
       this.upbuttonVoltageCutoffRX8.Name = "upbuttonVoltageCutoffRX8";
       this.upbuttonVoltageCutoffRX8.Size = new System.Drawing.Size(32, 32);
@@ -2001,6 +2010,7 @@ namespace SelnoMex
       this.panelTiming.Controls.Add(this.checkBoxDualDriveMode);
       this.panelTiming.Controls.Add(this.checkBoxRX8sensored);
       this.panelTiming.Controls.Add(this.checkBoxSpecMode);
+      this.panelTiming.ForeColor = System.Drawing.Color.White;
       this.panelTiming.Location = new System.Drawing.Point(0, 0);
       this.panelTiming.Name = "panelTiming";
       this.panelTiming.Size = new System.Drawing.Size(424, 338);
@@ -2023,7 +2033,7 @@ namespace SelnoMex
       // 
       // upbuttonTimingProfile
       // 
-      this.upbuttonTimingProfile.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonTimingProfile.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.upbuttonTimingProfile.Location = new System.Drawing.Point(15, 18);
       this.upbuttonTimingProfile.Name = "upbuttonTimingProfile";
       this.upbuttonTimingProfile.Size = new System.Drawing.Size(32, 32);
@@ -2084,7 +2094,7 @@ namespace SelnoMex
       // 
       // upbuttonTimingAdvance
       // 
-      this.upbuttonTimingAdvance.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonTimingAdvance.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.upbuttonTimingAdvance.Location = new System.Drawing.Point(84, 20);
       this.upbuttonTimingAdvance.Name = "upbuttonTimingAdvance";
       this.upbuttonTimingAdvance.Size = new System.Drawing.Size(32, 32);
@@ -2243,7 +2253,7 @@ namespace SelnoMex
       // 
       // upbuttonBoost
       // 
-      this.upbuttonBoost.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonBoost.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.upbuttonBoost.Location = new System.Drawing.Point(15, 18);
       this.upbuttonBoost.Name = "upbuttonBoost";
       this.upbuttonBoost.Size = new System.Drawing.Size(32, 32);
@@ -2474,7 +2484,7 @@ namespace SelnoMex
       // 
       // upbuttonTurbo
       // 
-      this.upbuttonTurbo.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonTurbo.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.upbuttonTurbo.Location = new System.Drawing.Point(15, 18);
       this.upbuttonTurbo.Name = "upbuttonTurbo";
       this.upbuttonTurbo.Size = new System.Drawing.Size(32, 32);
