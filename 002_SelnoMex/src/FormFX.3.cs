@@ -863,24 +863,24 @@ namespace SelnoMex
 			dset = new System.Data.DataSet();
 
 
-			// Mapping the default "Table" name to "Firmware" is what makes the "Firmware.column"
-			// binding paths below resolve.
+			// Mapping the default "Table" name to "Firmware" names the table the bindings below
+			// use.
 			dAdapter.TableMappings.Add("Table","Firmware");
 			dAdapter.Fill(dset);
 			
 			dviewmanager = dset.DefaultViewManager;
 
-			comboBoxFirmwareVersions.DataSource = dviewmanager;
+			comboBoxFirmwareVersions.DataSource = dset.Tables["Firmware"];
 
-			comboBoxFirmwareVersions.DisplayMember = "Firmware.release_version";
+			comboBoxFirmwareVersions.DisplayMember = "release_version";
 
-			// The combo box and text boxes all bind through the same DataViewManager, so they
-			// share one position and the text boxes follow the selected version.
-			textBoxUploadData.DataBindings.Add("Text", dviewmanager, "Firmware.esc_name");
-			textBoxData1.DataBindings.Add("Text", dviewmanager, "Firmware.data1");
-			textBoxData2.DataBindings.Add("Text", dviewmanager, "Firmware.data2");
-			textBoxData3.DataBindings.Add("Text", dviewmanager, "Firmware.data3");
-			textBoxDefaultKey.DataBindings.Add("Text", dviewmanager, "Firmware.default_key");
+			// The combo box and text boxes all bind to the same Firmware table, so they share one
+			// position and the text boxes follow the selected version.
+			textBoxUploadData.DataBindings.Add("Text", dset.Tables["Firmware"], "esc_name");
+			textBoxData1.DataBindings.Add("Text", dset.Tables["Firmware"], "data1");
+			textBoxData2.DataBindings.Add("Text", dset.Tables["Firmware"], "data2");
+			textBoxData3.DataBindings.Add("Text", dset.Tables["Firmware"], "data3");
+			textBoxDefaultKey.DataBindings.Add("Text", dset.Tables["Firmware"], "default_key");
 
 			myConn.Close();
             // The update button is enabled only after the bindings exist.
