@@ -4,7 +4,7 @@
  * writing the three 8-byte settings rows, the conversion between those bytes and the trackbars,
  * the firmware lists and defaults from the database, and the firmware update. The settings bytes
  * follow the order of CyveNia.cs's B1 defaults below version 29 and FormFX's order for 29 from
- * there; B1R0 adds reverse type and strength where B1F0 always sends forward-only values.
+ * there, and the built-in defaults are placed by that layout; B1R0 adds reverse type and strength where B1F0 always sends forward-only values.
  */
 using System;
 using System.ComponentModel;
@@ -50,13 +50,6 @@ namespace SelnoMex
             clVals = new int[] { CLMIN, 20, 30, 40, 50, 60, 70, 80, 90, 100, CLMAX };
             nwVals = new int[] { 11, 19, 27, 35, 43, 51, 59, 67, 75, 83, 91 };
             pcVals = new int[] { PCMIN, 8, 16, 24, 32, 40, 48, 56, 64, 72, 80 };
-
-            // Built-in settings, used when the database has no defaults for this version
-            defaultvalues = new byte[] { DEF_SET, DEF_RT, DEF_NU0, DEF_NU1, DEF_VC, DEF_NU2, DEF_NU3, DEF_DB, DEF_CL,
-                DEF_TP1, DEF_TP2, DEF_PC, DEF_NU4, DEF_NU5, DEF_NU6, DEF_NU7, DEF_NU9, DEF_NU10, DEF_NW,
-                DEF_NU11, DEF_NU12, DEF_NU13, DEF_NU14, DEF_NU15 };
-            // as long as the database's defaults, since from version 29 unknown_6 sits at 25
-            Array.Resize(ref defaultvalues, 50);
 
             // Two ramps from 0 to 247, for a profile that cannot be read
             defaultthrottlevalues = new byte[] {
@@ -184,6 +177,9 @@ namespace SelnoMex
             }
             else
             {
+                // The pinger stops polling before the device is let go; otherwise it reports a
+                // disconnect whose message box keeps the program running after the main form closes.
+                checkConnection = false;
                 backgroundWorkerPinger.CancelAsync();
                 _commDev = null;
                 e.Cancel = false;
@@ -228,9 +224,10 @@ namespace SelnoMex
         }
 
         /// <summary>
-        /// Positions of the settings in the settings rows. Below version 29 they follow the order
-        /// of the built-in defaults; from 29 unknown_6 moves to 25 and the settings after it move
-        /// down by one, as in FormFX's layout for 29, Form2 having no throttle minimum.
+        /// Positions of the settings in the settings rows, and the built-in defaults placed there.
+        /// Below version 29 the positions follow the order of CyveNia.cs's defaults; from 29
+        /// unknown_6 moves to 25 and the settings after it move down by one, as in FormFX's layout
+        /// for 29, Form2 having no throttle minimum.
         /// </summary>
         private void SetArrayIndexesForCurrentSoftwareVersion(string deviceVersion)
         {
@@ -262,6 +259,33 @@ namespace SelnoMex
             max_count2 = 17 - shift;
             center_pad = 18 - shift;
             unknown_18 = (deviceversion < 29) ? 25 : 18;
+
+            // Built-in settings at these positions, used when the database has no defaults
+            defaultvalues = new byte[50];
+            defaultvalues[flash_init_val] = DEF_SET;
+            defaultvalues[brake_type] = DEF_RT;
+            defaultvalues[brake_throttle_shift] = DEF_NU0;
+            defaultvalues[reverse_throttle_shift] = DEF_NU1;
+            defaultvalues[v_cutoff] = DEF_VC;
+            defaultvalues[custom_v_cutoff] = DEF_NU2;
+            defaultvalues[unknown_6] = DEF_NU3;
+            defaultvalues[drag_brake] = DEF_DB;
+            defaultvalues[punch_control] = DEF_CL;
+            defaultvalues[fore_throttle_profile] = DEF_TP1;
+            defaultvalues[rev_throttle_profile] = DEF_TP2;
+            defaultvalues[anti_drag_max] = DEF_PC;
+            defaultvalues[min_count1] = DEF_NU4;
+            defaultvalues[min_count2] = DEF_NU5;
+            defaultvalues[mid_count1] = DEF_NU6;
+            defaultvalues[mid_count2] = DEF_NU7;
+            defaultvalues[max_count1] = DEF_NU9;
+            defaultvalues[max_count2] = DEF_NU10;
+            defaultvalues[center_pad] = DEF_NW;
+            defaultvalues[unknown_19] = DEF_NU11;
+            defaultvalues[unknown_20] = DEF_NU12;
+            defaultvalues[unknown_21] = DEF_NU13;
+            defaultvalues[unknown_22] = DEF_NU14;
+            defaultvalues[unknown_23] = DEF_NU15;
         }
         #endregion
 

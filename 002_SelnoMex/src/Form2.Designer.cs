@@ -608,6 +608,7 @@ namespace SelnoMex
             // labelNeutralWidthLED
             // 
             this.labelNeutralWidthLED.BackColor = System.Drawing.Color.DimGray;
+            this.labelNeutralWidthLED.ContextMenuStrip = this.contextMenuNeutralWidth;
             this.labelNeutralWidthLED.ForeColor = System.Drawing.Color.White;
             this.labelNeutralWidthLED.Location = new System.Drawing.Point(346, 28);
             this.labelNeutralWidthLED.Name = "labelNeutralWidthLED";
@@ -654,6 +655,7 @@ namespace SelnoMex
             // labelVoltageCutoffLED
             // 
             this.labelVoltageCutoffLED.BackColor = System.Drawing.Color.DimGray;
+            this.labelVoltageCutoffLED.ContextMenuStrip = this.contextMenuVoltageCutoff;
             this.labelVoltageCutoffLED.ForeColor = System.Drawing.Color.White;
             this.labelVoltageCutoffLED.Location = new System.Drawing.Point(346, 96);
             this.labelVoltageCutoffLED.Name = "labelVoltageCutoffLED";
@@ -701,6 +703,7 @@ namespace SelnoMex
             // labelCurrentLimitLED
             // 
             this.labelCurrentLimitLED.BackColor = System.Drawing.Color.DimGray;
+            this.labelCurrentLimitLED.ContextMenuStrip = this.contextMenuCurrentLimit;
             this.labelCurrentLimitLED.ForeColor = System.Drawing.Color.White;
             this.labelCurrentLimitLED.Location = new System.Drawing.Point(346, 164);
             this.labelCurrentLimitLED.Name = "labelCurrentLimitLED";
@@ -747,6 +750,7 @@ namespace SelnoMex
             // labelThrottleProfileLED
             // 
             this.labelThrottleProfileLED.BackColor = System.Drawing.Color.DimGray;
+            this.labelThrottleProfileLED.ContextMenuStrip = this.contextMenuThrottleProfile;
             this.labelThrottleProfileLED.ForeColor = System.Drawing.Color.White;
             this.labelThrottleProfileLED.Location = new System.Drawing.Point(346, 28);
             this.labelThrottleProfileLED.Name = "labelThrottleProfileLED";
@@ -794,6 +798,7 @@ namespace SelnoMex
             // labelPushControlLED
             // 
             this.labelPushControlLED.BackColor = System.Drawing.Color.DimGray;
+            this.labelPushControlLED.ContextMenuStrip = this.contextMenuPushControl;
             this.labelPushControlLED.ForeColor = System.Drawing.Color.White;
             this.labelPushControlLED.Location = new System.Drawing.Point(346, 96);
             this.labelPushControlLED.Name = "labelPushControlLED";
@@ -841,6 +846,7 @@ namespace SelnoMex
             // labelDragBrakeLED
             // 
             this.labelDragBrakeLED.BackColor = System.Drawing.Color.DimGray;
+            this.labelDragBrakeLED.ContextMenuStrip = this.contextMenuDragBrake;
             this.labelDragBrakeLED.ForeColor = System.Drawing.Color.White;
             this.labelDragBrakeLED.Location = new System.Drawing.Point(346, 28);
             this.labelDragBrakeLED.Name = "labelDragBrakeLED";
@@ -887,6 +893,7 @@ namespace SelnoMex
             // labelBrakeStrengthLED
             // 
             this.labelBrakeStrengthLED.BackColor = System.Drawing.Color.DimGray;
+            this.labelBrakeStrengthLED.ContextMenuStrip = this.contextMenuBrakeStrength;
             this.labelBrakeStrengthLED.ForeColor = System.Drawing.Color.White;
             this.labelBrakeStrengthLED.Location = new System.Drawing.Point(346, 96);
             this.labelBrakeStrengthLED.Name = "labelBrakeStrengthLED";
@@ -934,6 +941,7 @@ namespace SelnoMex
             // labelBrakeProfileLED
             // 
             this.labelBrakeProfileLED.BackColor = System.Drawing.Color.DimGray;
+            this.labelBrakeProfileLED.ContextMenuStrip = this.contextMenuBrakeProfile;
             this.labelBrakeProfileLED.ForeColor = System.Drawing.Color.White;
             this.labelBrakeProfileLED.Location = new System.Drawing.Point(346, 164);
             this.labelBrakeProfileLED.Name = "labelBrakeProfileLED";
@@ -981,6 +989,7 @@ namespace SelnoMex
             // labelReverseTypeLED
             // 
             this.labelReverseTypeLED.BackColor = System.Drawing.Color.DimGray;
+            this.labelReverseTypeLED.ContextMenuStrip = this.contextMenuReverseType;
             this.labelReverseTypeLED.ForeColor = System.Drawing.Color.White;
             this.labelReverseTypeLED.Location = new System.Drawing.Point(346, 28);
             this.labelReverseTypeLED.Name = "labelReverseTypeLED";
@@ -1028,6 +1037,7 @@ namespace SelnoMex
             // labelReverseStrengthLED
             // 
             this.labelReverseStrengthLED.BackColor = System.Drawing.Color.DimGray;
+            this.labelReverseStrengthLED.ContextMenuStrip = this.contextMenuReverseStrength;
             this.labelReverseStrengthLED.ForeColor = System.Drawing.Color.White;
             this.labelReverseStrengthLED.Location = new System.Drawing.Point(346, 96);
             this.labelReverseStrengthLED.Name = "labelReverseStrengthLED";

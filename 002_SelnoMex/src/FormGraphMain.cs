@@ -412,13 +412,13 @@ namespace SelnoMex
         private void FormGraph_Closing(Object sender, CancelEventArgs e)
         {
             this.Visible = false;
-            // The version string is read from the device again here, so the values passed on are
-            // the ones current at close time.
-            strdeviceType = ExtractESCType();
-            strdeviceVersion = ExtractCurrentVersion();
 
             if (demoMode==false)
             {
+                // The version string is read from the device again here, so the values passed on
+                // are the ones current at close time; in demo mode there may be no device to ask.
+                strdeviceType = ExtractESCType();
+                strdeviceVersion = ExtractCurrentVersion();
                 frmr1.EnableConnectionCheckerAndShowForm(strdeviceType, strdeviceVersion);
             }
             else

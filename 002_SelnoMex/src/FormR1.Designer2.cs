@@ -5,7 +5,8 @@
  * button, LED, slider, caption, down button) and groups; the slider ranges come from the MIN/MAX
  * constants in FormR1.12.cs. The command buttons sit right of the tabs, and the firmware version
  * controls in an 80 px strip beyond the right edge that ExpandFormToShowControls reveals.
- * Controls that no code uses are parented but hidden.
+ * Controls that no code uses are parented but hidden. The context menus configured here share the
+ * dark background image of contextMenuBrakeStrength, under their white items.
  */
 namespace SelnoMex
 {
@@ -64,6 +65,8 @@ namespace SelnoMex
       // contextMenuDragBrake
       // 
       this.contextMenuDragBrake.BackColor = System.Drawing.SystemColors.Desktop;
+      this.contextMenuDragBrake.BackgroundImage = this.contextMenuBrakeStrength.BackgroundImage;
+      this.contextMenuDragBrake.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
       this.contextMenuDragBrake.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItemDragBrakeMax,
             this.toolStripMenuItemDragBrakeMin,
@@ -174,6 +177,8 @@ namespace SelnoMex
       // contextMenuBrakeMinimum
       // 
       this.contextMenuBrakeMinimum.BackColor = System.Drawing.SystemColors.Desktop;
+      this.contextMenuBrakeMinimum.BackgroundImage = this.contextMenuBrakeStrength.BackgroundImage;
+      this.contextMenuBrakeMinimum.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
       this.contextMenuBrakeMinimum.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItemBrakeMinimumMax,
             this.toolStripMenuItemBrakeMinimumMin,
@@ -320,6 +325,8 @@ namespace SelnoMex
       // contextMenuThrottleProfile
       // 
       this.contextMenuThrottleProfile.BackColor = System.Drawing.SystemColors.Desktop;
+      this.contextMenuThrottleProfile.BackgroundImage = this.contextMenuBrakeStrength.BackgroundImage;
+      this.contextMenuThrottleProfile.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
       this.contextMenuThrottleProfile.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItemTP7,
             this.toolStripMenuItemTP6,
@@ -468,6 +475,8 @@ namespace SelnoMex
       // contextMenuNeutralWidth
       // 
       this.contextMenuNeutralWidth.BackColor = System.Drawing.SystemColors.Desktop;
+      this.contextMenuNeutralWidth.BackgroundImage = this.contextMenuBrakeStrength.BackgroundImage;
+      this.contextMenuNeutralWidth.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
       this.contextMenuNeutralWidth.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItemNeutralWidthMax,
             this.toolStripMenuItemNeutralWidthMin,
@@ -606,6 +615,8 @@ namespace SelnoMex
       // contextMenuReverseStrength
       // 
       this.contextMenuReverseStrength.BackColor = System.Drawing.SystemColors.Desktop;
+      this.contextMenuReverseStrength.BackgroundImage = this.contextMenuBrakeStrength.BackgroundImage;
+      this.contextMenuReverseStrength.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
       this.contextMenuReverseStrength.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItemRSMax,
             this.toolStripMenuItemRSMin,
@@ -744,6 +755,8 @@ namespace SelnoMex
       // contextMenuCurrentLimit
       // 
       this.contextMenuCurrentLimit.BackColor = System.Drawing.SystemColors.Desktop;
+      this.contextMenuCurrentLimit.BackgroundImage = this.contextMenuBrakeStrength.BackgroundImage;
+      this.contextMenuCurrentLimit.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
       this.contextMenuCurrentLimit.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItemCurrentLimitMax,
             this.toolStripMenuItemCurrentLimitMin,
@@ -882,6 +895,8 @@ namespace SelnoMex
       // contextMenuThrottleMinimum
       // 
       this.contextMenuThrottleMinimum.BackColor = System.Drawing.SystemColors.Desktop;
+      this.contextMenuThrottleMinimum.BackgroundImage = this.contextMenuBrakeStrength.BackgroundImage;
+      this.contextMenuThrottleMinimum.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
       this.contextMenuThrottleMinimum.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItemThrottleMinimumMax,
             this.toolStripMenuItemThrottleMinimumMin,
@@ -1132,6 +1147,8 @@ namespace SelnoMex
       // contextMenuMotorType
       // 
       this.contextMenuMotorType.BackColor = System.Drawing.SystemColors.Desktop;
+      this.contextMenuMotorType.BackgroundImage = this.contextMenuBrakeStrength.BackgroundImage;
+      this.contextMenuMotorType.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
       this.contextMenuMotorType.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItemMotorType6,
             this.toolStripMenuItemMotorType5,
@@ -1282,6 +1299,8 @@ namespace SelnoMex
       // contextMenuVoltageCutoff
       // 
       this.contextMenuVoltageCutoff.BackColor = System.Drawing.SystemColors.Desktop;
+      this.contextMenuVoltageCutoff.BackgroundImage = this.contextMenuBrakeStrength.BackgroundImage;
+      this.contextMenuVoltageCutoff.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
       this.contextMenuVoltageCutoff.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItemVCCustom,
             this.toolStripSeparator7,
@@ -1351,6 +1370,8 @@ namespace SelnoMex
       // contextMenuVoltageCutoffRX8
       // 
       this.contextMenuVoltageCutoffRX8.BackColor = System.Drawing.SystemColors.Desktop;
+      this.contextMenuVoltageCutoffRX8.BackgroundImage = this.contextMenuBrakeStrength.BackgroundImage;
+      this.contextMenuVoltageCutoffRX8.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
       this.contextMenuVoltageCutoffRX8.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem4,
             this.toolStripSeparator11,
@@ -1800,9 +1821,9 @@ namespace SelnoMex
       this.panelBEC.BackColor = System.Drawing.Color.Black;
       this.panelBEC.Controls.Add(this.radioButtonBEC8V);
       this.panelBEC.Controls.Add(this.radioButtonBEC6V);
-      this.panelBEC.Location = new System.Drawing.Point(128, 272);
+      this.panelBEC.Location = new System.Drawing.Point(126, 272);
       this.panelBEC.Name = "panelBEC";
-      this.panelBEC.Size = new System.Drawing.Size(144, 24);
+      this.panelBEC.Size = new System.Drawing.Size(146, 24);
       this.panelBEC.TabIndex = 20;
       // 
       // radioButtonBEC6V
@@ -1812,7 +1833,7 @@ namespace SelnoMex
       this.radioButtonBEC6V.ForeColor = System.Drawing.Color.White;
       this.radioButtonBEC6V.Location = new System.Drawing.Point(2, 2);
       this.radioButtonBEC6V.Name = "radioButtonBEC6V";
-      this.radioButtonBEC6V.Size = new System.Drawing.Size(68, 20);
+      this.radioButtonBEC6V.Size = new System.Drawing.Size(70, 20);
       this.radioButtonBEC6V.TabIndex = 0;
       this.radioButtonBEC6V.TabStop = true;
       this.radioButtonBEC6V.Text = "6V BEC";
@@ -1823,9 +1844,9 @@ namespace SelnoMex
       // 
       this.radioButtonBEC8V.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.radioButtonBEC8V.ForeColor = System.Drawing.Color.White;
-      this.radioButtonBEC8V.Location = new System.Drawing.Point(72, 2);
+      this.radioButtonBEC8V.Location = new System.Drawing.Point(74, 2);
       this.radioButtonBEC8V.Name = "radioButtonBEC8V";
-      this.radioButtonBEC8V.Size = new System.Drawing.Size(68, 20);
+      this.radioButtonBEC8V.Size = new System.Drawing.Size(70, 20);
       this.radioButtonBEC8V.TabIndex = 1;
       this.radioButtonBEC8V.TabStop = false;
       this.radioButtonBEC8V.Text = "8V BEC";
@@ -1837,9 +1858,9 @@ namespace SelnoMex
       this.panelFan.BackColor = System.Drawing.Color.Black;
       this.panelFan.Controls.Add(this.radioButtonFanTempAuto);
       this.panelFan.Controls.Add(this.radioButtonFanTempOn);
-      this.panelFan.Location = new System.Drawing.Point(276, 272);
+      this.panelFan.Location = new System.Drawing.Point(274, 272);
       this.panelFan.Name = "panelFan";
-      this.panelFan.Size = new System.Drawing.Size(144, 24);
+      this.panelFan.Size = new System.Drawing.Size(146, 24);
       this.panelFan.TabIndex = 21;
       // 
       // radioButtonFanTempAuto
@@ -1849,7 +1870,7 @@ namespace SelnoMex
       this.radioButtonFanTempAuto.ForeColor = System.Drawing.Color.White;
       this.radioButtonFanTempAuto.Location = new System.Drawing.Point(2, 2);
       this.radioButtonFanTempAuto.Name = "radioButtonFanTempAuto";
-      this.radioButtonFanTempAuto.Size = new System.Drawing.Size(68, 20);
+      this.radioButtonFanTempAuto.Size = new System.Drawing.Size(78, 20);
       this.radioButtonFanTempAuto.TabIndex = 0;
       this.radioButtonFanTempAuto.TabStop = true;
       this.radioButtonFanTempAuto.Text = "Fan Auto";
@@ -1860,9 +1881,9 @@ namespace SelnoMex
       // 
       this.radioButtonFanTempOn.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.radioButtonFanTempOn.ForeColor = System.Drawing.Color.White;
-      this.radioButtonFanTempOn.Location = new System.Drawing.Point(72, 2);
+      this.radioButtonFanTempOn.Location = new System.Drawing.Point(82, 2);
       this.radioButtonFanTempOn.Name = "radioButtonFanTempOn";
-      this.radioButtonFanTempOn.Size = new System.Drawing.Size(68, 20);
+      this.radioButtonFanTempOn.Size = new System.Drawing.Size(62, 20);
       this.radioButtonFanTempOn.TabIndex = 1;
       this.radioButtonFanTempOn.TabStop = false;
       this.radioButtonFanTempOn.Text = "Fan On";
@@ -2159,6 +2180,8 @@ namespace SelnoMex
       // contextMenuTimingAdvance
       // 
       this.contextMenuTimingAdvance.BackColor = System.Drawing.SystemColors.Desktop;
+      this.contextMenuTimingAdvance.BackgroundImage = this.contextMenuBrakeStrength.BackgroundImage;
+      this.contextMenuTimingAdvance.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
       this.contextMenuTimingAdvance.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem1,
             this.toolStripMenuItem2,
@@ -2339,6 +2362,8 @@ namespace SelnoMex
       // contextMenuEndRPMs
       // 
       this.contextMenuEndRPMs.BackColor = System.Drawing.SystemColors.Desktop;
+      this.contextMenuEndRPMs.BackgroundImage = this.contextMenuBrakeStrength.BackgroundImage;
+      this.contextMenuEndRPMs.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
       this.contextMenuEndRPMs.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem14,
             this.toolStripMenuItem15,
@@ -3051,6 +3076,8 @@ namespace SelnoMex
       // contextMenuMotorDirection
       // 
       this.contextMenuMotorDirection.BackColor = System.Drawing.SystemColors.Desktop;
+      this.contextMenuMotorDirection.BackgroundImage = this.contextMenuBrakeStrength.BackgroundImage;
+      this.contextMenuMotorDirection.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
       this.contextMenuMotorDirection.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMotorDirectionNormal,
             this.toolStripMotorDirectionRev});

@@ -17,7 +17,7 @@ namespace GraphLib
     public class PlotterDisplayEx : UserControl
     {
         private const int MarginLeft = 60;
-        private const int MarginRight = 10;
+        private const int MarginRight = 25;
         private const int MarginTop = 8;
         private const int MarginBottom = 20;
 
@@ -166,13 +166,18 @@ namespace GraphLib
                             g.DrawString(first.XLabel(idx, gx), this.Font, text, px, plot.Bottom + 2, centre);
                     }
                 }
-                if (first.GridDistanceY / (y1 - y0) * plot.Height >= 4)
+                float spacingY = first.GridDistanceY / (y1 - y0) * plot.Height;
+                if (spacingY >= 4)
                 {
-                    for (float gy = (float)Math.Ceiling(y0 / first.GridDistanceY) * first.GridDistanceY; gy <= y1; gy += first.GridDistanceY)
+                    // Lines closer than a text line get a label only every few lines.
+                    int labelEvery = (int)Math.Ceiling(this.Font.Height / spacingY);
+                    int line = 0;
+                    for (float gy = (float)Math.Ceiling(y0 / first.GridDistanceY) * first.GridDistanceY; gy <= y1; gy += first.GridDistanceY, line++)
                     {
                         float py = plot.Bottom - (gy - y0) / (y1 - y0) * plot.Height;
                         g.DrawLine(dashed, plot.Left, py, plot.Right, py);
-                        g.DrawString(first.YLabel(gy), this.Font, text, plot.Left - 3, py, right);
+                        if (line % labelEvery == 0)
+                            g.DrawString(first.YLabel(gy), this.Font, text, plot.Left - 3, py, right);
                     }
                 }
             }
@@ -241,6 +246,10 @@ namespace GraphLib
                     y0 = Math.Min(y0, p.y);
                     y1 = Math.Max(y1, p.y);
                 }
+                // A little room above and below, so lines at the extremes stay off the frame.
+                float room = (y1 - y0) * 0.05f;
+                y0 -= room;
+                y1 += room;
             }
             else
             {
