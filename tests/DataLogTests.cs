@@ -1,8 +1,8 @@
 /*
- * Tests of the data logs (issue 12): FormGraphMain opened from FormR1 of the program run with the
- * stand-in speed control (ProgramRun, in FormR1LogicTests.cs) and a log built here in the format
- * Session.ParseMultiSessionData reads; the log's split into runs; the .tek files Session writes and
- * reads back.
+ * Tests of the data logs (issue 12): FormGraphMain opened from FormR1, and in demo mode from the main
+ * window, of the program run with the stand-in speed control (ProgramRun, in FormR1LogicTests.cs) and
+ * a log built here in the format Session.ParseMultiSessionData reads; the log's split into runs; the
+ * .tek files Session writes and reads back.
  */
 using System;
 using System.Collections.Generic;
@@ -56,11 +56,12 @@ namespace SelnoMex.Tests
 		/// </summary>
 		private static System.Threading.Timer MessageBoxPresser()
 		{
+			HashSet<Form> answered = new HashSet<Form>();
 			return new System.Threading.Timer(delegate
 			{
 				try
 				{
-					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToArray())
+					foreach (Form box in Application.OpenForms.Cast<Form>().ToArray().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm" && answered.Add(f)))
 						box.BeginInvoke((Action)(() => ProgramRun.All(box).OfType<Button>().Single(b => b.Text == "OK").PerformClick()));
 				}
 				catch (InvalidOperationException)
@@ -75,6 +76,7 @@ namespace SelnoMex.Tests
 			string folder = Path.Combine(Path.GetTempPath(), "DataLogTests" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(folder);
 			File.WriteAllBytes(Path.Combine(folder, "log.bin"), Log());
+			string tek = Path.Combine(folder, "runs.tek");
 			using (ProgramRun run = new ProgramRun("R2TM235", null))
 			using (MessageBoxPresser())
 			{
@@ -106,7 +108,7 @@ namespace SelnoMex.Tests
 				Assert.Equal(new byte[] {25, 0x3C, 0x80}, rows.Skip(7).Take(3));
 
 				Session[] downloaded = Get<Session[]>(graph, "_sessions");
-				string tek = Path.Combine(folder, "runs.tek");
+				// The file dialogs are answered by ProgramRun with the queued file name.
 				lock (run.Answers)
 					run.Answers.Enqueue(tek);
 				Press(graph, "saveDataToolStripMenuItem");
@@ -121,6 +123,36 @@ namespace SelnoMex.Tests
 
 				graph.Close();
 				ProgramRun.Until(() => r1.Visible);
+			}
+			Directory.Delete(folder, true);
+		}
+
+		[Fact]
+		public void DataLogsFromTheMainWindowWithASpeedControlWithoutLogsIsADemoThatOpensFilesAndClosingSearchesAgain()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "DataLogTests" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			string tek = Path.Combine(folder, "runs.tek");
+			using (StreamWriter w = new StreamWriter(tek))
+				Session.StoreEncryptedMultiSessionFile(w, Session.ParseMultiSessionData(Log(), 0, R2tmVoltageFactor, 0, 0, 3455.0, 10000, 4.6), "", "RS GEN2", 2, 0, 2400);
+			using (ProgramRun run = new ProgramRun("80TM235", null))
+			{
+				// The 80TM is plugged in just as Data Logs is pressed, before the next search finds it.
+				Environment.SetEnvironmentVariable("HOTWIRE_ESC_PLUGGED", Path.Combine(folder, "plugged"));
+				Button dataLogs = Get<Button>(run.Main, "buttonLookForUpdates");
+				ProgramRun.Until(() => ProgramRun.Get(run.Main, "_statemgr") != null && dataLogs.Visible);
+				File.WriteAllText(Path.Combine(folder, "plugged"), "");
+				dataLogs.PerformClick();
+				FormGraphMain graph = ProgramRun.Shown<FormGraphMain>();
+				Assert.False(Get<ToolStripItem>(graph, "downloadToolStripMenuItem").Enabled);
+
+				lock (run.Answers)
+					run.Answers.Enqueue(tek);
+				Press(graph, "openFileToolStripMenuItem");
+				Assert.Equal(2, Get<ToolStripComboBox>(graph, "toolStripComboBoxRuns").Items.Count);
+
+				graph.Close();
+				ProgramRun.Shown<FormR1>();
 			}
 			Directory.Delete(folder, true);
 		}

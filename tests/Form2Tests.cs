@@ -6,6 +6,7 @@
  * 8 and 9, push control 10, neutral width 17; below 029 each of them is one byte further on.
  */
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -96,6 +97,8 @@ namespace SelnoMex.Tests
             using (new ProgramRun("B1R0030", B1From029))
             {
                 Form2 form = ProgramRun.Shown<Form2>();
+                Menu(form, "toolStripMenuItemVCCustom");
+                Assert.True(((NumericUpDown)ProgramRun.Get(form, "numericUpDown1")).Visible);
                 Press(form, "upbutton0", 2);
                 Assert.Equal("14", Led(form, "labelDragBrakeLED"));
                 Press(form, "downbutton8", 3);
@@ -110,8 +113,6 @@ namespace SelnoMex.Tests
                 Assert.Equal(100, Value(form, "trackBarDragBrake"));
                 ((ToolStripComboBox)ProgramRun.Get(form, "toolStripCurrentLimitComboBox")).SelectedItem = "LED 1";
                 Assert.Equal(10, Value(form, "trackBarCurrentLimit"));
-                Menu(form, "toolStripMenuItemVCCustom");
-                Assert.True(((NumericUpDown)ProgramRun.Get(form, "numericUpDown1")).Visible);
             }
         }
 
@@ -208,20 +209,39 @@ namespace SelnoMex.Tests
         [Fact]
         public void UnpluggingGoesBackToSearchingAndClosingEndsTheProgram()
         {
+            // Run as Program.Main runs the main window, so that a window left open shows as a hang.
+            StartupFolder.Prepare();
             string plugged = Path.Combine(Path.GetTempPath(), "form2-" + Guid.NewGuid().ToString("N"));
             File.WriteAllText(plugged, "");
-            using (ProgramRun run = new ProgramRun("B1F0030", B1From029))
+            Environment.SetEnvironmentVariable("HOTWIRE_ESC", "B1F0030");
+            Environment.SetEnvironmentVariable("HOTWIRE_ESC_MEMORY", plugged + ".txt");
+            Environment.SetEnvironmentVariable("HOTWIRE_ESC_PLUGGED", plugged);
+            int stage = 0;
+            try
             {
-                Environment.SetEnvironmentVariable("HOTWIRE_ESC_PLUGGED", plugged);
-                Form2 form = ProgramRun.Shown<Form2>();
-                File.Delete(plugged);
-                ProgramRun.Until(() => form.IsDisposed && run.Main.Visible);
-                File.WriteAllText(plugged, "");
-                form = ProgramRun.Shown<Form2>();
-                form.Close();
-                ProgramRun.Until(() => run.Main.IsDisposed);
+                List<string> messages = ProgramTests.RunMainWindow(hw =>
+                {
+                    Form2 open = Application.OpenForms.OfType<Form2>().FirstOrDefault(f => f.Visible);
+                    if (stage == 0 && open != null)
+                        File.Delete(plugged);
+                    else if (stage == 1 && open == null && hw.Visible)
+                        File.WriteAllText(plugged, "");
+                    else if (stage == 2 && open != null)
+                        open.Close();
+                    else
+                        return;
+                    stage++;
+                }, 60);
+                Assert.Equal(3, stage);
+                Assert.Equal(new[] { "ESC Disconnected! \n \n Closing..." }, messages);
             }
-            File.Delete(plugged);
+            finally
+            {
+                foreach (string name in new[] { "HOTWIRE_ESC", "HOTWIRE_ESC_MEMORY", "HOTWIRE_ESC_PLUGGED" })
+                    Environment.SetEnvironmentVariable(name, null);
+                File.Delete(plugged);
+                File.Delete(plugged + ".txt");
+            }
         }
 
         [Fact]

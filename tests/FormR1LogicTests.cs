@@ -11,7 +11,6 @@ using System.IO;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using SelnoMex;
@@ -39,21 +38,9 @@ namespace SelnoMex.Tests
 		/// </summary>
 		public Queue<string> Answers = new Queue<string>();
 
-		[DllImport("__Internal")]
-		private static extern int mono_runtime_set_main_args(int argc, string[] argv);
-
-		/// <summary>
-		/// The forms find their database, skins and profiles through Application.StartupPath, the
-		/// folder of the process's first argument; under the test host that is the host's folder, so
-		/// the first argument is made the program beside the tests (Mono's embedding API).
-		/// </summary>
-		static ProgramRun()
-		{
-			mono_runtime_set_main_args(1, new string[] {Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SelnoMex.exe")});
-		}
-
 		public ProgramRun(string esc, string memoryText)
 		{
+			StartupFolder.Prepare();
 			foreach (string name in Settings)
 			{
 				_saved[name] = Environment.GetEnvironmentVariable(name);

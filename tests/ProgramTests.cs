@@ -79,33 +79,6 @@ namespace SelnoMex.Tests
             Assert.Null(FormOpenedFor("ZZZZ001"));
         }
 
-        [Fact]
-        public void DataLogsOpensTheLogWindowInDemoModeAndClosingSearchesAgain()
-        {
-            Form graph = null;
-            bool back = false;
-            RunMainWindow(hw =>
-            {
-                graph = graph ?? Application.OpenForms.OfType<FormGraphMain>().FirstOrDefault();
-                if (graph == null)
-                {
-                    Press(hw, "Data Logs");
-                }
-                else if (graph.Visible)
-                {
-                    Assert.False(hw.Visible);
-                    Assert.False(Enabled(graph, "downloadToolStripMenuItem"));
-                    graph.Close();
-                }
-                else
-                {
-                    back = hw.Visible;
-                    hw.Close();
-                }
-            }, 20);
-            Assert.True(back);
-        }
-
         /// <summary>
         /// The form the main window opens for a speed control with this bootloader string within a few
         /// seconds, or null.
@@ -191,12 +164,6 @@ namespace SelnoMex.Tests
         private static void Press(Form form, string text)
         {
             form.Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();
-        }
-
-        private static bool Enabled(Form form, string menuItem)
-        {
-            return ((ToolStripMenuItem)form.GetType().GetField(menuItem, System.Reflection.BindingFlags.Instance
-                | System.Reflection.BindingFlags.NonPublic).GetValue(form)).Enabled;
         }
     }
 }

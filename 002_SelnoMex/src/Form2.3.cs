@@ -179,7 +179,6 @@ namespace SelnoMex
             {
                 // The pinger stops polling before the device is let go; otherwise it reports a
                 // disconnect whose message box keeps the program running after the main form closes.
-                checkConnection = false;
                 backgroundWorkerPinger.CancelAsync();
                 _commDev = null;
                 e.Cancel = false;

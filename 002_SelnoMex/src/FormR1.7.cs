@@ -888,8 +888,7 @@ namespace SelnoMex
 				// esc_type is empty.
 				dAdapter.SelectCommand.Parameters.AddWithValue("@esc_type", strdeviceType ?? string.Empty);
 				// The table mapping added next renames the adapter's default Table result to
-				// Firmware, which is why every display and binding path below starts with
-				// Firmware.
+				// Firmware, the table every display and binding below uses.
 				dset = new DataSet();
 
 				//Create table mapping with query
@@ -902,18 +901,18 @@ namespace SelnoMex
 				dviewmanager = dset.DefaultViewManager;
 
 				//Set listbox
-				listBox1.DataSource = dviewmanager;
-				// The list and the text boxes bind to the same DataViewManager and path, so they
-				// share one position. Selecting a release in listBox1 moves the text boxes to that
-				// row's esc_name, data1 to data3 and default_key.
-				listBox1.DisplayMember = "Firmware.release_version";
+				listBox1.DataSource = dset.Tables["Firmware"];
+				// The list and the text boxes bind to the same Firmware table, so they share one
+				// position. Selecting a release in listBox1 moves the text boxes to that row's
+				// esc_name, data1 to data3 and default_key.
+				listBox1.DisplayMember = "release_version";
 
 				//Set Data Bindings
-				textBoxUploadData.DataBindings.Add("Text", dviewmanager, "Firmware.esc_name");
-				textBoxData1.DataBindings.Add("Text", dviewmanager, "Firmware.data1");
-				textBoxData2.DataBindings.Add("Text", dviewmanager, "Firmware.data2");
-				textBoxData3.DataBindings.Add("Text", dviewmanager, "Firmware.data3");
-				textBoxDefaultKey.DataBindings.Add("Text", dviewmanager, "Firmware.default_key");
+				textBoxUploadData.DataBindings.Add("Text", dset.Tables["Firmware"], "esc_name");
+				textBoxData1.DataBindings.Add("Text", dset.Tables["Firmware"], "data1");
+				textBoxData2.DataBindings.Add("Text", dset.Tables["Firmware"], "data2");
+				textBoxData3.DataBindings.Add("Text", dset.Tables["Firmware"], "data3");
+				textBoxDefaultKey.DataBindings.Add("Text", dset.Tables["Firmware"], "default_key");
 
 				//Close connection
 				myConn.Close();

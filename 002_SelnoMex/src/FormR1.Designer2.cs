@@ -24,19 +24,13 @@ namespace SelnoMex
       this.labelDragBrakeLED.TabIndex = 89;
       this.labelDragBrakeLED.Text = "DB";
       this.labelDragBrakeLED.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-      // White text for the brake panel's buttons, and up buttons at 14 pt like the others: Mono draws
-      // no text in a 32 px button at 18 pt.
-      this.panelBrake.ForeColor = System.Drawing.Color.White;
-      this.upbuttonBrakeDuration.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      this.upbuttonActiveBrake.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      this.upbuttonBrakeMinimum.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      this.upbutton3b.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       // The push control slider is configured in InitializeComponent; its key handler is wired here.
       this.trackBarPushControl.KeyUp += new System.Windows.Forms.KeyEventHandler(this.trackBarPushControl_KeyUp);
       // 
       // upbutton0
       // 
-      this.upbutton0.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbutton0.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbutton0.ForeColor = System.Drawing.SystemColors.ControlText;
       this.upbutton0.Location = new System.Drawing.Point(5, 12);
       this.upbutton0.Name = "upbutton0";
       this.upbutton0.Size = new System.Drawing.Size(32, 32);
@@ -141,6 +135,7 @@ namespace SelnoMex
       // downbutton0
       // 
       this.downbutton0.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.downbutton0.ForeColor = System.Drawing.SystemColors.ControlText;
       this.downbutton0.Location = new System.Drawing.Point(6, 205);
       this.downbutton0.Name = "downbutton0";
       this.downbutton0.Size = new System.Drawing.Size(32, 32);
@@ -152,7 +147,8 @@ namespace SelnoMex
       // 
       // upbutton7
       // 
-      this.upbutton7.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbutton7.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbutton7.ForeColor = System.Drawing.SystemColors.ControlText;
       this.upbutton7.Location = new System.Drawing.Point(57, 12);
       this.upbutton7.Name = "upbutton7";
       this.upbutton7.Size = new System.Drawing.Size(32, 32);
@@ -165,6 +161,7 @@ namespace SelnoMex
       // downbutton7
       // 
       this.downbutton7.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.downbutton7.ForeColor = System.Drawing.SystemColors.ControlText;
       this.downbutton7.Location = new System.Drawing.Point(58, 205);
       this.downbutton7.Name = "downbutton7";
       this.downbutton7.Size = new System.Drawing.Size(32, 32);
@@ -253,7 +250,6 @@ namespace SelnoMex
       this.panelThrottle.Controls.Add(this.trackBar2);
       this.panelThrottle.Controls.Add(this.trackBar3);
       this.panelThrottle.Controls.Add(this.trackBar4);
-      this.panelThrottle.ForeColor = System.Drawing.Color.White;
       this.panelThrottle.Location = new System.Drawing.Point(0, 0);
       this.panelThrottle.Name = "panelThrottle";
       this.panelThrottle.Size = new System.Drawing.Size(424, 275);
@@ -261,7 +257,8 @@ namespace SelnoMex
       // 
       // upbutton4
       // 
-      this.upbutton4.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbutton4.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbutton4.ForeColor = System.Drawing.SystemColors.ControlText;
       this.upbutton4.Location = new System.Drawing.Point(14, 12);
       this.upbutton4.Name = "upbutton4";
       this.upbutton4.Size = new System.Drawing.Size(32, 32);
@@ -313,6 +310,7 @@ namespace SelnoMex
       // downbutton4
       // 
       this.downbutton4.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.downbutton4.ForeColor = System.Drawing.SystemColors.ControlText;
       this.downbutton4.Location = new System.Drawing.Point(14, 205);
       this.downbutton4.Name = "downbutton4";
       this.downbutton4.Size = new System.Drawing.Size(32, 32);
@@ -410,7 +408,8 @@ namespace SelnoMex
       // 
       // upbutton2
       // 
-      this.upbutton2.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbutton2.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbutton2.ForeColor = System.Drawing.SystemColors.ControlText;
       this.upbutton2.Location = new System.Drawing.Point(66, 12);
       this.upbutton2.Name = "upbutton2";
       this.upbutton2.Size = new System.Drawing.Size(32, 32);
@@ -463,6 +462,7 @@ namespace SelnoMex
       // downbutton2
       // 
       this.downbutton2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.downbutton2.ForeColor = System.Drawing.SystemColors.ControlText;
       this.downbutton2.Location = new System.Drawing.Point(66, 205);
       this.downbutton2.Name = "downbutton2";
       this.downbutton2.Size = new System.Drawing.Size(32, 32);
@@ -550,7 +550,8 @@ namespace SelnoMex
       // 
       // upbutton3
       // 
-      this.upbutton3.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbutton3.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbutton3.ForeColor = System.Drawing.SystemColors.ControlText;
       this.upbutton3.Location = new System.Drawing.Point(118, 12);
       this.upbutton3.Name = "upbutton3";
       this.upbutton3.Size = new System.Drawing.Size(32, 32);
@@ -603,6 +604,7 @@ namespace SelnoMex
       // downbutton3
       // 
       this.downbutton3.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.downbutton3.ForeColor = System.Drawing.SystemColors.ControlText;
       this.downbutton3.Location = new System.Drawing.Point(118, 205);
       this.downbutton3.Name = "downbutton3";
       this.downbutton3.Size = new System.Drawing.Size(32, 32);
@@ -690,7 +692,8 @@ namespace SelnoMex
       // 
       // upbutton6
       // 
-      this.upbutton6.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbutton6.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbutton6.ForeColor = System.Drawing.SystemColors.ControlText;
       this.upbutton6.Location = new System.Drawing.Point(170, 12);
       this.upbutton6.Name = "upbutton6";
       this.upbutton6.Size = new System.Drawing.Size(32, 32);
@@ -743,6 +746,7 @@ namespace SelnoMex
       // downbutton6
       // 
       this.downbutton6.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.downbutton6.ForeColor = System.Drawing.SystemColors.ControlText;
       this.downbutton6.Location = new System.Drawing.Point(170, 205);
       this.downbutton6.Name = "downbutton6";
       this.downbutton6.Size = new System.Drawing.Size(32, 32);
@@ -830,7 +834,8 @@ namespace SelnoMex
       // 
       // upbuttonThrottleMinimum
       // 
-      this.upbuttonThrottleMinimum.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonThrottleMinimum.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonThrottleMinimum.ForeColor = System.Drawing.SystemColors.ControlText;
       this.upbuttonThrottleMinimum.Location = new System.Drawing.Point(222, 12);
       this.upbuttonThrottleMinimum.Name = "upbuttonThrottleMinimum";
       this.upbuttonThrottleMinimum.Size = new System.Drawing.Size(32, 32);
@@ -883,6 +888,7 @@ namespace SelnoMex
       // downbuttonThrottleMinimum
       // 
       this.downbuttonThrottleMinimum.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.downbuttonThrottleMinimum.ForeColor = System.Drawing.SystemColors.ControlText;
       this.downbuttonThrottleMinimum.Location = new System.Drawing.Point(222, 205);
       this.downbuttonThrottleMinimum.Name = "downbuttonThrottleMinimum";
       this.downbuttonThrottleMinimum.Size = new System.Drawing.Size(32, 32);
@@ -935,7 +941,8 @@ namespace SelnoMex
       // 
       // upbuttonTimingMix
       // 
-      this.upbuttonTimingMix.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonTimingMix.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonTimingMix.ForeColor = System.Drawing.SystemColors.ControlText;
       this.upbuttonTimingMix.Location = new System.Drawing.Point(274, 12);
       this.upbuttonTimingMix.Name = "upbuttonTimingMix";
       this.upbuttonTimingMix.Size = new System.Drawing.Size(32, 32);
@@ -989,6 +996,7 @@ namespace SelnoMex
       // downbuttonTimingMix
       // 
       this.downbuttonTimingMix.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.downbuttonTimingMix.ForeColor = System.Drawing.SystemColors.ControlText;
       this.downbuttonTimingMix.Location = new System.Drawing.Point(274, 205);
       this.downbuttonTimingMix.Name = "downbuttonTimingMix";
       this.downbuttonTimingMix.Size = new System.Drawing.Size(32, 32);
@@ -1098,7 +1106,6 @@ namespace SelnoMex
       this.panelSetup.Controls.Add(this.label7);
       this.panelSetup.Controls.Add(this.textBox4);
       this.panelSetup.Controls.Add(this.label8);
-      this.panelSetup.ForeColor = System.Drawing.Color.White;
       this.panelSetup.Location = new System.Drawing.Point(0, 0);
       this.panelSetup.Name = "panelSetup";
       this.panelSetup.Size = new System.Drawing.Size(424, 338);
@@ -1106,7 +1113,8 @@ namespace SelnoMex
       // 
       // upbuttonMT
       // 
-      this.upbuttonMT.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonMT.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonMT.ForeColor = System.Drawing.SystemColors.ControlText;
       this.upbuttonMT.Location = new System.Drawing.Point(16, 12);
       this.upbuttonMT.Name = "upbuttonMT";
       this.upbuttonMT.Size = new System.Drawing.Size(32, 32);
@@ -1235,6 +1243,7 @@ namespace SelnoMex
       // downbuttonMT
       // 
       this.downbuttonMT.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.downbuttonMT.ForeColor = System.Drawing.SystemColors.ControlText;
       this.downbuttonMT.Location = new System.Drawing.Point(16, 205);
       this.downbuttonMT.Name = "downbuttonMT";
       this.downbuttonMT.Size = new System.Drawing.Size(32, 32);
@@ -1247,7 +1256,8 @@ namespace SelnoMex
       // 
       // upbuttonVoltageCutoff
       // 
-      this.upbuttonVoltageCutoff.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonVoltageCutoff.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonVoltageCutoff.ForeColor = System.Drawing.SystemColors.ControlText;
       this.upbuttonVoltageCutoff.Location = new System.Drawing.Point(72, 12);
       this.upbuttonVoltageCutoff.Name = "upbuttonVoltageCutoff";
       this.upbuttonVoltageCutoff.Size = new System.Drawing.Size(32, 32);
@@ -1259,7 +1269,8 @@ namespace SelnoMex
       // 
       // upbuttonVoltageCutoffRX8
       // 
-      this.upbuttonVoltageCutoffRX8.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonVoltageCutoffRX8.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonVoltageCutoffRX8.ForeColor = System.Drawing.SystemColors.ControlText;
       this.upbuttonVoltageCutoffRX8.Location = new System.Drawing.Point(72, 12);
       this.upbuttonVoltageCutoffRX8.Name = "upbuttonVoltageCutoffRX8";
       this.upbuttonVoltageCutoffRX8.Size = new System.Drawing.Size(32, 32);
@@ -1468,6 +1479,7 @@ namespace SelnoMex
       // downbuttonVoltageCutoff
       // 
       this.downbuttonVoltageCutoff.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.downbuttonVoltageCutoff.ForeColor = System.Drawing.SystemColors.ControlText;
       this.downbuttonVoltageCutoff.Location = new System.Drawing.Point(72, 205);
       this.downbuttonVoltageCutoff.Name = "downbuttonVoltageCutoff";
       this.downbuttonVoltageCutoff.Size = new System.Drawing.Size(32, 32);
@@ -1480,6 +1492,7 @@ namespace SelnoMex
       // downbuttonVoltageCutoffRX8
       // 
       this.downbuttonVoltageCutoffRX8.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.downbuttonVoltageCutoffRX8.ForeColor = System.Drawing.SystemColors.ControlText;
       this.downbuttonVoltageCutoffRX8.Location = new System.Drawing.Point(72, 205);
       this.downbuttonVoltageCutoffRX8.Name = "downbuttonVoltageCutoffRX8";
       this.downbuttonVoltageCutoffRX8.Size = new System.Drawing.Size(32, 32);
@@ -1776,6 +1789,7 @@ namespace SelnoMex
       // 
       // buttonLoadSetup
       // 
+      this.buttonLoadSetup.ForeColor = System.Drawing.SystemColors.ControlText;
       this.buttonLoadSetup.Location = new System.Drawing.Point(128, 238);
       this.buttonLoadSetup.Name = "buttonLoadSetup";
       this.buttonLoadSetup.Size = new System.Drawing.Size(70, 26);
@@ -1787,6 +1801,7 @@ namespace SelnoMex
       // 
       // buttonSaveSetup
       // 
+      this.buttonSaveSetup.ForeColor = System.Drawing.SystemColors.ControlText;
       this.buttonSaveSetup.Location = new System.Drawing.Point(202, 238);
       this.buttonSaveSetup.Name = "buttonSaveSetup";
       this.buttonSaveSetup.Size = new System.Drawing.Size(70, 26);
@@ -1797,6 +1812,7 @@ namespace SelnoMex
       // 
       // buttonExportSetup
       // 
+      this.buttonExportSetup.ForeColor = System.Drawing.SystemColors.ControlText;
       this.buttonExportSetup.Location = new System.Drawing.Point(276, 238);
       this.buttonExportSetup.Name = "buttonExportSetup";
       this.buttonExportSetup.Size = new System.Drawing.Size(70, 26);
@@ -1807,6 +1823,7 @@ namespace SelnoMex
       // 
       // buttonOnlineSetups
       // 
+      this.buttonOnlineSetups.ForeColor = System.Drawing.SystemColors.ControlText;
       this.buttonOnlineSetups.Location = new System.Drawing.Point(350, 238);
       this.buttonOnlineSetups.Name = "buttonOnlineSetups";
       this.buttonOnlineSetups.Size = new System.Drawing.Size(70, 26);
@@ -2031,7 +2048,6 @@ namespace SelnoMex
       this.panelTiming.Controls.Add(this.checkBoxDualDriveMode);
       this.panelTiming.Controls.Add(this.checkBoxRX8sensored);
       this.panelTiming.Controls.Add(this.checkBoxSpecMode);
-      this.panelTiming.ForeColor = System.Drawing.Color.White;
       this.panelTiming.Location = new System.Drawing.Point(0, 0);
       this.panelTiming.Name = "panelTiming";
       this.panelTiming.Size = new System.Drawing.Size(424, 338);
@@ -2054,7 +2070,8 @@ namespace SelnoMex
       // 
       // upbuttonTimingProfile
       // 
-      this.upbuttonTimingProfile.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonTimingProfile.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonTimingProfile.ForeColor = System.Drawing.SystemColors.ControlText;
       this.upbuttonTimingProfile.Location = new System.Drawing.Point(15, 18);
       this.upbuttonTimingProfile.Name = "upbuttonTimingProfile";
       this.upbuttonTimingProfile.Size = new System.Drawing.Size(32, 32);
@@ -2104,6 +2121,7 @@ namespace SelnoMex
       // downbuttonTimingProfile
       // 
       this.downbuttonTimingProfile.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.downbuttonTimingProfile.ForeColor = System.Drawing.SystemColors.ControlText;
       this.downbuttonTimingProfile.Location = new System.Drawing.Point(15, 211);
       this.downbuttonTimingProfile.Name = "downbuttonTimingProfile";
       this.downbuttonTimingProfile.Size = new System.Drawing.Size(32, 32);
@@ -2115,7 +2133,8 @@ namespace SelnoMex
       // 
       // upbuttonTimingAdvance
       // 
-      this.upbuttonTimingAdvance.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonTimingAdvance.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonTimingAdvance.ForeColor = System.Drawing.SystemColors.ControlText;
       this.upbuttonTimingAdvance.Location = new System.Drawing.Point(84, 20);
       this.upbuttonTimingAdvance.Name = "upbuttonTimingAdvance";
       this.upbuttonTimingAdvance.Size = new System.Drawing.Size(32, 32);
@@ -2168,6 +2187,7 @@ namespace SelnoMex
       // downbuttonTimingAdvance
       // 
       this.downbuttonTimingAdvance.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.downbuttonTimingAdvance.ForeColor = System.Drawing.SystemColors.ControlText;
       this.downbuttonTimingAdvance.Location = new System.Drawing.Point(84, 213);
       this.downbuttonTimingAdvance.Name = "downbuttonTimingAdvance";
       this.downbuttonTimingAdvance.Size = new System.Drawing.Size(32, 32);
@@ -2276,7 +2296,8 @@ namespace SelnoMex
       // 
       // upbuttonBoost
       // 
-      this.upbuttonBoost.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonBoost.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonBoost.ForeColor = System.Drawing.SystemColors.ControlText;
       this.upbuttonBoost.Location = new System.Drawing.Point(15, 18);
       this.upbuttonBoost.Name = "upbuttonBoost";
       this.upbuttonBoost.Size = new System.Drawing.Size(32, 32);
@@ -2327,6 +2348,7 @@ namespace SelnoMex
       // downbuttonBoost
       // 
       this.downbuttonBoost.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.downbuttonBoost.ForeColor = System.Drawing.SystemColors.ControlText;
       this.downbuttonBoost.Location = new System.Drawing.Point(15, 211);
       this.downbuttonBoost.Name = "downbuttonBoost";
       this.downbuttonBoost.Size = new System.Drawing.Size(32, 32);
@@ -2447,6 +2469,7 @@ namespace SelnoMex
       // 
       // buttonCalcRPM
       // 
+      this.buttonCalcRPM.ForeColor = System.Drawing.SystemColors.ControlText;
       this.buttonCalcRPM.Location = new System.Drawing.Point(62, 58);
       this.buttonCalcRPM.Name = "buttonCalcRPM";
       this.buttonCalcRPM.Size = new System.Drawing.Size(78, 24);
@@ -2509,7 +2532,8 @@ namespace SelnoMex
       // 
       // upbuttonTurbo
       // 
-      this.upbuttonTurbo.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonTurbo.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.upbuttonTurbo.ForeColor = System.Drawing.SystemColors.ControlText;
       this.upbuttonTurbo.Location = new System.Drawing.Point(15, 18);
       this.upbuttonTurbo.Name = "upbuttonTurbo";
       this.upbuttonTurbo.Size = new System.Drawing.Size(32, 32);
@@ -2560,6 +2584,7 @@ namespace SelnoMex
       // downbuttonTurbo
       // 
       this.downbuttonTurbo.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.downbuttonTurbo.ForeColor = System.Drawing.SystemColors.ControlText;
       this.downbuttonTurbo.Location = new System.Drawing.Point(15, 211);
       this.downbuttonTurbo.Name = "downbuttonTurbo";
       this.downbuttonTurbo.Size = new System.Drawing.Size(32, 32);
@@ -3229,6 +3254,7 @@ namespace SelnoMex
       // 
       // button1
       // 
+      this.button1.ForeColor = System.Drawing.SystemColors.ControlText;
       this.button1.Location = new System.Drawing.Point(10, 60);
       this.button1.Name = "button1";
       this.button1.Size = new System.Drawing.Size(46, 26);
@@ -3239,6 +3265,7 @@ namespace SelnoMex
       // 
       // button2
       // 
+      this.button2.ForeColor = System.Drawing.SystemColors.ControlText;
       this.button2.Location = new System.Drawing.Point(60, 60);
       this.button2.Name = "button2";
       this.button2.Size = new System.Drawing.Size(46, 26);
@@ -3249,6 +3276,7 @@ namespace SelnoMex
       // 
       // button3
       // 
+      this.button3.ForeColor = System.Drawing.SystemColors.ControlText;
       this.button3.Location = new System.Drawing.Point(110, 60);
       this.button3.Name = "button3";
       this.button3.Size = new System.Drawing.Size(46, 26);
@@ -3259,6 +3287,7 @@ namespace SelnoMex
       // 
       // button4
       // 
+      this.button4.ForeColor = System.Drawing.SystemColors.ControlText;
       this.button4.Location = new System.Drawing.Point(160, 60);
       this.button4.Name = "button4";
       this.button4.Size = new System.Drawing.Size(46, 26);
@@ -3269,6 +3298,7 @@ namespace SelnoMex
       // 
       // button5
       // 
+      this.button5.ForeColor = System.Drawing.SystemColors.ControlText;
       this.button5.Location = new System.Drawing.Point(10, 90);
       this.button5.Name = "button5";
       this.button5.Size = new System.Drawing.Size(46, 26);
@@ -3279,6 +3309,7 @@ namespace SelnoMex
       // 
       // button6
       // 
+      this.button6.ForeColor = System.Drawing.SystemColors.ControlText;
       this.button6.Location = new System.Drawing.Point(60, 90);
       this.button6.Name = "button6";
       this.button6.Size = new System.Drawing.Size(46, 26);
@@ -3289,6 +3320,7 @@ namespace SelnoMex
       // 
       // button7
       // 
+      this.button7.ForeColor = System.Drawing.SystemColors.ControlText;
       this.button7.Location = new System.Drawing.Point(110, 90);
       this.button7.Name = "button7";
       this.button7.Size = new System.Drawing.Size(46, 26);
@@ -3299,6 +3331,7 @@ namespace SelnoMex
       // 
       // button8
       // 
+      this.button8.ForeColor = System.Drawing.SystemColors.ControlText;
       this.button8.Location = new System.Drawing.Point(160, 90);
       this.button8.Name = "button8";
       this.button8.Size = new System.Drawing.Size(46, 26);
@@ -3372,6 +3405,7 @@ namespace SelnoMex
       // 
       // buttonCurrentValues
       // 
+      this.buttonCurrentValues.ForeColor = System.Drawing.SystemColors.ControlText;
       this.buttonCurrentValues.Location = new System.Drawing.Point(442, 56);
       this.buttonCurrentValues.Name = "buttonCurrentValues";
       this.buttonCurrentValues.Size = new System.Drawing.Size(112, 30);
@@ -3383,6 +3417,7 @@ namespace SelnoMex
       // 
       // buttonUpdateUserSettings
       // 
+      this.buttonUpdateUserSettings.ForeColor = System.Drawing.SystemColors.ControlText;
       this.buttonUpdateUserSettings.Location = new System.Drawing.Point(442, 92);
       this.buttonUpdateUserSettings.Name = "buttonUpdateUserSettings";
       this.buttonUpdateUserSettings.Size = new System.Drawing.Size(112, 30);
@@ -3394,6 +3429,7 @@ namespace SelnoMex
       // 
       // buttonDisplayDefaults
       // 
+      this.buttonDisplayDefaults.ForeColor = System.Drawing.SystemColors.ControlText;
       this.buttonDisplayDefaults.Location = new System.Drawing.Point(442, 128);
       this.buttonDisplayDefaults.Name = "buttonDisplayDefaults";
       this.buttonDisplayDefaults.Size = new System.Drawing.Size(112, 30);
@@ -3405,6 +3441,7 @@ namespace SelnoMex
       // 
       // buttonViewAllVersions
       // 
+      this.buttonViewAllVersions.ForeColor = System.Drawing.SystemColors.ControlText;
       this.buttonViewAllVersions.Location = new System.Drawing.Point(442, 164);
       this.buttonViewAllVersions.Name = "buttonViewAllVersions";
       this.buttonViewAllVersions.Size = new System.Drawing.Size(112, 30);
@@ -3417,6 +3454,7 @@ namespace SelnoMex
       // 
       // buttonDataLog
       // 
+      this.buttonDataLog.ForeColor = System.Drawing.SystemColors.ControlText;
       this.buttonDataLog.Location = new System.Drawing.Point(442, 200);
       this.buttonDataLog.Name = "buttonDataLog";
       this.buttonDataLog.Size = new System.Drawing.Size(112, 30);
@@ -3428,6 +3466,7 @@ namespace SelnoMex
       // 
       // buttonLoadProfile
       // 
+      this.buttonLoadProfile.ForeColor = System.Drawing.SystemColors.ControlText;
       this.buttonLoadProfile.Location = new System.Drawing.Point(442, 236);
       this.buttonLoadProfile.Name = "buttonLoadProfile";
       this.buttonLoadProfile.Size = new System.Drawing.Size(112, 30);
@@ -3459,6 +3498,7 @@ namespace SelnoMex
       // buttonDoUpdate
       // 
       this.buttonDoUpdate.Enabled = false;
+      this.buttonDoUpdate.ForeColor = System.Drawing.SystemColors.ControlText;
       this.buttonDoUpdate.Location = new System.Drawing.Point(562, 190);
       this.buttonDoUpdate.Name = "buttonDoUpdate";
       this.buttonDoUpdate.Size = new System.Drawing.Size(76, 28);
