@@ -4,7 +4,8 @@
  * writing the three 8-byte settings rows, the conversion between those bytes and the trackbars,
  * the firmware lists and defaults from the database, and the firmware update. The settings bytes
  * follow the order of CyveNia.cs's B1 defaults below version 29 and FormFX's order for 29 from
- * there, and the built-in defaults are placed by that layout; B1R0 adds reverse type and strength where B1F0 always sends forward-only values.
+ * there, and the built-in defaults are placed by that layout. B1R0 adds reverse type and
+ * strength, where B1F0 always sends forward-only values.
  */
 using System;
 using System.ComponentModel;
@@ -179,6 +180,7 @@ namespace SelnoMex
             {
                 // The pinger stops polling before the device is let go; otherwise it reports a
                 // disconnect whose message box keeps the program running after the main form closes.
+                checkConnection = false;
                 backgroundWorkerPinger.CancelAsync();
                 _commDev = null;
                 e.Cancel = false;

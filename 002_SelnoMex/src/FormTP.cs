@@ -90,6 +90,7 @@ namespace SelnoMex
 			this.buttonWrite.Name = "buttonWrite";
 			this.buttonWrite.Size = new System.Drawing.Size(120, 28);
 			this.buttonWrite.Text = "Write";
+			this.buttonWrite.BackColor = SystemColors.Control;
 			this.buttonWrite.Click += new System.EventHandler(this.buttonWrite_Click);
 			//
 			// buttonClose
@@ -98,6 +99,7 @@ namespace SelnoMex
 			this.buttonClose.Name = "buttonClose";
 			this.buttonClose.Size = new System.Drawing.Size(120, 28);
 			this.buttonClose.Text = "Close";
+			this.buttonClose.BackColor = SystemColors.Control;
 			this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
 			//
 			// FormTP
