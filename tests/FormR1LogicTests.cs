@@ -30,6 +30,7 @@ namespace SelnoMex.Tests
 		private Hashtable _saved = new Hashtable();
 		private System.Threading.Timer _presser;
 		private HashSet<Form> _seen = new HashSet<Form>();
+		private HashSet<Form> _before;
 		public string Memory;
 		public FormHW Main;
 		/// <summary>
@@ -41,6 +42,7 @@ namespace SelnoMex.Tests
 		public ProgramRun(string esc, string memoryText)
 		{
 			StartupFolder.Prepare();
+			_before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
 			foreach (string name in Settings)
 			{
 				_saved[name] = Environment.GetEnvironmentVariable(name);
@@ -124,12 +126,12 @@ namespace SelnoMex.Tests
 		}
 
 		/// <summary>
-		/// The open form of type T once it is shown and loaded.
+		/// The form of type T this run opened, once it is shown and loaded.
 		/// </summary>
-		public static T Shown<T>() where T : Form
+		public T Shown<T>() where T : Form
 		{
 			T form = null;
-			Until(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)) != null);
+			Until(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !_before.Contains(f))) != null);
 			Pump(1500);
 			return form;
 		}
@@ -176,7 +178,7 @@ namespace SelnoMex.Tests
 
 		public void Dispose()
 		{
-			foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToArray())
+			foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !_before.Contains(f)).Reverse().ToArray())
 				f.Close();
 			Pump(500);
 			_presser.Dispose();
@@ -247,7 +249,7 @@ namespace SelnoMex.Tests
 		{
 			using (ProgramRun run = new ProgramRun("R2TM235", R2TM235))
 			{
-				FormR1 form = ProgramRun.Shown<FormR1>();
+				FormR1 form = run.Shown<FormR1>();
 				byte[] read = run.Rows("P", 0, 7);
 				// Drag brake 40 up to 41, and C1's middle point (its table entry 32) to 200.
 				ProgramRun.Click(form, "upbutton0");
@@ -276,7 +278,7 @@ namespace SelnoMex.Tests
 		{
 			using (ProgramRun run = new ProgramRun("R2TM235", R2TM235))
 			{
-				FormR1 form = ProgramRun.Shown<FormR1>();
+				FormR1 form = run.Shown<FormR1>();
 				DynamicCurve curve = ProgramRun.All(form).OfType<DynamicCurve>().Single();
 				Drag(curve, 64, 100);
 				string file = Path.ChangeExtension(run.Memory, ".ttp");

@@ -495,6 +495,10 @@ namespace SelnoMex
             }
             else
             {
+                // The pinger ends on the released device below. Its end is not reported: a
+                // "disconnected" message box then would keep the program running after the main
+                // form closes.
+                backgroundWorkerPinger.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(backgroundWorkerPinger_RunWorkerCompleted);
                 backgroundWorkerPinger.CancelAsync();
                 _commDev = null;//release the object on close
                 //close form, shuts down entire app

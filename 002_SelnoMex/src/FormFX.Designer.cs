@@ -1711,10 +1711,6 @@ namespace SelnoMex
 			this.textBoxDefaultKey.TabStop = false;
 			this.textBoxDefaultKey.Visible = false;
 			// 
-			// openFileDialog1
-			// 
-			this.openFileDialog1.Filter = "User Profiles (*.fxf;*.fxr)|*.fxf;*.fxr";
-			// 
 			// tmrProgressBar
 			// 
 			this.tmrProgressBar.Interval = 1000;
