@@ -151,20 +151,17 @@ namespace SelnoMex.Tests
         }
 
         [Fact]
-        public void DefaultsShowTheDatabasesDefaultsAndWithoutARowTheBuiltInOnes()
+        public void DefaultsShowTheDatabasesDefaults()
         {
-            foreach (string esc in new[] { "B1R0030", "B1R0029" })
+            using (new ProgramRun("B1R0030", B1From029))
             {
-                using (new ProgramRun(esc, B1From029))
-                {
-                    Form2 form = ProgramRun.Shown<Form2>();
-                    ProgramRun.Click(form, "buttonDisplayDefaults");
-                    Assert.Equal(new[] { 0, 34, 100, 3, 0, 3 }, new[] { "trackBarDragBrake", "trackBarNeutralWidth",
-                        "trackBarCurrentLimit", "trackBarThrottleProfile", "trackBarPushControl", "trackBarBrakeProfile" }
-                        .Select(t => Value(form, t)));
-                    // the database row has the B1R0's reverse; the built-in defaults are forward only
-                    Assert.Equal(esc == "B1R0030" ? "DLY" : "FWD", Led(form, "labelReverseTypeLED"));
-                }
+                Form2 form = ProgramRun.Shown<Form2>();
+                ProgramRun.Click(form, "buttonDisplayDefaults");
+                Assert.Equal(new[] { 0, 34, 100, 3, 0, 3 }, new[] { "trackBarDragBrake", "trackBarNeutralWidth",
+                    "trackBarCurrentLimit", "trackBarThrottleProfile", "trackBarPushControl", "trackBarBrakeProfile" }
+                    .Select(t => Value(form, t)));
+                // the database row has the B1R0's reverse
+                Assert.Equal("DLY", Led(form, "labelReverseTypeLED"));
             }
         }
 
@@ -178,9 +175,9 @@ namespace SelnoMex.Tests
                 ProgramRun.Click(form, "buttonViewAllVersions");
                 Assert.Equal(width + 90, form.Width);
                 ComboBox versions = (ComboBox)ProgramRun.Get(form, "comboBoxFirmwareVersions");
-                Assert.Equal(new[] { "Version 032", "Version 030", "Version 028" },
+                Assert.Equal(new[] { "Version 032", "Version 031", "Version 030", "Version 029", "Version 028" },
                     versions.Items.Cast<object>().Select(i => versions.GetItemText(i)));
-                versions.SelectedIndex = 2;
+                versions.SelectedIndex = 4;
                 ProgramRun.Click(form, "buttonDoUpdate");
                 TextBox version = (TextBox)ProgramRun.Get(form, "textBoxCurrentVersion");
                 ProgramRun.Until(() => version.Text == "028" && form.Visible && form.Width == width, 60);
@@ -219,7 +216,7 @@ namespace SelnoMex.Tests
             int stage = 0;
             try
             {
-                List<string> messages = ProgramTests.RunMainWindow(hw =>
+                List<string> messages = ProgramRun.RunMainWindow(hw =>
                 {
                     Form2 open = Application.OpenForms.OfType<Form2>().FirstOrDefault(f => f.Visible);
                     if (stage == 0 && open != null)

@@ -190,7 +190,7 @@ namespace SelnoMex.Tests
 				ProgramRun.Click(form, "buttonViewAllVersions");
 				Assert.Equal(width + 90, form.Width);
 				ComboBox versions = (ComboBox)ProgramRun.Get(form, "comboBoxFirmwareVersions");
-				Assert.Equal(new[] { "Version 032", "Version 030", "Version 028" },
+				Assert.Equal(new[] { "Version 032", "Version 031", "Version 030", "Version 029", "Version 028" },
 					versions.Items.Cast<object>().Select(i => versions.GetItemText(i)));
 				versions.SelectedIndex = 0;
 				ProgramRun.Click(form, "buttonDoUpdate");
@@ -231,7 +231,7 @@ namespace SelnoMex.Tests
 			int stage = 0;
 			try
 			{
-				List<string> messages = ProgramTests.RunMainWindow(hw =>
+				List<string> messages = ProgramRun.RunMainWindow(hw =>
 				{
 					FormFX open = Application.OpenForms.OfType<FormFX>().FirstOrDefault(f => f.Visible);
 					if (stage == 0 && open != null)

@@ -1,8 +1,7 @@
 /*
  * Tests of FormR1's settings logic (issue 8): the program is started from its main form with the
  * stand-in speed control, FormR1 reads the settings, and its buttons write them back. Also the
- * throttle profile page's curve and its .ttp files. ProgramRun, shared with FormTPTests, starts the
- * program, pumps its messages and presses OK on every message box.
+ * throttle profile page's curve and its .ttp files, through ProgramRun.
  */
 using System;
 using System.Collections;
@@ -18,176 +17,6 @@ using Xunit;
 
 namespace SelnoMex.Tests
 {
-	/// <summary>
-	/// Runs the program as Program.Main does, with the stand-in adapter and the speed control named by
-	/// id and the memory file given, on the test's thread.
-	/// </summary>
-	internal class ProgramRun : IDisposable
-	{
-		private static readonly string[] Settings = {"HOTWIRE_ADAPTER", "HOTWIRE_ADAPTER_VERSION", "HOTWIRE_ESC",
-			"HOTWIRE_ESC_MEMORY", "HOTWIRE_ESC_LOG", "HOTWIRE_ESC_PLUGGED"};
-
-		private Hashtable _saved = new Hashtable();
-		private System.Threading.Timer _presser;
-		private HashSet<Form> _seen = new HashSet<Form>();
-		private HashSet<Form> _before;
-		public string Memory;
-		public FormHW Main;
-		/// <summary>
-		/// Answers to give, in turn, to the message boxes and file dialogs: "OK", "Cancel" or a file
-		/// name for a file dialog. When none is left, message boxes get OK.
-		/// </summary>
-		public Queue<string> Answers = new Queue<string>();
-
-		public ProgramRun(string esc, string memoryText)
-		{
-			StartupFolder.Prepare();
-			_before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-			foreach (string name in Settings)
-			{
-				_saved[name] = Environment.GetEnvironmentVariable(name);
-				Environment.SetEnvironmentVariable(name, null);
-			}
-			Memory = Path.Combine(Path.GetTempPath(), "h8-" + Guid.NewGuid().ToString("N") + ".txt");
-			if (memoryText != null)
-				File.WriteAllText(Memory, memoryText);
-			Environment.SetEnvironmentVariable("HOTWIRE_ESC", esc);
-			Environment.SetEnvironmentVariable("HOTWIRE_ESC_MEMORY", Memory);
-
-			// Dialogs run modal loops on the UI thread or on the form's worker threads, which the UI
-			// thread joins, so they are answered from a thread of their own.
-			_presser = new System.Threading.Timer(delegate { Answer(); }, null, 200, 200);
-			Main = new FormHW();
-			Main.Show();
-		}
-
-		private void Answer()
-		{
-			Form[] open;
-			try
-			{
-				open = Application.OpenForms.Cast<Form>().Where(f => f.Visible && (f is CustomMessageBox.MyMessageBox || IsFileDialog(f))).ToArray();
-			}
-			catch (InvalidOperationException)
-			{
-				return;
-			}
-			foreach (Form f in open.Where(f => _seen.Add(f)))
-			{
-				string answer;
-				lock (Answers)
-					answer = Answers.Count > 0 ? Answers.Dequeue() : "OK";
-				f.BeginInvoke((Action)(() => Press(f, answer)));
-			}
-		}
-
-		private static bool IsFileDialog(Form f)
-		{
-			return f.GetType().Name == "DialogForm";
-		}
-
-		private static void Press(Form f, string answer)
-		{
-			if (IsFileDialog(f))
-			{
-				// Mono's file dialog: the file name box, then its Save/Open button.
-				ComboBox name = All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
-				name.Text = answer;
-				All(f).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-			}
-			else
-			{
-				All(f).OfType<Button>().Single(b => b.Text == answer).PerformClick();
-			}
-		}
-
-		public static IEnumerable<Control> All(Control c)
-		{
-			foreach (Control child in c.Controls)
-			{
-				yield return child;
-				foreach (Control grandchild in All(child))
-					yield return grandchild;
-			}
-		}
-
-		/// <summary>
-		/// Pumps messages until done holds; fails after the given seconds.
-		/// </summary>
-		public static void Until(Func<bool> done, int seconds = 30)
-		{
-			DateTime giveUp = DateTime.Now.AddSeconds(seconds);
-			while (!done())
-			{
-				Assert.True(DateTime.Now < giveUp, "timed out");
-				Application.DoEvents();
-				Thread.Sleep(10);
-			}
-		}
-
-		/// <summary>
-		/// The form of type T this run opened, once it is shown and loaded.
-		/// </summary>
-		public T Shown<T>() where T : Form
-		{
-			T form = null;
-			Until(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !_before.Contains(f))) != null);
-			Pump(1500);
-			return form;
-		}
-
-		public static void Pump(int milliseconds)
-		{
-			DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-			Until(() => DateTime.Now > end);
-		}
-
-		/// <summary>
-		/// Clicks the named button, first bringing up the tab it is on.
-		/// </summary>
-		public static void Click(Form form, string name)
-		{
-			Button button = (Button)All(form).Single(c => c.Name == name);
-			for (Control c = button; c != null; c = c.Parent)
-				if (c is TabPage)
-					((TabControl)c.Parent).SelectedTab = (TabPage)c;
-			button.PerformClick();
-		}
-
-		public static object Get(object o, string field)
-		{
-			return o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-		}
-
-		/// <summary>
-		/// The memory file's rows of the given kind ("P" settings, "T" throttle) as bytes.
-		/// </summary>
-		public byte[] Rows(string kind, int first, int count)
-		{
-			byte[] bytes = new byte[count * 8];
-			foreach (string line in File.ReadAllLines(Memory))
-			{
-				string[] words = line.Split(' ');
-				int row;
-				if (words[0] == kind && int.TryParse(words[1], out row) && row >= first && row < first + count)
-					for (int i = 0; i < 8; i++)
-						bytes[(row - first) * 8 + i] = Convert.ToByte(words[2 + i], 16);
-			}
-			return bytes;
-		}
-
-		public void Dispose()
-		{
-			foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !_before.Contains(f)).Reverse().ToArray())
-				f.Close();
-			Pump(500);
-			_presser.Dispose();
-			foreach (string name in Settings)
-				Environment.SetEnvironmentVariable(name, (string)_saved[name]);
-			File.Delete(Memory);
-		}
-	}
-
 	public class FormR1LogicTests
 	{
 		/// <summary>
@@ -249,7 +78,7 @@ namespace SelnoMex.Tests
 		{
 			using (ProgramRun run = new ProgramRun("R2TM235", R2TM235))
 			{
-				FormR1 form = run.Shown<FormR1>();
+				FormR1 form = ProgramRun.Shown<FormR1>();
 				byte[] read = run.Rows("P", 0, 7);
 				// Drag brake 40 up to 41, and C1's middle point (its table entry 32) to 200.
 				ProgramRun.Click(form, "upbutton0");
@@ -278,7 +107,7 @@ namespace SelnoMex.Tests
 		{
 			using (ProgramRun run = new ProgramRun("R2TM235", R2TM235))
 			{
-				FormR1 form = run.Shown<FormR1>();
+				FormR1 form = ProgramRun.Shown<FormR1>();
 				DynamicCurve curve = ProgramRun.All(form).OfType<DynamicCurve>().Single();
 				Drag(curve, 64, 100);
 				string file = Path.ChangeExtension(run.Memory, ".ttp");

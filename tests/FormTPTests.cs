@@ -35,13 +35,13 @@ namespace SelnoMex.Tests
 		/// Opens FormTP from the caller, reshapes the curve, writes it, closes the window and opens it
 		/// again; checks the shown curve, the written rows and the caller's return.
 		/// </summary>
-		private static void OpenWriteClose(string esc, string rows0to2, Func<ProgramRun, Form> caller)
+		private static void OpenWriteClose(string esc, string rows0to2, Func<Form> caller)
 		{
 			using (ProgramRun run = new ProgramRun(esc, Memory(rows0to2)))
 			{
-				Form form = caller(run);
+				Form form = caller();
 				ProgramRun.Click(form, "buttonThrottleProfile");
-				FormTP tp = run.Shown<FormTP>();
+				FormTP tp = ProgramRun.Shown<FormTP>();
 				Assert.False(form.Visible);
 				DynamicCurve curve = ProgramRun.All(tp).OfType<DynamicCurve>().Single();
 				// The profile's first value, entries 16, 32, 48 and its last value.
@@ -56,7 +56,7 @@ namespace SelnoMex.Tests
 				ProgramRun.Click(tp, "buttonClose");
 				ProgramRun.Until(() => form.Visible);
 				ProgramRun.Click(form, "buttonThrottleProfile");
-				tp = run.Shown<FormTP>();
+				tp = ProgramRun.Shown<FormTP>();
 				Assert.Equal(150, FormR1LogicTests.Points(ProgramRun.All(tp).OfType<DynamicCurve>().Single())[2].Y);
 			}
 		}
@@ -65,14 +65,14 @@ namespace SelnoMex.Tests
 		public void FormFXProfileIsShownWrittenAndReopened()
 		{
 			OpenWriteClose("FXF0031", "P 0 55 01 33 33 01 02 00 FF\nP 1 03 03 03 06 94 08 F8 0B\nP 2 5D 04 09 07 FC F1 E6 DB\n",
-				run => run.Shown<FormFX>());
+				() => ProgramRun.Shown<FormFX>());
 		}
 
 		[Fact]
 		public void Form2ProfileIsShownWrittenAndReopened()
 		{
 			OpenWriteClose("B1F0031", "P 0 55 01 33 33 01 02 00 28\nP 1 03 03 03 06 94 08 F8 0B\nP 2 5D 43 09 07 FC F1 E6 DB\n",
-				run => run.Shown<Form2>());
+				() => ProgramRun.Shown<Form2>());
 		}
 	}
 }

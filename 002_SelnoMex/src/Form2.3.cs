@@ -178,9 +178,10 @@ namespace SelnoMex
             }
             else
             {
-                // The pinger stops polling before the device is let go; otherwise it reports a
-                // disconnect whose message box keeps the program running after the main form closes.
-                checkConnection = false;
+                // The pinger ends on the released device below. Its end is not reported: a
+                // "disconnected" message box then would keep the program running after the main
+                // form closes.
+                backgroundWorkerPinger.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(backgroundWorkerPinger_RunWorkerCompleted);
                 backgroundWorkerPinger.CancelAsync();
                 _commDev = null;
                 e.Cancel = false;

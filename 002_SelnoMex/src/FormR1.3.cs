@@ -530,7 +530,9 @@ Text= "R1/R1 Pro";
             else
             {
                 // Otherwise the pinger is asked to stop, the device reference is dropped and the
-                // main form is closed as well.
+                // main form is closed as well. The pinger's end is not reported: a "disconnected"
+                // message box then would keep the program running after the main form closes.
+                backgroundWorkerPinger.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(backgroundWorkerPinger_RunWorkerCompleted);
                 backgroundWorkerPinger.CancelAsync();
                 this._commDev = null;
                 e.Cancel = false;
