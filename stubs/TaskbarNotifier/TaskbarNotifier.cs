@@ -65,7 +65,8 @@ namespace CustomUIControls
             this.timeToShow = timeToShow;
             this.timeToStay = timeToStay;
             this.timeToHide = timeToHide;
-            this.shownAt = DateTime.Now;
+            // The times count from the first tick, when the caller's thread can draw the popup.
+            this.shownAt = DateTime.MinValue;
             PlaceAt(0);
             base.Show();
             this.timerAnimation.Start();
@@ -84,6 +85,8 @@ namespace CustomUIControls
 
         private void timerAnimation_Tick(object sender, EventArgs e)
         {
+            if (this.shownAt == DateTime.MinValue)
+                this.shownAt = DateTime.Now;
             double elapsed = (DateTime.Now - this.shownAt).TotalMilliseconds;
             if (elapsed < this.timeToShow)
             {
