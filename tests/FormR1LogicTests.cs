@@ -128,6 +128,93 @@ namespace SelnoMex.Tests
 			}
 		}
 
+		private static string Bootloader()
+		{
+			return CommDevice.GetDevices()[0].GetBootloaderVersion();
+		}
+
+		[Fact]
+		public void TooOldFirmwareIsUpdatedToTheNewestAndTooNewIsWarned()
+		{
+			using (new ProgramRun("R2TM207", null))
+				ProgramRun.Until(() => Bootloader() == "R2TM238", 120);
+			using (ProgramRun run = new ProgramRun("R2TM239", null))
+			{
+				ProgramRun.Shown<FormR1>();
+				Assert.Contains(run.Messages, m => m.StartsWith("Your Speed Control contains\n software that may not be"));
+			}
+		}
+
+		[Fact]
+		public void DefaultsShowTheDatabasesDefaultsWithoutTouchingTheSpeedControl()
+		{
+			using (ProgramRun run = new ProgramRun("R2TM235", R2TM235))
+			{
+				FormR1 form = ProgramRun.Shown<FormR1>();
+				byte[] rows = run.Rows("P", 0, 7);
+				ProgramRun.Click(form, "buttonDisplayDefaults");
+				ProgramRun.Pump(500);
+				Assert.Equal(1, ((TrackBar)ProgramRun.Get(form, "trackBarDragBrake")).Value);
+				Assert.Equal(rows, run.Rows("P", 0, 7));
+			}
+		}
+
+		[Fact]
+		public void AProfileSavedThroughFormMRComesBackWhenItsFileIsDropped()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "profile-" + Guid.NewGuid().ToString("N") + ".mr1");
+			using (ProgramRun run = new ProgramRun("25S2235", null))
+			{
+				FormMR form = ProgramRun.Shown<FormMR>();
+				TrackBar dragBrake = (TrackBar)ProgramRun.Get(form, "trackBarDragBrake");
+				ProgramRun.Click(form, "upbutton0");
+				int saved = dragBrake.Value;
+				run.Answers.Enqueue(file);
+				ProgramRun.Click(form, "buttonSaveSetup");
+				ProgramRun.Until(() => File.Exists(file));
+				ProgramRun.Click(form, "downbutton0");
+				Assert.NotEqual(saved, dragBrake.Value);
+
+				run.Answers.Enqueue(file);
+				DataObject drop = new DataObject(DataFormats.FileDrop, new[] { file });
+				typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(form, new object[] { new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+				ProgramRun.Until(() => dragBrake.Value == saved);
+			}
+			File.Delete(file);
+		}
+
+		[Fact]
+		public void UpdateFlashesTheVersionChosenInTheList()
+		{
+			using (new ProgramRun("R2TM235", R2TM235))
+			{
+				FormR1 form = ProgramRun.Shown<FormR1>();
+				ProgramRun.Click(form, "buttonViewAllVersions");
+				ListBox versions = (ListBox)ProgramRun.Get(form, "listBox1");
+				Assert.Equal(new[] { "Version 238", "Version 235", "Version 232", "Version 220" },
+					versions.Items.Cast<object>().Select(i => versions.GetItemText(i)));
+				versions.SelectedIndex = 2;
+				ProgramRun.Click(form, "buttonDoUpdate");
+				ProgramRun.Until(() => Bootloader() == "R2TM232", 120);
+			}
+		}
+
+		[Fact]
+		public void UnpluggingShowsDisconnectedAndGoesBackToSearching()
+		{
+			string plugged = Path.Combine(Path.GetTempPath(), "plugged-" + Guid.NewGuid().ToString("N"));
+			File.WriteAllText(plugged, "");
+			using (ProgramRun run = new ProgramRun("R2TM235", R2TM235))
+			{
+				Environment.SetEnvironmentVariable("HOTWIRE_ESC_PLUGGED", plugged);
+				FormR1 form = ProgramRun.Shown<FormR1>();
+				File.Delete(plugged);
+				ProgramRun.Until(() => run.Main.Visible && !form.Visible);
+				Assert.Contains("ESC Disconnected! \n \n Closing...", run.Messages);
+			}
+		}
+
 		[Fact]
 		public void CurvePassesThroughItsPointsWithoutOvershoot()
 		{

@@ -159,7 +159,11 @@ namespace SelnoMex.Tests
 
 		public static object Get(object o, string field)
 		{
-			return o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+			// A private field of a base class (FormMR's of FormR1) is found on that class.
+			Type type = o.GetType();
+			while (type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null)
+				type = type.BaseType;
+			return type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
 		}
 
 		/// <summary>
