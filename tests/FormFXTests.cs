@@ -221,39 +221,7 @@ namespace SelnoMex.Tests
 		[Fact]
 		public void UnpluggingGoesBackToSearchingAndClosingEndsTheProgram()
 		{
-			// Run as Program.Main runs the main window, so that a window left open shows as a hang.
-			StartupFolder.Prepare();
-			string plugged = Path.Combine(Path.GetTempPath(), "formfx-" + Guid.NewGuid().ToString("N"));
-			File.WriteAllText(plugged, "");
-			Environment.SetEnvironmentVariable("HOTWIRE_ESC", "FXF0032");
-			Environment.SetEnvironmentVariable("HOTWIRE_ESC_MEMORY", plugged + ".txt");
-			Environment.SetEnvironmentVariable("HOTWIRE_ESC_PLUGGED", plugged);
-			int stage = 0;
-			try
-			{
-				List<string> messages = ProgramRun.RunMainWindow(hw =>
-				{
-					FormFX open = Application.OpenForms.OfType<FormFX>().FirstOrDefault(f => f.Visible);
-					if (stage == 0 && open != null)
-						File.Delete(plugged);
-					else if (stage == 1 && open == null && hw.Visible)
-						File.WriteAllText(plugged, "");
-					else if (stage == 2 && open != null)
-						open.Close();
-					else
-						return;
-					stage++;
-				}, 60);
-				Assert.Equal(3, stage);
-				Assert.Equal("ESC Disconnected! \n \n Closing...", messages.First());
-			}
-			finally
-			{
-				foreach (string name in new[] { "HOTWIRE_ESC", "HOTWIRE_ESC_MEMORY", "HOTWIRE_ESC_PLUGGED" })
-					Environment.SetEnvironmentVariable(name, null);
-				File.Delete(plugged);
-				File.Delete(plugged + ".txt");
-			}
+			Assert.Equal("ESC Disconnected! \n \n Closing...", ProgramRun.UnplugPlugAndClose<FormFX>("FXF0032").First());
 		}
 	}
 }

@@ -195,6 +195,48 @@ namespace SelnoMex.Tests
 		}
 
 		/// <summary>
+		/// Runs the main window as Program.Main does with the speed control of the given bootloader
+		/// string attached; once its form T shows, unplugs it, plugs it in again once the main window
+		/// searches, and closes T when it shows again. A window left open shows as a time-out. Returns
+		/// the texts of the message boxes.
+		/// </summary>
+		public static List<string> UnplugPlugAndClose<T>(string esc) where T : Form
+		{
+			StartupFolder.Prepare();
+			string plugged = Path.Combine(Path.GetTempPath(), "plugged-" + Guid.NewGuid().ToString("N"));
+			File.WriteAllText(plugged, "");
+			Environment.SetEnvironmentVariable("HOTWIRE_ESC", esc);
+			Environment.SetEnvironmentVariable("HOTWIRE_ESC_MEMORY", plugged + ".txt");
+			Environment.SetEnvironmentVariable("HOTWIRE_ESC_PLUGGED", plugged);
+			int stage = 0;
+			try
+			{
+				List<string> messages = RunMainWindow(hw =>
+				{
+					T open = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+					if (stage == 0 && open != null)
+						File.Delete(plugged);
+					else if (stage == 1 && open == null && hw.Visible)
+						File.WriteAllText(plugged, "");
+					else if (stage == 2 && open != null)
+						open.Close();
+					else
+						return;
+					stage++;
+				}, 60);
+				Assert.Equal(3, stage);
+				return messages;
+			}
+			finally
+			{
+				foreach (string name in new[] { "HOTWIRE_ESC", "HOTWIRE_ESC_MEMORY", "HOTWIRE_ESC_PLUGGED" })
+					Environment.SetEnvironmentVariable(name, null);
+				File.Delete(plugged);
+				File.Delete(plugged + ".txt");
+			}
+		}
+
+		/// <summary>
 		/// Runs FormHW as Program.Main does. Each 100 ms tick presses OK on the open message boxes and,
 		/// once the window's first search (after a second) has adopted the adapter, calls step with the
 		/// main window. After the given seconds every window is closed and the
