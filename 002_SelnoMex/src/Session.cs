@@ -4,7 +4,7 @@
  * headers and flag-prefixed sample records. It builds one Session for each run.
  * StoreMultiSessionFile and ParseMultiSessionFile write and read runs as "#"-prefixed header lines
  * plus comma rows, and the Encrypted pair does the same with each line passed through
- * EncrypterDecrypter. Every parser collects the current run's points and idle spans in ArrayLists,
+ * UserProfile.Encrypt. Every parser collects the current run's points and idle spans in ArrayLists,
  * and turns them into a Session only when the next run header or the end of input arrives.
  */
 using System;
@@ -590,7 +590,7 @@ namespace SelnoMex
 
 		/// <summary>
 		/// Writes the same run data as StoreSessionData, without '#' prefixes or padding, and
-		/// passes each line through EncrypterDecrypter.Encrypt before writing it. No reset line is
+		/// passes each line through UserProfile.Encrypt before writing it. No reset line is
 		/// written, so the encrypted reader keeps its own reset value for the run.
 		/// </summary>
 		public void StoreEncryptedSessionData(StreamWriter w)
