@@ -19,7 +19,6 @@ namespace UMD.HCIL.Piccolo
         private PNode root = new PNode();
         private PCamera camera = new PCamera();
         private PLayer layer = new PLayer();
-        private PZoomEventHandler zoomEventHandler;
 
         private List<PNode> pressedPath;
         private bool dragStarted;
@@ -31,7 +30,6 @@ namespace UMD.HCIL.Piccolo
             root.AddChild(layer);
             camera.AddLayer(0, layer);
             camera.SetCanvas(this);
-            ZoomEventHandler = new PZoomEventHandler();
 
             this.BackColor = Color.White;
             this.DoubleBuffered = true;
@@ -54,20 +52,9 @@ namespace UMD.HCIL.Piccolo
         }
 
         /// <summary>
-        /// The handler on the camera that zooms with the right button; null removes it.
+        /// The canvas's zoom handler; the callers only set it to null, as this canvas has none.
         /// </summary>
-        public PZoomEventHandler ZoomEventHandler
-        {
-            get { return zoomEventHandler; }
-            set
-            {
-                if (zoomEventHandler != null)
-                    camera.RemoveInputEventListener(zoomEventHandler);
-                zoomEventHandler = value;
-                if (zoomEventHandler != null)
-                    camera.AddInputEventListener(zoomEventHandler);
-            }
-        }
+        public PZoomEventHandler ZoomEventHandler { get; set; }
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -97,7 +84,7 @@ namespace UMD.HCIL.Piccolo
 
         private PInputEventArgs NewEvent(PInputType type, MouseButtons button, Point location, int wheelDelta)
         {
-            return new PInputEventArgs(type, button, camera.ViewToLayers(location), location, wheelDelta);
+            return new PInputEventArgs(type, button, camera.ViewToLayers(location), wheelDelta);
         }
 
         /// <summary>

@@ -50,11 +50,6 @@ namespace UMD.HCIL.Piccolo
             listeners.Add(listener);
         }
 
-        internal void RemoveInputEventListener(PDragEventHandler listener)
-        {
-            listeners.Remove(listener);
-        }
-
         /// <summary>
         /// The node's own extent in its own coordinates; empty for a node that draws nothing.
         /// </summary>

@@ -28,17 +28,15 @@ namespace UMD.HCIL.Piccolo.Event
         private PInputType type;
         private MouseButtons button;
         private PointF position;
-        private Point canvasPosition;
         private int wheelDelta;
         private PNode pickedNode;
         private bool handled;
 
-        internal PInputEventArgs(PInputType type, MouseButtons button, PointF position, Point canvasPosition, int wheelDelta)
+        internal PInputEventArgs(PInputType type, MouseButtons button, PointF position, int wheelDelta)
         {
             this.type = type;
             this.button = button;
             this.position = position;
-            this.canvasPosition = canvasPosition;
             this.wheelDelta = wheelDelta;
         }
 
@@ -76,11 +74,6 @@ namespace UMD.HCIL.Piccolo.Event
         public PointF Position
         {
             get { return position; }
-        }
-
-        internal Point CanvasPosition
-        {
-            get { return canvasPosition; }
         }
 
         public PNode PickedNode
