@@ -2997,9 +2997,6 @@ namespace SelnoMex
             // toolStripMenuItemEscTemp
             // 
             this.toolStripMenuItemEscTemp.CheckOnClick = true;
-            this.toolStripMenuItemEscTemp.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.imperialToolStripMenuItem,
-            this.metricCToolStripMenuItem});
             this.toolStripMenuItemEscTemp.Name = "toolStripMenuItemEscTemp";
             this.toolStripMenuItemEscTemp.Size = new System.Drawing.Size(181, 22);
             this.toolStripMenuItemEscTemp.Text = "ESC Temp";
@@ -3022,9 +3019,6 @@ namespace SelnoMex
             // toolStripMenuItemSpeed
             // 
             this.toolStripMenuItemSpeed.CheckOnClick = true;
-            this.toolStripMenuItemSpeed.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.poleMotorToolStripMenuItem,
-            this.poleMotorToolStripMenuItem1});
             this.toolStripMenuItemSpeed.Name = "toolStripMenuItemSpeed";
             this.toolStripMenuItemSpeed.Size = new System.Drawing.Size(181, 22);
             this.toolStripMenuItemSpeed.Text = "RPM";
@@ -3047,9 +3041,6 @@ namespace SelnoMex
             // toolStripMenuItemMotorTemp
             // 
             this.toolStripMenuItemMotorTemp.CheckOnClick = true;
-            this.toolStripMenuItemMotorTemp.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.englishFToolStripMenuItem,
-            this.metricFToolStripMenuItem});
             this.toolStripMenuItemMotorTemp.Name = "toolStripMenuItemMotorTemp";
             this.toolStripMenuItemMotorTemp.Size = new System.Drawing.Size(181, 22);
             this.toolStripMenuItemMotorTemp.Text = "Motor Temp";
