@@ -119,9 +119,12 @@ namespace SelnoMex.Tests
         [Fact]
         public void WriteSendsTheSettingsAndReadingAgainShowsThem()
         {
-            using (ProgramRun run = new ProgramRun("B1R0030", B1From029))
+            // A custom throttle profile in rows 32..39, which the write keeps.
+            string profile = string.Concat(Enumerable.Range(32, 8).Select(row => "P " + row + " 01 02 03 04 05 06 07 " + row + "\n"));
+            using (ProgramRun run = new ProgramRun("B1R0030", B1From029 + profile))
             {
                 Form2 form = ProgramRun.Shown<Form2>();
+                byte[] rows = run.Rows("P", 32, 8);
                 Menu(form, "toolStripMenuItemDragBrakeMin");
                 Press(form, "upbutton0", 3);
                 Menu(form, "toolStripMenuItemReverseType3");
@@ -131,6 +134,7 @@ namespace SelnoMex.Tests
                 byte[] row0 = run.Rows("P", 0, 1);
                 // reverse type 3, cutoff code 254 with 7.5 V as 41 + (7.5 - 3) / 0.075, drag brake 3 * 8
                 Assert.Equal(new byte[] { 3, 254, 101, 24 }, new[] { row0[1], row0[4], row0[5], row0[6] });
+                Assert.Equal(rows, run.Rows("P", 32, 8));
                 Menu(form, "toolStripMenuItemDragBrakeMax");
                 ProgramRun.Click(form, "buttonCurrentValues");
                 Assert.Equal(3, Value(form, "trackBarDragBrake"));
@@ -215,7 +219,7 @@ namespace SelnoMex.Tests
             using (ProgramRun run = new ProgramRun("B1F0033", B1From029))
             {
                 run.Answers.Enqueue("Cancel");
-                ProgramRun.Until(() => run.Main.IsDisposed);
+                Assert.True(run.Ends(30));
             }
         }
     }

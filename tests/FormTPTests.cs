@@ -45,7 +45,7 @@ namespace SelnoMex.Tests
 				Assert.False(form.Visible);
 				DynamicCurve curve = ProgramRun.All(tp).OfType<DynamicCurve>().Single();
 				// The profile's first value, entries 16, 32, 48 and its last value.
-				Assert.Equal(new[] {new Point(0, 0), new Point(64, 16), new Point(128, 64), new Point(192, 144), new Point(255, 248)},
+				Assert.Equal(new[] {new Point(0, 0), new Point(64, 16), new Point(128, 64), new Point(192, 144), new Point(252, 248)},
 					FormR1LogicTests.Points(curve));
 
 				FormR1LogicTests.Drag(curve, 128, 150);
@@ -58,6 +58,9 @@ namespace SelnoMex.Tests
 				ProgramRun.Click(form, "buttonThrottleProfile");
 				tp = ProgramRun.Shown<FormTP>();
 				Assert.Equal(150, FormR1LogicTests.Points(ProgramRun.All(tp).OfType<DynamicCurve>().Single())[2].Y);
+				// Written again unchanged, the profile stays as it is.
+				ProgramRun.Click(tp, "buttonWrite");
+				Assert.Equal(table, run.Rows("P", 32, 8));
 			}
 		}
 

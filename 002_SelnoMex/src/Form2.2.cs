@@ -537,7 +537,10 @@ namespace SelnoMex
             _commDev.EraseProgramValues();
             Debug.WriteLine("Erased Program Values");
             SendFormattedSettingsToESC(eepromBytes);
-
+            if (Convert.ToInt16(strdeviceVersion) >= abletoreadthrottleprofilememoryarea)
+            {
+                SendThrottleProfilesToESC(userThrottleProfileValues);
+            }
         }
         #endregion
 

@@ -536,6 +536,22 @@ namespace SelnoMex
         }
 
         /// <summary>
+        /// Writes the custom throttle profile vals[0..63] as the eight rows from
+        /// throttleprofilememoryaddress, with the pinger held off meanwhile.
+        /// </summary>
+        internal void SendThrottleProfilesToESC(Byte[] vals)
+        {
+            checkConnection = false;
+            for (int row = 0; row < 8; row++)
+            {
+                byte[] rowvals = new byte[8];
+                Array.Copy(vals, row * 8, rowvals, 0, 8);
+                _commDev.SetProgramValues(throttleprofilememoryaddress + row, rowvals, 0);
+            }
+            checkConnection = true;
+        }
+
+        /// <summary>
         /// Decodes the settings bytes into trackbar positions in
         /// formattedForTrackbarCurrentUserValues, each within its trackbar's range.
         /// </summary>

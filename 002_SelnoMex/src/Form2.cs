@@ -132,7 +132,7 @@ namespace SelnoMex
         private int unknown_22;
         private int unknown_23;
         private int unknown_18;
-        internal int throttleprofilememoryaddress;
+        private int throttleprofilememoryaddress;
         private int abletoreadthrottleprofilememoryarea;
         
         /// <summary>
@@ -374,7 +374,7 @@ namespace SelnoMex
         private System.Windows.Forms.Panel panelBrake;
         private System.Windows.Forms.Panel panelReverse;
 
-        internal bool checkConnection;
+        private bool checkConnection;
 
         /// <summary>
         /// Public, so other classes can read and replace it. Every user of the field sees the

@@ -20,7 +20,6 @@ namespace SelnoMex
 		/// </summary>
 		private static int ESCVALUES = 64;
 		private static int POINTS = 4;
-		private static int ROWLENGTH = 8;
 
 		private FormFX _formFX;
 		private Form2 _form2;
@@ -123,9 +122,10 @@ namespace SelnoMex
 
 		/// <summary>
 		/// Builds the curve points from the profile: its first value at x 0, the values at entries
-		/// 16, 32 and 48 at x 64, 128 and 192, and its last value at x 255. For a profile
+		/// 16, 32 and 48 at x 64, 128 and 192, and its last value at x 252, so entry i
+		/// lies at x i * POINTS, where buttonWrite_Click takes it from. For a profile
 		/// 0, ..., 40 (entry 16), ..., 90, ..., 160, ..., 250 the result is
-		/// "2.0,0.64,40.128,90.192,160.255,250".
+		/// "2.0,0.64,40.128,90.192,160.252,250".
 		/// </summary>
 		private string CreateAxisValues(byte[] profile)
 		{
@@ -140,7 +140,7 @@ namespace SelnoMex
 				sb.Append(",");
 				sb.Append((int)profile[i * ESCVALUES / 4]);
 			}
-			sb.Append(".255,");
+			sb.Append("." + (ESCVALUES - 1) * POINTS + ",");
 			sb.Append((int)profile[ESCVALUES - 1]);
 			return sb.ToString();
 		}
@@ -165,16 +165,7 @@ namespace SelnoMex
 			}
 			else
 			{
-				// The same rows FormFX.SendThrottleProfilesToESC writes, with the caller's pinger
-				// held off meanwhile.
-				_form2.checkConnection = false;
-				for (int row = 0; row < ESCVALUES / ROWLENGTH; row++)
-				{
-					byte[] rowvalues = new byte[ROWLENGTH];
-					Array.Copy(profile, row * ROWLENGTH, rowvalues, 0, ROWLENGTH);
-					_form2._commDev.SetProgramValues(_form2.throttleprofilememoryaddress + row, rowvalues, 0);
-				}
-				_form2.checkConnection = true;
+				_form2.SendThrottleProfilesToESC(profile);
 				Array.Copy(profile, _form2.userThrottleProfileValues, ESCVALUES);
 			}
 		}
