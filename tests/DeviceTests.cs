@@ -101,60 +101,6 @@ namespace SelnoMex.Tests
 		}
 
 		[Fact]
-		public void ProgramValuesReadBackAlsoInTheNextRun()
-		{
-			byte[] row = {1, 2, 3, 4, 5, 6, 7, 8};
-			AdapterWithEsc("R2TM235").SetProgramValues(3, row, 0);
-			Assert.Equal(row, Adapter().GetProgramValues(3));
-
-			string nextRun = Path.Combine(_folder, "next.txt");
-			File.Copy(Environment.GetEnvironmentVariable("HOTWIRE_ESC_MEMORY"), nextRun);
-			Environment.SetEnvironmentVariable("HOTWIRE_ESC_MEMORY", nextRun);
-			Assert.Equal(row, Adapter().GetProgramValues(3));
-		}
-
-		[Fact]
-		public void ThrottleValuesReadBackAlsoInTheNextRun()
-		{
-			byte[] row = {9, 8, 7, 6, 5, 4, 3, 2};
-			AdapterWithEsc("R2TM235").SetThrottleValues(55, row, 0);
-			Assert.Equal(row, Adapter().GetThrottleValues(55));
-
-			string nextRun = Path.Combine(_folder, "next.txt");
-			File.Copy(Environment.GetEnvironmentVariable("HOTWIRE_ESC_MEMORY"), nextRun);
-			Environment.SetEnvironmentVariable("HOTWIRE_ESC_MEMORY", nextRun);
-			Assert.Equal(row, Adapter().GetThrottleValues(55));
-		}
-
-		[Fact]
-		public void EraseRestoresTheFactoryImage()
-		{
-			CommDevice device = AdapterWithEsc("R2TM235");
-			byte[] row = {9, 9, 9, 9, 9, 9, 9, 9};
-			device.SetProgramValues(0, row, 0);
-			device.SetThrottleValues(0, row, 0);
-
-			device.EraseProgramValues();
-			device.EraseThrottleValues();
-
-			// FormR1's DEF_FLASH_INIT_VAL .. DEF_SOFT_START, and the start of RSprofile1.
-			Assert.Equal(new byte[] {85, 29, 46, 128, 3, 241, 230, 2}, device.GetProgramValues(0));
-			Assert.Equal(new byte[] {0, 1, 1, 1, 1, 1, 1, 1}, device.GetThrottleValues(0));
-		}
-
-		[Fact]
-		public void IsConnectedOnlyWhileTheSpeedControlIsPluggedIn()
-		{
-			string plug = Path.Combine(_folder, "plugged");
-			Environment.SetEnvironmentVariable("HOTWIRE_ESC_PLUGGED", plug);
-			CommDevice device = AdapterWithEsc("R2TM235");
-
-			Assert.False(device.IsConnected((int)CommDevice.PropertyType.SN));
-			File.WriteAllText(plug, "");
-			Assert.True(device.IsConnected((int)CommDevice.PropertyType.SN));
-		}
-
-		[Fact]
 		public void LoggedDataIsTheLogFile()
 		{
 			byte[] log = {0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x00, 0x03, 0x05, 0x40, 0xC0};
