@@ -101,7 +101,7 @@ namespace SelnoMex.Tests
 			using (ProgramRun run = new ProgramRun("FXF0033", FX030))
 			{
 				run.Answers.Enqueue("Cancel");
-				ProgramRun.Until(() => run.Main.IsDisposed);
+				Assert.True(run.Ends(30));
 			}
 		}
 

@@ -134,7 +134,7 @@ namespace SelnoMex.Tests
 		}
 
 		[Fact]
-		public void TooOldFirmwareIsUpdatedToTheNewestAndTooNewIsWarned()
+		public void TooOldFirmwareIsUpdatedToTheNewestAndTooNewIsWarnedAndCancelEnds()
 		{
 			using (new ProgramRun("R2TM207", null))
 				ProgramRun.Until(() => Bootloader() == "R2TM238", 120);
@@ -143,6 +143,13 @@ namespace SelnoMex.Tests
 				ProgramRun.Shown<FormR1>();
 				Assert.Contains(run.Messages, m => m.StartsWith("Your Speed Control contains\n software that may not be"));
 			}
+			// Cancel on either ends the program.
+			foreach (string esc in new[] {"R2TM239", "R2TM207"})
+				using (ProgramRun run = new ProgramRun(esc, null))
+				{
+					run.Answers.Enqueue("Cancel");
+					Assert.True(run.Ends(30), esc);
+				}
 		}
 
 		[Fact]

@@ -115,6 +115,24 @@ namespace SelnoMex.Tests
 		}
 
 		/// <summary>
+		/// Runs the message loop as Program.Main does; true if the program ends within the given
+		/// seconds.
+		/// </summary>
+		public bool Ends(int seconds)
+		{
+			bool ended = true;
+			ApplicationContext context = new ApplicationContext(Main);
+			System.Windows.Forms.Timer giveUp = new System.Windows.Forms.Timer();
+			giveUp.Interval = seconds * 1000;
+			// Mono posts the quit to the main form's window, which is gone by then.
+			giveUp.Tick += delegate { ended = false; giveUp.Stop(); context.MainForm = null; Application.ExitThread(); };
+			giveUp.Start();
+			Application.Run(context);
+			giveUp.Dispose();
+			return ended;
+		}
+
+		/// <summary>
 		/// Pumps messages until done holds; fails after the given seconds.
 		/// </summary>
 		public static void Until(Func<bool> done, int seconds = 30)

@@ -449,7 +449,12 @@ Text= "R1/R1 Pro";
                     }
                     // Reached after both the forced-update and the warning branches; database
                     // defaults and the newer-version check come before the controller's own values
-                    // are read.
+                    // are read. A Cancel in either has closed the form, which let the speed control
+                    // go, so nothing is read then.
+                    if (_commDev == null)
+                    {
+                        return;
+                    }
                     GetInfoFromDB();                    
                     PopulateControlsWithESCvalues();
                 }
