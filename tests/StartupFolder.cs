@@ -1,7 +1,9 @@
 /*
  * Under `dotnet test` the program's Application.StartupPath is the test host's folder, not the
  * folder the build puts the program in. The program loads its database, skins and the stand-in's
- * factory images from beside its executable, so the tests copy those files there first.
+ * factory images from beside its executable, so the tests copy those files there first. Its file
+ * dialogs start in the DataLogs and Profiles folders there, so those are made too: else Mono's dialog
+ * starts in the folder it last showed, and where that is gone, a typed full path is not taken.
  */
 using System;
 using System.IO;
@@ -28,6 +30,8 @@ namespace SelnoMex.Tests
                     File.Copy(file, to, true);
                 }
             }
+            foreach (string folder in new[] {"DataLogs", "Profiles"})
+                Directory.CreateDirectory(Path.Combine(Application.StartupPath, folder));
             _prepared = true;
         }
     }
