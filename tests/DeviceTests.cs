@@ -95,6 +95,21 @@ namespace SelnoMex.Tests
 		}
 
 		[Fact]
+		public void AWriteThatFailsOnEveryTryIsAnError()
+		{
+			// A closed handle refuses every write; the request must not come back as the reply.
+			CommDevice device = Adapter();
+			device.Close();
+			Assert.Throws<CommException>(() => device.USBGetVersion());
+		}
+
+		[Fact]
+		public void SerialNumberIsItsFourBytesAsOneNumber()
+		{
+			Assert.Equal("123456", Adapter().GetSerialNumber());
+		}
+
+		[Fact]
 		public void GetBootloaderVersionNamesTheAttachedSpeedControl()
 		{
 			Assert.Equal("FXF0031", AdapterWithEsc("FXF0031").GetBootloaderVersion());

@@ -97,7 +97,8 @@ namespace SelnoMex
 				}
 				catch(Exception)
 				{
-					if(i < 4) //increased from 1-4 try to combat buffer issues
+					// A failed last try is an error, so the request is never handed back as a reply.
+					if(i < 4 && i < numTries - 1) //increased from 1-4 try to combat buffer issues
 					{
 						Thread.Sleep(250);
 						continue;
@@ -177,7 +178,7 @@ namespace SelnoMex
 				Packet p = new Packet(PacketTypes.USB_GET_SERIAL_NUMBER);
 				p = WritePacketWithResponse(p, 2);
 			
-				string serialNumber = p.Body[0].ToString() + p.Body[1].ToString() + p.Body[2].ToString() + p.Body[3].ToString();
+				string serialNumber = p.Body[0].ToString("X2") + p.Body[1].ToString("X2") + p.Body[2].ToString("X2") + p.Body[3].ToString("X2");
 
 				return int.Parse(serialNumber,
 					System.Globalization.NumberStyles.HexNumber).ToString();
@@ -477,6 +478,7 @@ namespace SelnoMex
 			{
 				Packet p = new Packet(PacketTypes.SET_LED_COMMAND);
 
+				p.DestAddr = address;
 				p.SetBody(values, offset, values.Length - offset);
 				p.SetChecksum();
 				WritePacket(p);

@@ -75,10 +75,11 @@ namespace SelnoMex
         protected override Packet ReadPacket()
         {
             // If the reply has already been stored before this check, the wait is skipped
-            // entirely.
-            if (newPacket == null) // wait for a packet to come back
+            // entirely. The check is made under the lock, so a reply stored just before the wait
+            // cannot slip past it.
+            lock (_waitLock)
             {
-                lock (_waitLock)
+                if (newPacket == null) // wait for a packet to come back
                 {
                     Monitor.Wait(_waitLock, _readTimeout);
                 }

@@ -16,10 +16,10 @@ namespace HIDDevice
 		private static object _currentLock = new object();
 
 		/// <summary>
-		/// Serial number bytes; GetSerialNumber joins them as decimal texts and reads the result as
-		/// hexadecimal.
+		/// Serial number bytes: one number, high byte first, which GetSerialNumber shows in decimal
+		/// (123456).
 		/// </summary>
-		private static readonly byte[] SerialNumber = {1, 2, 3, 4};
+		private static readonly byte[] SerialNumber = {0x00, 0x01, 0xE2, 0x40};
 		private static readonly DateTime DateStamp = new DateTime(2010, 4, 7);
 
 		/// <summary>
