@@ -1,10 +1,12 @@
 /*
  * Tests of the program's start (issue 6): the main window with the stand-in adapter, its database
- * read, the adapter update, and the form it opens for each speed control.
+ * read, the adapter update and its failure, and the form it opens for each speed control.
  */
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Mono.Data.Sqlite;
 using SelnoMex;
 using Xunit;
 
@@ -46,6 +48,49 @@ namespace SelnoMex.Tests
                 Assert.StartsWith("New HotWire software is available", run.Messages.First());
                 Assert.StartsWith("Congratulations, the HotWire update has completed", run.Messages.Last());
                 Assert.Equal(2005, CommDevice.GetDevices()[0].USBGetVersion());
+            }
+        }
+
+        [Fact]
+        public void DataLogsBeforeTheAdapterIsFoundWaitsForTheSearch()
+        {
+            using (ProgramRun run = new ProgramRun("R2TM235", null))
+            {
+                // The first search is a second after the window shows.
+                ProgramRun.Click(run.Main, "buttonLookForUpdates");
+                ProgramRun.Shown<FormR1>();
+            }
+        }
+
+        [Fact]
+        public void AFailedAdapterUpdateSaysSoAndEnds()
+        {
+            // The database's image carries 2005, so an adapter found again at 2005 has not taken 2006.
+            StartupFolder.Prepare();
+            SetUsbVersion(2006);
+            try
+            {
+                using (ProgramRun run = new ProgramRun(null, null))
+                {
+                    ProgramRun.Until(() => run.Main.IsDisposed, 60);
+                    Assert.StartsWith("Shutting down, unplug the HotWire", run.Messages.Last());
+                    Assert.DoesNotContain(run.Messages, m => m.StartsWith("Congratulations"));
+                }
+            }
+            finally
+            {
+                SetUsbVersion(2005);
+            }
+        }
+
+        private static void SetUsbVersion(int version)
+        {
+            using (SqliteConnection db = new SqliteConnection("Data Source=" + Path.Combine(Application.StartupPath, "lanravan2.esc")))
+            {
+                db.Open();
+                SqliteCommand update = new SqliteCommand("UPDATE Hotwire SET usbversion = @version", db);
+                update.Parameters.AddWithValue("@version", version);
+                update.ExecuteNonQuery();
             }
         }
 

@@ -1467,9 +1467,13 @@ namespace SelnoMex
 
                                 System.Diagnostics.Debug.WriteLine("Updating HotWire");
                                 // Blocks for the whole flash and re-enumeration. On failure, that
-                                // method shows its own message and closes the form before
-                                // returning here.
+                                // method shows its own message, drops the device and closes the
+                                // form before returning here, and nothing more is done.
                                 UpdateHotWireToNewFirmware();
+                                if (_commDevice == null)
+                                {
+                                    return;
+                                }
                                 this.Visible = true;
 
                                 //Put up a notice that we have finished the update of the HotWire device
@@ -1527,7 +1531,8 @@ namespace SelnoMex
                         System.Diagnostics.Debug.WriteLine("Found too many HotWire/ESCs");
 
                         // Two or more devices also close the form, because only a list of exactly
-                        // one is adopted above.
+                        // one is adopted above. Polling stops first, as for no device.
+                        tmrLookForHotWire.Enabled = false;
                         int iColor = 6;
                         string s4 = CustomMessageBox.MyMessageBox.ShowBox(iColor, "Found too many USB devices, disconnect all unneccessary USB devices then try restarting the HotWire software!", 0xFF, 0, 0);
                         if (s4.Equals("1"))
@@ -1606,9 +1611,13 @@ namespace SelnoMex
         {
 
             // Opens the data-logging screen without any device check. It needs _statemgr, which
-            // exists only after a tick has adopted a single device. Polling stops and this form
-            // stays hidden; TurnOnTimerToLookForESC is the method here that shows it again and
-            // restarts polling.
+            // exists only after a tick has adopted a single device, so until then a click does
+            // nothing. Polling stops and this form stays hidden; TurnOnTimerToLookForESC is the
+            // method here that shows it again and restarts polling.
+            if (_statemgr == null)
+            {
+                return;
+            }
             tmrLookForHotWire.Enabled = false;
             this.Visible = false;
             //Add a form reference so we can turn it back on
