@@ -26,7 +26,7 @@ namespace SelnoMex.Tests
 		/// brake 40, brake 50, reverse 25, neutral 10, push 45, current 50, throttle profile C1, 8 V
 		/// BEC, active brake 5, brake minimum 15, throttle minimum 10, 1S, reverse direction, logging.
 		/// </summary>
-		private const string R2TM235 =
+		internal const string R2TM235 =
 			"P 0 55 01 63 40 02 BF 2D 1E\n" +
 			"P 1 20 0B CC 01 B2 04 01 66\n" +
 			"P 2 18 06 03 08 5B 0F 3D 46\n" +
@@ -80,10 +80,17 @@ namespace SelnoMex.Tests
 			{
 				FormR1 form = ProgramRun.Shown<FormR1>();
 				byte[] read = run.Rows("P", 0, 7);
-				// Drag brake 40 up to 41, and C1's middle point (its table entry 32) to 200.
+				// Drag brake 40 up to 41, and C1's middle point (its table entry 32) to 200, which C1
+				// keeps while C2 is looked at.
 				ProgramRun.Click(form, "upbutton0");
 				DynamicCurve curve = ProgramRun.All(form).OfType<DynamicCurve>().Single();
 				Drag(curve, 128, 200);
+				TrackBar profiles = ProgramRun.All(form).OfType<TrackBar>().Single(t => t.Name == "trackbarThrottlePro");
+				foreach (int profile in new[] {7, 6})
+				{
+					profiles.Value = profile;
+					typeof(TrackBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(profiles, new object[] {EventArgs.Empty});
+				}
 				byte[] table = Table(curve);
 				Assert.Equal(200, table[32]);
 
@@ -194,7 +201,7 @@ namespace SelnoMex.Tests
 		[Fact]
 		public void UpdateFlashesTheVersionChosenInTheList()
 		{
-			using (new ProgramRun("R2TM235", R2TM235))
+			using (ProgramRun run = new ProgramRun("R2TM235", R2TM235))
 			{
 				FormR1 form = ProgramRun.Shown<FormR1>();
 				ProgramRun.Click(form, "buttonViewAllVersions");
@@ -202,6 +209,10 @@ namespace SelnoMex.Tests
 				Assert.Equal(new[] { "Version 238", "Version 235", "Version 232", "Version 220" },
 					versions.Items.Cast<object>().Select(i => versions.GetItemText(i)));
 				versions.SelectedIndex = 2;
+				// Cancel at the factory defaults notice leaves the speed control as it is.
+				run.Answers.Enqueue("Cancel");
+				ProgramRun.Click(form, "buttonDoUpdate");
+				Assert.Equal("R2TM235", Bootloader());
 				ProgramRun.Click(form, "buttonDoUpdate");
 				ProgramRun.Until(() => Bootloader() == "R2TM232", 120);
 			}

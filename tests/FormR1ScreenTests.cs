@@ -3,6 +3,7 @@
  * in FormR1LogicTests.cs) and FormR1's buttons, preset menus and LED combos are used as a user would; the
  * sliders must move within their ranges and the LED and dash labels follow.
  */
+using System.Linq;
 using System.Windows.Forms;
 using SelnoMex;
 using Xunit;
@@ -70,6 +71,33 @@ namespace SelnoMex.Tests
 				Assert.Equal("Current Limit: Off", Text(form, "labelDashCurrentLimit"));
 				Press(form, "downbutton6");
 				Assert.Equal("99", Text(form, "labelCurrentLimitLED"));
+			}
+		}
+
+		[Fact]
+		public void UncheckingOneCellAfterTheReadWarnsToSetTheCutoff()
+		{
+			using (ProgramRun run = new ProgramRun("R2TM235", FormR1LogicTests.R2TM235))
+			{
+				FormR1 form = ProgramRun.Shown<FormR1>();
+				Show(form, "tabPageSetup");
+				Get<CheckBox>(form, "checkBox1SLipo").Checked = false;
+				Assert.StartsWith("Caution!", run.Messages.Last());
+			}
+		}
+
+		[Fact]
+		public void ACustomCutoffAboveTheRsGen2BoxReadsAsItsLowest()
+		{
+			// Cutoff code 254 (custom) with custom byte 250, 3.0 + 206 * 0.061 = 15.57 V, above the
+			// box's 15.45.
+			string custom = FormR1LogicTests.R2TM235.Replace("P 0 55 01 63", "P 0 55 01 FE").Replace("P 3 63 2C", "P 3 63 FA");
+			using (ProgramRun run = new ProgramRun("R2TM235", custom))
+			{
+				FormR1 form = ProgramRun.Shown<FormR1>();
+				Assert.DoesNotContain(run.Messages, m => m.StartsWith("A problem occured while reading"));
+				Assert.Equal(3.0m, Get<NumericUpDown>(form, "numericUpDown1").Value);
+				Assert.Equal(4, Get<TrackBar>(form, "trackBarVoltageCutoff").Value);
 			}
 		}
 

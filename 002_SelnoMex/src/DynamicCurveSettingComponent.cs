@@ -141,8 +141,10 @@ namespace SelnoMex
 		}
         public override void SetCurrentTP()
         {
-            // Passes the trackbar's 1 to 7 selection to the curve control.
-            pbCurveImage.CurrentTP(trackbarThrottlePro.Value);
+            // Passes the trackbar's 1 to 7 selection to the curve control, and remembers it as
+            // the profile the curve shows.
+            _currentTP = trackbarThrottlePro.Value;
+            pbCurveImage.CurrentTP(_currentTP);
         }
 		public byte[] GetData()
 		{
@@ -159,9 +161,12 @@ namespace SelnoMex
 		{
 			try
 			{
-				// The assignment shares the defaults array rather than copying it, so later writes
-				// through _userTPVals land in defaultRSProfile.
-				_userTPVals = defaultRSProfile; //setting defaults
+				// A copy, so that rendering writes into _userTPVals and leaves defaultRSProfile as it
+				// is; the profile tables take the defaults too, since rendering reads them.
+				_userTPVals = (byte[])defaultRSProfile.Clone(); //setting defaults
+				byte[][] profiles = {RSprofile1, RSprofile2, RSprofile3, RSprofile4, RSprofile5, RSprofile6, RSprofile7};
+				for (int p = 0; p < profiles.Length; p++)
+					Array.Copy(defaultRSProfile, p * ESCVALUES, profiles[p], 0, ESCVALUES);
 				UpdateThrottleProfileGUI(DEF_TP);
 				trackbarThrottlePro.Value = DEF_TP;
 				SetCurrentTP();
@@ -443,10 +448,12 @@ namespace SelnoMex
                 try
                 {
                     StreamReader sr = new StreamReader(myFile);
-                    // Only the curve's points change here; the profile table and _userTPVals pick
-                    // the loaded curve up later, when ThrottleData calls UpdateTPArray.
-                    pbCurveImage.ControlPoints.DataStr = sr.ReadLine();
+                    string points = sr.ReadLine();
                     sr.Close();
+                    // Only the curve's points change here; the profile table and _userTPVals pick
+                    // the loaded curve up later, when ThrottleData or a profile change calls
+                    // UpdateTPArray.
+                    pbCurveImage.ControlPoints.DataStr = points;
                 }
                 catch (Exception ex)
                 {
@@ -470,11 +477,12 @@ namespace SelnoMex
 		}
 		
 		/// <summary>
-		/// Re-renders the chosen profile from its table and tells the curve control which profile
-		/// is active.
+		/// Stores the curve, dragged points included, into the profile it showed, then re-renders
+		/// the chosen profile from its table and tells the curve control which profile is active.
 		/// </summary>
 		private void trackbarThrottlePro_Scroll(object sender, System.EventArgs e)
 		{
+			UpdateTPArray(_currentTP);
 			int currTP = trackbarThrottlePro.Value;
 			UpdateThrottleProfileGUI(currTP);
 			SetCurrentTP();

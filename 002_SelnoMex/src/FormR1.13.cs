@@ -126,7 +126,10 @@ namespace SelnoMex
 			{
 				Debug.WriteLine("Unable to save settings! Verify ESC connected.");
 			}
-			checkConnection = true;
+			finally
+			{
+				checkConnection = true;
+			}
 		}
 
 		/// <summary>

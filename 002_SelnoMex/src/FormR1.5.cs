@@ -199,13 +199,13 @@ namespace SelnoMex {
 
 
             // Other code reading this flag sees false while rows are being sent; it goes back to
-            // true on both the success path and the FormatException path.
+            // true however the send ends.
             checkConnection = false;
 
 
             // Only a FormatException is handled here; any other exception, such as an index error
-            // when vals holds fewer than 448 bytes, leaves the method with checkConnection still
-            // false.
+            // when vals holds fewer than 448 bytes, leaves the method after checkConnection is set
+            // again.
             try {
                 //this will loop through the 2-dimensional array and send it the the ESC
                 for (Int32 i = 0; i < numTables; i++) {
@@ -228,13 +228,13 @@ namespace SelnoMex {
             }
             catch (FormatException) {
                 System.Diagnostics.Debug.WriteLine("Unable to save settings! Verify ESC connected.");
-                // Set here as well as after the try, so the flag is true again whether or not the
-                // send failed with a FormatException.
+                // Set here as well as in the finally block.
                 checkConnection = true;
             }
-
-            // Reached after a successful send and after a handled FormatException alike.
-            checkConnection = true;
+            finally {
+                // Reached after a successful send and after any failure alike.
+                checkConnection = true;
+            }
 
 
         }
@@ -1057,9 +1057,9 @@ namespace SelnoMex {
                     decimal answer = 0;
                     answer = decimal.Multiply(numericUpDown1.Value, fromWhatToWhatToDivideInTwo);
 
-                    // Adding 0.5 before Convert.ToInt16 shifts the rounding upward: 3.4 times the
-                    // factor is about 31.197, plus 0.5 is about 31.697, which rounds to 32.
-                    int formatToRun = System.Convert.ToInt16(answer + 0.5m);
+                    // Adding 0.5 and cutting off the fraction rounds to the nearest step: 3.4 times
+                    // the factor is about 31.197, plus 0.5 is about 31.697, which gives 31.
+                    int formatToRun = (int)(answer + 0.5m);
 
                     Debug.WriteLine(formatToRun, "VC going to RSX");
 

@@ -84,10 +84,10 @@ namespace SelnoMex
 							v_cutoff_form_value = 4;
 							labelDashVoltageCutoff.Text = "Voltage Cutoff: Custom";
 							Debug.WriteLine("Custom Voltage Cutoff");
-							// Inside this case the raw byte is 254, so this range test decides
-							// whether custom mode is kept. If the test passes, the position falls
-							// back to 1 while the label still reads Custom.
-							if((temp_vals[v_cutoff] > VC_MAXIMUM) || (temp_vals[v_cutoff] < VC_MINIMUM)){
+							// Custom mode is kept only while the custom cutoff byte is in range;
+							// otherwise the position falls back to 1 while the label still reads
+							// Custom.
+							if((temp_vals[custom_v_cutoff] > VC_MAXIMUM) || (temp_vals[custom_v_cutoff] < VC_MINIMUM)){
 								v_cutoff_form_value = 1;
 							}else{
 								numericUpDown1.Visible = true;
@@ -176,7 +176,7 @@ namespace SelnoMex
 
 							// Custom mode survives only when this test is false; otherwise the
 							// position drops back to 1.
-							if((temp_vals[v_cutoff] > VC_MAXIMUM) ||(temp_vals[2] < VC_MINIMUM_RX8)){
+							if((temp_vals[custom_v_cutoff] > VC_MAXIMUM) ||(temp_vals[custom_v_cutoff] < VC_MINIMUM_RX8)){
 								v_cutoff_form_value = 1;
 							}else{
 								numericUpDown2.Visible = true;
@@ -253,7 +253,7 @@ namespace SelnoMex
 							labelDashVoltageCutoffRX8.Text = "Voltage Cutoff: Custom";
 							Debug.WriteLine("Custom Voltage Cutoff");
 
-							if((temp_vals[v_cutoff] > VC_MAXIMUM) || (temp_vals[2] < VC_MINIMUM_RX8G2)){
+							if((temp_vals[custom_v_cutoff] > VC_MAXIMUM) || (temp_vals[custom_v_cutoff] < VC_MINIMUM_RX8G2)){
 								v_cutoff_form_value = 1;
 							}else{
 								// Minimum is set to 4.0 only when custom mode is accepted. It is
@@ -280,7 +280,7 @@ namespace SelnoMex
 						calc2 = VC_VOLT_MIN_RX8G2 + ((temp_vals[custom_v_cutoff] - VC_MINIMUM_RX8G2) * 0.1);
 						if((calc2 < VC_VOLT_MIN_RX8G2) || (calc2 > VC_VOLT_MAX_RX8))
 						{
-							numericUpDown2.Value = (decimal)(double)VC_VOLT_MIN ;
+							numericUpDown2.Value = (decimal)(double)VC_VOLT_MIN_RX8G2 ;
 						}else{
 							numericUpDown2.Value = (decimal)(double)calc2;
 						}
@@ -319,7 +319,7 @@ namespace SelnoMex
 							labelDashVoltageCutoff.Text = "Voltage Cutoff: Custom";
 							Debug.WriteLine("Custom Voltage Cutoff");
 
-							if ((temp_vals[v_cutoff] > VC_MAXIMUM) || (temp_vals[2] < VC_MINIMUM_RX8))
+							if ((temp_vals[custom_v_cutoff] > VC_MAXIMUM) || (temp_vals[custom_v_cutoff] < VC_MINIMUM_RX8))
 							{
 								v_cutoff_form_value = 1;
 							}
@@ -358,9 +358,8 @@ namespace SelnoMex
 
 				// fix to remove cutoff 18 for R2TM and RPTM
 				if( strdeviceType=="R2TM" || strdeviceType=="RPTM" ){
-					// The maximum is set to 15.45 before any Value is assigned. A computed cutoff
-					// above 15.45 then makes the later assignment throw, and the whole conversion
-					// fails.
+					// The maximum is set to 15.45 before any Value is assigned, and a computed cutoff
+					// above it falls back to VC_VOLT_MIN below.
 					numericUpDown1.Maximum = new decimal(1545, 0, 0, false, (byte)2);
 					// Codes 99 and 148 give positions 2 and 3; the only position above 3 is custom
 					// at 4.
@@ -390,7 +389,7 @@ namespace SelnoMex
 							v_cutoff_form_value = 4;
 							labelDashVoltageCutoff.Text = "Voltage Cutoff: Custom";
 							Debug.WriteLine("Custom Voltage Cutoff");
-							if((temp_vals[v_cutoff] > VC_MAXIMUM) || (temp_vals[v_cutoff] < VC_MINIMUM)){
+							if((temp_vals[custom_v_cutoff] > VC_MAXIMUM) || (temp_vals[custom_v_cutoff] < VC_MINIMUM)){
 								v_cutoff_form_value = 1;
 							} else {
 								numericUpDown1.Visible = true;
@@ -409,7 +408,7 @@ namespace SelnoMex
 					}else{
 						// 0.061 V per step; a byte 50 above VC_MINIMUM gives VC_VOLT_MIN + 3.05.
 						calc = VC_VOLT_MIN + ((temp_vals[custom_v_cutoff] - VC_MINIMUM) * 0.061);
-						if((calc < VC_VOLT_MIN) || (calc > VC_VOLT_MAX))
+						if((calc < VC_VOLT_MIN) || (calc > (double)numericUpDown1.Maximum))
 						{
 							numericUpDown1.Value = (decimal)(double)VC_VOLT_MIN ;
 						}	else {
@@ -1054,6 +1053,8 @@ namespace SelnoMex
 						suppressLipoCheckboxEvent = true;
 						checkBox1SLipo.Checked = true;
 					}
+					// Lowered again, so that the user's own changes show the voltage warning.
+					suppressLipoCheckboxEvent = false;
 
 				}
 

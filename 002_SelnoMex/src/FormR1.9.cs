@@ -885,8 +885,7 @@ namespace SelnoMex
 
             // Show the warning message that default settings will be loaded after update
             int responseType7 = 7;
-            // Both response branches below are empty, so the update goes ahead whichever answer
-            // the dialog returns.
+            // "2" leaves the speed control as it is; "1" goes ahead with the update.
             string response = CustomMessageBox.MyMessageBox.ShowBox(responseType7, "Update will restore factory defaults, \n so you will need to recalibrate the \n ESC to your radio. The ESC \n may no longer be compatible with \n older HotWire software installations.", 128, 0, 0);                          //Call custom Form
 
             if (response.Equals("1"))                 //make decision based on choice
@@ -894,6 +893,7 @@ namespace SelnoMex
             }
             if (response.Equals("2"))
             {
+                return;
             }
 
             Debug.WriteLine("Using Default Settings");
@@ -923,10 +923,10 @@ namespace SelnoMex
                         _commDev.EraseProgramValues();
                         Debug.WriteLine("Erased Program Values");
 
-                        // Convert.ToInt16 throws on non-numeric text in the default key box. That
-                        // sends control to the catch and the failure dialog after the program
-                        // values have already been erased.
-                        defaultkey = System.Convert.ToInt16(textBoxDefaultKey.Text);
+                        // A key box without a number (no version list bound) gives key 0, whose
+                        // lookup returns the built-in defaults, so the erased speed control still
+                        // gets settings.
+                        int.TryParse(textBoxDefaultKey.Text, out defaultkey);
                         defaultvalues = GetDefaultValuesForFirmwareVersion(defaultkey);
                         // The defaults become the current user values and are converted for the
                         // controls before the trackbars refresh, so the form shows what is about

@@ -802,11 +802,11 @@ namespace SelnoMex
             {
                 // change it to 1-cell (3S/11.1V lipo)
                 int tempdeviceVersionInt = Convert.ToInt16(strdeviceVersion);
-                // When checking on a new device, only lblONES is set to 1. The one_cell_mode slot
-                // is not written in this branch. Older devices get the fixed text values 10, 0 and
-                // 2.
+                // When checking on a new device, the one_cell_mode slot and lblONES are set to 1.
+                // Older devices get the fixed text values 10, 0 and 2.
                 if (tempdeviceVersionInt >= minVersionForThisHotWire)
                 {
+                    formattedForTrackbarCurrentUserValues[one_cell_mode] = 1;
                     lblONES = 1;
                 }
                 else
