@@ -172,7 +172,7 @@ namespace SelnoMex.Tests
         [Fact]
         public void ViewVersionsListsTheDatabasesVersionsAndUpdateFlashesTheChosenOne()
         {
-            using (new ProgramRun("B1F0030", B1From029))
+            using (ProgramRun run = new ProgramRun("B1F0030", B1From029))
             {
                 Form2 form = ProgramRun.Shown<Form2>();
                 int width = form.Width;
@@ -182,6 +182,10 @@ namespace SelnoMex.Tests
                 Assert.Equal(new[] { "Version 032", "Version 031", "Version 030", "Version 029", "Version 028" },
                     versions.Items.Cast<object>().Select(i => versions.GetItemText(i)));
                 versions.SelectedIndex = 4;
+                // Cancel at the factory defaults notice leaves the speed control as it is.
+                run.Answers.Enqueue("Cancel");
+                ProgramRun.Click(form, "buttonDoUpdate");
+                Assert.Equal("B1F0030", form._commDev.GetBootloaderVersion());
                 ProgramRun.Click(form, "buttonDoUpdate");
                 TextBox version = (TextBox)ProgramRun.Get(form, "textBoxCurrentVersion");
                 ProgramRun.Until(() => version.Text == "028" && form.Visible && form.Width == width, 60);

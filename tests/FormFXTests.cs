@@ -183,7 +183,7 @@ namespace SelnoMex.Tests
 		[Fact]
 		public void ViewVersionsListsTheDatabasesVersionsAndUpdateFlashesTheChosenOne()
 		{
-			using (new ProgramRun("FXF0030", FX030))
+			using (ProgramRun run = new ProgramRun("FXF0030", FX030))
 			{
 				FormFX form = ProgramRun.Shown<FormFX>();
 				int width = form.Width;
@@ -193,10 +193,36 @@ namespace SelnoMex.Tests
 				Assert.Equal(new[] { "Version 032", "Version 031", "Version 030", "Version 029", "Version 028" },
 					versions.Items.Cast<object>().Select(i => versions.GetItemText(i)));
 				versions.SelectedIndex = 0;
+				// Cancel at the factory defaults notice leaves the speed control as it is.
+				run.Answers.Enqueue("Cancel");
+				ProgramRun.Click(form, "buttonDoUpdate");
+				Assert.Equal("FXF0030", form._commDev.GetBootloaderVersion());
 				ProgramRun.Click(form, "buttonDoUpdate");
 				TextBox version = (TextBox)ProgramRun.Get(form, "textBoxCurrentVersion");
 				ProgramRun.Until(() => version.Text == "032" && form.Visible && form.Width == width, 60);
 				Assert.Equal("FXF0032", form._commDev.GetBootloaderVersion());
+			}
+		}
+
+		[Fact]
+		public void ViewVersionsWithoutTheDatabaseSaysSoAndOffersNoUpdate()
+		{
+			string database = Path.Combine(Application.StartupPath, "lanravan2.esc");
+			using (new ProgramRun("FXF0032", FX030))
+			using (DataLogTests.MessageBoxPresser())
+			{
+				// At the newest version the list is not loaded until View Versions.
+				FormFX form = ProgramRun.Shown<FormFX>();
+				File.Move(database, database + ".away");
+				try
+				{
+					ProgramRun.Click(form, "buttonViewAllVersions");
+					Assert.False(((Button)ProgramRun.Get(form, "buttonDoUpdate")).Enabled);
+				}
+				finally
+				{
+					File.Move(database + ".away", database);
+				}
 			}
 		}
 

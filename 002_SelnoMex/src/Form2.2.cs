@@ -227,6 +227,7 @@ namespace SelnoMex
             labelReverseTypeLED.BackColor =   System.Drawing.Color.DimGray;
             labelReverseStrengthLED.BackColor =   System.Drawing.Color.DimGray;
             labelBrakeStrengthLED.BackColor =   System.Drawing.Color.DimGray;
+            labelThrottleProfileLED.BackColor =   System.Drawing.Color.DimGray;
 
             int bp_val = trackBarBrakeProfile.Value;
             lblBP = bp_val;

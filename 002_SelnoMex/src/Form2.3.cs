@@ -113,6 +113,7 @@ namespace SelnoMex
                         Debug.WriteLine("Users version is newer than MaxVersion, closing");
                         escDisconnected = false;
                         Close();
+                        return;
                     }
                 }
 
@@ -532,7 +533,10 @@ namespace SelnoMex
             {
                 Debug.WriteLine("Unable to save settings! Verify ESC connected.");
             }
-            checkConnection = true;
+            finally
+            {
+                checkConnection = true;
+            }
         }
 
         /// <summary>
@@ -542,13 +546,19 @@ namespace SelnoMex
         internal void SendThrottleProfilesToESC(Byte[] vals)
         {
             checkConnection = false;
-            for (int row = 0; row < 8; row++)
+            try
             {
-                byte[] rowvals = new byte[8];
-                Array.Copy(vals, row * 8, rowvals, 0, 8);
-                _commDev.SetProgramValues(throttleprofilememoryaddress + row, rowvals, 0);
+                for (int row = 0; row < 8; row++)
+                {
+                    byte[] rowvals = new byte[8];
+                    Array.Copy(vals, row * 8, rowvals, 0, 8);
+                    _commDev.SetProgramValues(throttleprofilememoryaddress + row, rowvals, 0);
+                }
             }
-            checkConnection = true;
+            finally
+            {
+                checkConnection = true;
+            }
         }
 
         /// <summary>
@@ -839,11 +849,15 @@ namespace SelnoMex
         #region firmware update
         /// <summary>
         /// Runs the firmware update and then restores the factory defaults of the chosen version:
-        /// the defaults are shown and sent to the speed control. A failed update closes the form.
+        /// the defaults are shown and sent to the speed control. Cancel at the notice changes
+        /// nothing; a failed update closes the form.
         /// </summary>
         private void DoAllTheStuffThatTheUpdateButtonNormallyDoes()
         {
-            MyMessageBox.ShowBox(7, "Update will restore factory defaults, \n so you will need to recalibrate the \n ESC to your radio. The ESC \n may no longer be compatible with \n older HotWire software installations.", 128);
+            if (MyMessageBox.ShowBox(7, "Update will restore factory defaults, \n so you will need to recalibrate the \n ESC to your radio. The ESC \n may no longer be compatible with \n older HotWire software installations.", 128).Equals("2"))
+            {
+                return;
+            }
 
             Debug.WriteLine("Using Default Settings");
             LoadHexFiles();
@@ -854,7 +868,7 @@ namespace SelnoMex
                     strdeviceVersion = ExtractCurrentVersion();
                     _commDev.EraseProgramValues();
                     Debug.WriteLine("Erased Program Values");
-                    defaultkey = Convert.ToInt16(textBoxDefaultKey.Text);
+                    int.TryParse(textBoxDefaultKey.Text, out defaultkey);
                     defaultvalues = GetDefaultValuesForFirmwareVersion(defaultkey);
                     userUnformattedCurrentValues = defaultvalues;
                     ConvertValuesTakenFromESC(defaultvalues);

@@ -350,7 +350,7 @@ namespace SelnoMex
                         // application, not just this form.
                         escDisconnected = false;
                         Close();
-
+                        return;
 
                     }
                 }

@@ -355,8 +355,8 @@ namespace SelnoMex
 		/// <summary>
 		/// Writes vals[0..23] to the controller as three 8-byte rows at row indexes 0, 1 and 2, so
 		/// vals needs at least 24 elements. checkConnection is cleared for the duration of the
-		/// writes. Only FormatException is handled here; any other exception propagates with
-		/// checkConnection still false.
+		/// writes. Only FormatException is handled here; any other exception propagates, with
+		/// checkConnection set again.
 		/// </summary>
 		private void SendFormattedSettingsToESC(Byte[] vals)
 		{	
@@ -391,8 +391,10 @@ namespace SelnoMex
 				System.Diagnostics.Debug.WriteLine("Unable to save settings! Verify ESC connected.");
 				checkConnection = true;
 		    }
-
-			checkConnection = true;
+			finally
+			{
+				checkConnection = true;
+			}
 		}
 
 		/// <summary>
@@ -410,7 +412,7 @@ namespace SelnoMex
 				byte[] vals_throttleprofile_row1 = new byte[8] {vals[0], vals[1], vals[2], vals[3], vals[4], vals[5], vals[6], vals[7]};
 				byte[] vals_throttleprofile_row2 = new byte[8] {vals[8], vals[9], vals[10], vals[11], vals[12], vals[13], vals[14], vals[15]};
 				byte[] vals_throttleprofile_row3 = new byte[8] {vals[16], vals[17], vals[18], vals[19], vals[20], vals[21], vals[22], vals[23]};
-				byte[] vals_throttleprofile_row4 = new byte[8] {vals[24], vals[25], vals[26], vals[27], vals[minVersionForThisHotWire], vals[29], vals[30], vals[31]};
+				byte[] vals_throttleprofile_row4 = new byte[8] {vals[24], vals[25], vals[26], vals[27], vals[28], vals[29], vals[30], vals[31]};
 				byte[] vals_throttleprofile_row5 = new byte[8] {vals[32], vals[33], vals[34], vals[35], vals[36], vals[37], vals[38], vals[39]};
 				byte[] vals_throttleprofile_row6 = new byte[8] {vals[40], vals[41], vals[42], vals[43], vals[44], vals[45], vals[46], vals[47]};
 				byte[] vals_throttleprofile_row7 = new byte[8] {vals[48], vals[49], vals[50], vals[51], vals[52], vals[53], vals[54], vals[55]};
@@ -440,8 +442,10 @@ namespace SelnoMex
 				System.Diagnostics.Debug.WriteLine("Unable to save settings! Verify ESC connected.");
 				checkConnection = true;
 			}
-
-			checkConnection = true;
+			finally
+			{
+				checkConnection = true;
+			}
 		} 
 
 		/// <summary>
@@ -534,13 +538,13 @@ namespace SelnoMex
 					break;
 
 				// Code 254 selects slider position 4, and the custom voltage box is made visible
-				// when the range check below passes.
+				// when the custom cutoff byte is in range.
 				case 254:
 					vcuttobe = 4;  
 					
 					System.Diagnostics.Debug.WriteLine("Custom Voltage Cutoff");
 				
- 					if(vals_espc[v_cutoff] < VC_MINIMUM || (vals_espc[v_cutoff] > VC_MAXIMUM && vals_espc[v_cutoff] != 254))
+ 					if(vals_espc[custom_v_cutoff] < VC_MINIMUM || vals_espc[custom_v_cutoff] > VC_MAXIMUM)
 					{
 						vcuttobe = 1;
 					}
@@ -824,8 +828,8 @@ namespace SelnoMex
 
 		/// <summary>
 		/// Loads the Firmware rows for the current device type, newest firmware_version first, and
-		/// binds them to the version combo box and the detail text boxes. A failed Open is only
-		/// reported in a message box; execution continues to the query. DataBindings.Add throws if
+		/// binds them to the version combo box and the detail text boxes. A failed Open is reported
+		/// in a message box and nothing is bound. DataBindings.Add throws if
 		/// a control already has a Text binding, so this can run only once per form instance.
 		/// </summary>
 		private void GetAllFirmWareVersionsFromDB()
@@ -842,6 +846,7 @@ namespace SelnoMex
 			{
 				
 				MessageBox.Show("Error in connection ..."+oex.Message);
+				return;
 			}
 			//need to show the user all versions of firmware
 			string checksql = "SELECT * FROM ";

@@ -29,8 +29,8 @@ namespace SelnoMex
 	{
 		/// <summary>
 		/// Runs the firmware update and then restores factory defaults for the key typed into
-		/// textBoxDefaultKey. The notice is shown first, then the hex files are loaded and
-		/// UpdateFirmware is called. Only if UpdateFirmware returns true and IsConnected(5) answers
+		/// textBoxDefaultKey. The notice is shown first, and Cancel there ends it with nothing
+		/// changed; then the hex files are loaded and UpdateFirmware is called. Only if UpdateFirmware returns true and IsConnected(5) answers
 		/// are program values erased and the defaults fetched, shown and sent back. If
 		/// UpdateFirmware returns false, the form closes.
 		/// </summary>
@@ -43,12 +43,11 @@ namespace SelnoMex
 			//Set up a dialog specifically for the update function.
 			int theDurationOfTheMessageInSeconds = 7;
 			// Blocks on the custom box with a 7 second duration and the style argument 128. The
-			// answer is "1" or "2", and both branches below are empty, so the update continues the
-			// same way after either answer.
+			// answer is "1" or "2"; "2" leaves the speed control as it is.
 			string theResponse = CustomMessageBox.MyMessageBox.ShowBox(theDurationOfTheMessageInSeconds, "Update will restore factory defaults, \n so you will need to recalibrate the \n ESC to your radio. The ESC \n may no longer be compatible with \n older HotWire software installations.", 128);
 			if (theResponse.Equals("1")) { }//This is needed so that we wait here until the yes or no button is pressed
 
-			if (theResponse.Equals("2")) { }//This is needed so that we wait here until the yes or no button is pressed
+			if (theResponse.Equals("2")) { return; }//This is needed so that we wait here until the yes or no button is pressed
 
 			Debug.WriteLine("Using Default Settings");
 			// Hex files are loaded here, ahead of the UpdateFirmware call that follows.
@@ -65,10 +64,10 @@ namespace SelnoMex
 					strdeviceVersion = ExtractCurrentVersion();
 					_commDev.EraseProgramValues();
 					Debug.WriteLine("Erased Program Values");
-					// Convert.ToInt16 throws FormatException for non-numeric text and
-					// OverflowException outside -32768..32767. Nothing here catches either
-					// exception, so it leaves the click handler.
-					defaultkey = Convert.ToInt16(textBoxDefaultKey.Text);
+					// A key box without a number (no version list bound) gives key 0, whose lookup
+					// returns the built-in defaults, so the erased speed control still gets
+					// settings.
+					int.TryParse(textBoxDefaultKey.Text, out defaultkey);
 					defaultvalues = GetDefaultValuesForFirmwareVersion(defaultkey);
 					// Array assignment copies only the reference, so userUnformattedCurrentValues
 					// and defaultvalues now name the same array. A change through one is seen
