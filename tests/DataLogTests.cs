@@ -54,7 +54,7 @@ namespace SelnoMex.Tests
 		/// <summary>
 		/// Presses OK on the standard message boxes that the log window shows.
 		/// </summary>
-		private static System.Threading.Timer MessageBoxPresser()
+		internal static System.Threading.Timer MessageBoxPresser()
 		{
 			HashSet<Form> answered = new HashSet<Form>();
 			return new System.Threading.Timer(delegate
@@ -172,6 +172,42 @@ namespace SelnoMex.Tests
 			Assert.Equal(106 * R2tmVoltageFactor, last.Voltage, 6);
 			// RPM high 0x04 and low 19 give 1043 counts.
 			Assert.Equal(2.041666666666667e+07 / 0x413, last.Speed, 6);
+			// Without a motor thermistor value its byte is passed over, and the channels after it stay
+			// in place.
+			Assert.Equal(last.Voltage, Session.ParseMultiSessionData(Log(), 0, R2tmVoltageFactor, 0, 0, 0, 10000, 4.6)[1].Points[19].Voltage);
+		}
+
+		private static string Saved(Session[] sessions, bool encrypted)
+		{
+			MemoryStream file = new MemoryStream();
+			StreamWriter w = new StreamWriter(file);
+			if (encrypted)
+				Session.StoreEncryptedMultiSessionFile(w, sessions, "", "RS GEN2", 4, (int)UNITS.METRIC, 2400);
+			else
+				Session.StoreMultiSessionFile(w, sessions, "", "RS GEN2", 4, -1, 2400);
+			w.Flush();
+			return System.Text.Encoding.UTF8.GetString(file.ToArray());
+		}
+
+		private static StreamReader Reader(string text)
+		{
+			return new StreamReader(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(text)));
+		}
+
+		[Fact]
+		public void BothFileFormatsKeepTheCutoffsTheMotorTemperatureAndThePoles()
+		{
+			Session[] sessions = {new Session(1, 0.2, 1, 6.5, 45, 80, true, true, true, true, true, true, true, true,
+				new[] {new Session.DataPoint(0.5, 40, 7.4, 0.1, 20, 41, 12000, 55)}, new Session.SimpleTimeSpan[0])};
+			int poles, units;
+
+			string plain = Saved(sessions, false);
+			Assert.Contains("# Current Cutoff: 45.0", plain);
+			Assert.Equal(plain, Saved(Session.ParseMultiSessionFile(Reader(plain), "", "", out poles, 0, 0), false));
+			Assert.Equal(4, poles);
+
+			string encrypted = Saved(sessions, true);
+			Assert.Equal(encrypted, Saved(Session.ParseEncryptedMultiSessionFile(Reader(encrypted), "", "", out poles, out units, 0), true));
 		}
 
 		[Fact]

@@ -626,7 +626,8 @@ namespace SelnoMex
         {
             if (_esc != "DEMO")
             {
-                if (_loggedData.Length != 0)
+                // A failed download leaves no log.
+                if (_loggedData != null && _loggedData.Length != 0)
                 {
                     graphToolStripMenuItem.Enabled = true;
                     displayToolStripMenuItem.Enabled = true;
@@ -1102,7 +1103,7 @@ namespace SelnoMex
                     {
                         sr = new StreamReader(name);
                         encrypt = "No Encrypt";
-                        _sessions = Session.ParseMultiSessionFile(sr, encrypt, _esc, _numPoles, _units, _kv);
+                        _sessions = Session.ParseMultiSessionFile(sr, encrypt, _esc, out _numPoles, _units, _kv);
                         sr.Close();
                     }
 
@@ -2222,12 +2223,12 @@ namespace SelnoMex
 
         private void highSpeedToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            display.Smoothing = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
+            display.Smoothing = System.Drawing.Drawing2D.SmoothingMode.HighSpeed;
         }
 
         private void highQualityToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            display.Smoothing = System.Drawing.Drawing2D.SmoothingMode.HighSpeed;
+            display.Smoothing = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
         }
 
         /// <summary>
@@ -2367,6 +2368,7 @@ namespace SelnoMex
             lightBlueToolStripMenuItem.Checked = false;
             blackToolStripMenuItem.Checked = false;
             redToolStripMenuItem.Checked = false;
+            greenToolStripMenuItem.Checked = false;
 
             if (CurColorSchema == "WHITE")
             {

@@ -136,7 +136,7 @@ namespace SelnoMex
 		/// Keeps both arrays by reference and derives totalTime and frequency from them; p must not
 		/// be null, since its Length is read.
 		/// </summary>
-		public Session(int num, double sampTime, int resetS, double vCutoff, bool voltEnab, bool ripEnab, bool curEnab, 
+		public Session(int num, double sampTime, int resetS, double vCutoff, double cCutoff, double tCutoff, bool voltEnab, bool ripEnab, bool curEnab, 
 			bool tempEnab, bool throtEnab, bool pwmEnab, bool rpmEnab, bool motorTempEnab, DataPoint[] p, SimpleTimeSpan[] idle)
 		{
 			sessionNumber = num;
@@ -144,6 +144,8 @@ namespace SelnoMex
 			resetSourceNum = resetS;
 
 			voltageCutoff = vCutoff;
+			currentCutoff = cCutoff;
+			tempCutoff = tCutoff;
 			throttleEnabled = throtEnab;
 			voltageEnabled = voltEnab;
 			rippleEnabled = ripEnab;
@@ -419,7 +421,7 @@ namespace SelnoMex
 		/// run is closed when the next session line or the end of the stream arrives.
 		/// </summary>
 		public static Session[] ParseMultiSessionFile(StreamReader r, string notes,
-			string esc, int numPoles, double gearRatio, int kv)
+			string esc, out int numPoles, double gearRatio, int kv)
 		{
 			ArrayList sessions = new ArrayList();
 
@@ -452,7 +454,7 @@ namespace SelnoMex
 					// take a run number.
 					if (thisSessionPoints.Count > 0)
 					{
-						Session session = new Session(++sessionNum, loopTime, resetSource, cutoffVoltage, voltageEnabled,
+						Session session = new Session(++sessionNum, loopTime, resetSource, cutoffVoltage, cutoffCurrent, cutoffTemp, voltageEnabled,
 							rippleEnabled, currentEnabled, temperatureEnabled, throttleEnabled, pwmEnabled, rpmEnabled,
 							motorTempEnabled, (DataPoint[])thisSessionPoints.ToArray(typeof(DataPoint)),
 							(SimpleTimeSpan[])thisSessionIdle.ToArray(typeof(SimpleTimeSpan)));
@@ -561,18 +563,17 @@ namespace SelnoMex
 				else if (!buffer.StartsWith("#"))
 				{
 					string[] list = buffer.Split(new char[] { ',' });
-					// Only the first seven columns are read; motor temperature is 0 for every
-					// point loaded this way.
+					// Motor temperature is the eighth column; a row of seven columns gets 0.
 					DataPoint temp = new DataPoint(double.Parse(list[0].Trim()), double.Parse(list[1].Trim()),
 						double.Parse(list[2].Trim()), double.Parse(list[3].Trim()), double.Parse(list[4].Trim()),
-						double.Parse(list[5].Trim()), double.Parse(list[6].Trim()), 0);
+						double.Parse(list[5].Trim()), double.Parse(list[6].Trim()), list.Length >= 8 ? double.Parse(list[7].Trim()) : 0);
 					thisSessionPoints.Add(temp);
 				}
 			}
 			// Closes the last run, since no further session line arrives to trigger it.
 			if (thisSessionPoints.Count > 0)
 			{
-				Session session = new Session(++sessionNum, loopTime, resetSource, cutoffVoltage, voltageEnabled,
+				Session session = new Session(++sessionNum, loopTime, resetSource, cutoffVoltage, cutoffCurrent, cutoffTemp, voltageEnabled,
 					rippleEnabled, currentEnabled, temperatureEnabled, throttleEnabled, pwmEnabled, rpmEnabled,
 					motorTempEnabled, (DataPoint[])thisSessionPoints.ToArray(typeof(DataPoint)),
 					(SimpleTimeSpan[])thisSessionIdle.ToArray(typeof(SimpleTimeSpan)));
@@ -771,7 +772,7 @@ namespace SelnoMex
 					// settings.
 					if (thisSessionPoints.Count > 0)
 					{
-						Session session = new Session(++sessionNum, loopTime, resetSource, cutoffVoltage, voltageEnabled,
+						Session session = new Session(++sessionNum, loopTime, resetSource, cutoffVoltage, cutoffCurrent, cutoffTemp, voltageEnabled,
 							rippleEnabled, currentEnabled, temperatureEnabled, throttleEnabled, pwmEnabled, rpmEnabled,
 							motorTempEnabled, (DataPoint[])thisSessionPoints.ToArray(typeof(DataPoint)),
 							(SimpleTimeSpan[])thisSessionIdle.ToArray(typeof(SimpleTimeSpan)));
@@ -880,7 +881,7 @@ namespace SelnoMex
 			}
 			if (thisSessionPoints.Count > 0)
 			{
-				Session session = new Session(++sessionNum, loopTime, resetSource, cutoffVoltage, voltageEnabled,
+				Session session = new Session(++sessionNum, loopTime, resetSource, cutoffVoltage, cutoffCurrent, cutoffTemp, voltageEnabled,
 					rippleEnabled, currentEnabled, temperatureEnabled, throttleEnabled, pwmEnabled, rpmEnabled,
 					motorTempEnabled, (DataPoint[])thisSessionPoints.ToArray(typeof(DataPoint)),
 					(SimpleTimeSpan[])thisSessionIdle.ToArray(typeof(SimpleTimeSpan)));
@@ -1031,7 +1032,7 @@ namespace SelnoMex
 					{
 						DataPoint[] d = (DataPoint[])thisSessionPoints.ToArray(typeof(DataPoint));
 						SimpleTimeSpan[] s = (SimpleTimeSpan[])thisSessionIdle.ToArray(typeof(SimpleTimeSpan));
-						Session session = new Session(sessions.Count + 1, cutoffTemp, resetSource, cutoffVoltage,
+						Session session = new Session(sessions.Count + 1, cutoffTemp, resetSource, cutoffVoltage, 0, 0,
 							voltageEnabled, rippleEnabled, currentEnabled, temperatureEnabled, throttleEnabled,
 							pwmEnabled, rpmEnabled, motorTempEnabled, d, s);
 						sessions.Add(session);
@@ -1166,23 +1167,25 @@ namespace SelnoMex
 							if (tempB != 0)
 							{
 								lastTemp = tempR2 / ((3.3 / ((double)lastTemp / 256 * 3.3)) - 1);
-								lastTemp = tempB / (Math.Log(lastTemp / (10000 * Math.Pow(Math.E, -(tempB / 298.15))))) - 272.15;
+								lastTemp = tempB / (Math.Log(lastTemp / (10000 * Math.Pow(Math.E, -(tempB / 298.15))))) - 273.15;
 							}
 							else
 							{
 								lastTemp = ((double)lastTemp / 256 * 3300 - 802) / 2.18;
 							}
 						}
-						// The motor temperature byte is read only when its flag is set and
-						// motorTempB is non-zero.
+						// The motor temperature byte is converted only when its flag is set and
+						// motorTempB is non-zero; with a zero B value the flagged byte is skipped.
 						if (motorTempGiven && motorTempB != 0)
 						{
 							lastMotorTemp = data[i++];
 							if (lastMotorTemp == 0)
 								lastMotorTemp = 1;
 							lastMotorTemp = motorTempR2 / (motorTempV / ((double)lastMotorTemp / 256 * 3.3) - 1);
-							lastMotorTemp = motorTempB / Math.Log(lastMotorTemp / (10000 * Math.Pow(Math.E, -(motorTempB / 298.15)))) - 272.15;
+							lastMotorTemp = motorTempB / Math.Log(lastMotorTemp / (10000 * Math.Pow(Math.E, -(motorTempB / 298.15)))) - 273.15;
 						}
+						else if (motorTempGiven)
+							i++;
 						if (rpmHighGiven)
 							lastErpmHigh = data[i++] << 8;
 						if (rpmLowGiven)
@@ -1209,19 +1212,19 @@ namespace SelnoMex
 							if (voltageGiven && lastVoltage == _lastVoltage)
 								Console.Out.WriteLine("Same volt: " + lastVoltage);
 							if (rippleGiven && lastRipple == _lastRipple)
-								Console.Out.WriteLine("Same rip: " + lastVoltage);
+								Console.Out.WriteLine("Same rip: " + lastRipple);
 							if (currentGiven && lastCurrent == _lastCurrent)
-								Console.Out.WriteLine("Same cur: " + lastVoltage);
+								Console.Out.WriteLine("Same cur: " + lastCurrent);
 							if (temperatureGiven && lastTemp == _lastTemp)
-								Console.Out.WriteLine("Same temp: " + lastVoltage);
+								Console.Out.WriteLine("Same temp: " + lastTemp);
 							if (throttleGiven && lastThrot == _lastThrot)
-								Console.Out.WriteLine("Same throt: " + lastVoltage);
+								Console.Out.WriteLine("Same throt: " + lastThrot);
 							if (pwmGiven && lastPwm == _lastPwm)
-								Console.Out.WriteLine("Same pwm: " + lastVoltage);
+								Console.Out.WriteLine("Same pwm: " + lastPwm);
 							if (rpmHighGiven && lastErpmHigh == _lastErpmHigh)
-								Console.Out.WriteLine("Same erpmhigh: " + lastVoltage);
+								Console.Out.WriteLine("Same erpmhigh: " + lastErpmHigh);
 							if (rpmLowGiven && lastErpmLow == _lastErpmLow)
-								Console.Out.WriteLine("Same erpmlow: " + lastVoltage);
+								Console.Out.WriteLine("Same erpmlow: " + lastErpmLow);
 						}
 						// i is one past the record's last byte here; stepping back lets the for
 						// loop's i++ land on the next record.
@@ -1242,7 +1245,7 @@ namespace SelnoMex
 			{
 				DataPoint[] d = (DataPoint[])thisSessionPoints.ToArray(typeof(DataPoint));
 				SimpleTimeSpan[] s = (SimpleTimeSpan[])thisSessionIdle.ToArray(typeof(SimpleTimeSpan));
-				Session session = new Session(sessions.Count + 1, cutoffTemp, resetSource, cutoffVoltage,
+				Session session = new Session(sessions.Count + 1, cutoffTemp, resetSource, cutoffVoltage, 0, 0,
 					voltageEnabled, rippleEnabled, currentEnabled, temperatureEnabled, throttleEnabled,
 					pwmEnabled, rpmEnabled, motorTempEnabled, d, s);
 				sessions.Add(session);
