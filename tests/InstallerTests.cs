@@ -54,8 +54,12 @@ namespace SelnoMex.Tests
         [Fact]
         public void MissingHwSkinShowsCouldntInstallAndCloses()
         {
-            List<string> messages = Install(MakeTarget(false), form => Press(form, "Next"));
+            string dir = MakeTarget(false);
+            List<string> messages = Install(dir, form => Press(form, "Next"));
             Assert.Equal(new[] { "Couldn't Install Full Version! \nPerforming Classic Version Install" }, messages);
+            // The classic skins are all still there.
+            foreach (string skin in Skins)
+                Assert.Equal(skin, File.ReadAllText(Path.Combine(dir, "skf", skin + ".skf")));
         }
 
         [Fact]

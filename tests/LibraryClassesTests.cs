@@ -71,6 +71,7 @@ namespace SelnoMex.Tests
 		public void MostSignificantDigitAboveAndBelowOneAndNegative()
 		{
 			Assert.Equal(100F, GraphLib.Utilities.MostSignificantDigit(345F));
+			Assert.Equal(100F, GraphLib.Utilities.MostSignificantDigit(100F));
 			Assert.Equal(0.01, GraphLib.Utilities.MostSignificantDigit(0.05F), 6);
 			Assert.Equal(-100F, GraphLib.Utilities.MostSignificantDigit(-345F));
 		}

@@ -46,8 +46,13 @@ namespace InstallerExpressOrFullVersion
                     // For each listed setting file, deletes it from the skf folder, then copies
                     // hw.skf to a path joined from the install directory and that file name.
                     // File.Delete does nothing when the file is absent, and overwrite lets Copy
-                    // replace an existing target.
+                    // replace an existing target. Without hw.skf nothing is deleted, so the
+                    // classic files stay.
                     bool overwrite = true;
+                    if (!File.Exists(InstallDirectory + @"\skf\hw.skf"))
+                    {
+                        throw new FileNotFoundException("hw.skf");
+                    }
                     File.Delete(InstallDirectory + @"\skf\b1.skf");
                     File.Copy(InstallDirectory + @"\skf\hw.skf", InstallDirectory + @"skf\b1.skf", overwrite);
                     File.Delete(InstallDirectory + @"\skf\mr.skf");

@@ -70,7 +70,7 @@ namespace SelnoMex
 
         public override int GetHashCode()
         {
-            return Value.GetHashCode();
+            return Value == null ? 0 : Value.GetHashCode();
         }
     }
 }

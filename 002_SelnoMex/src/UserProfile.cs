@@ -372,11 +372,12 @@ namespace SelnoMex
 						StreamReader objReader = new StreamReader(fName);
 						//Read a line of text
 						string encrptValues = objReader.ReadLine();
-						string DataValues = UserProfile.Decrypt(encrptValues, useHash);
-						DataStr = DataValues;
 
 						//Close the file
 						objReader.Close();
+
+						string DataValues = UserProfile.Decrypt(encrptValues, useHash);
+						DataStr = DataValues;
 
 					}
 					else
@@ -384,10 +385,12 @@ namespace SelnoMex
 						//read a stream file into a value
 						StreamReader objReader = new StreamReader(fName);
 						//Read a line of text
-						DataStr = objReader.ReadLine();
+						string DataValues = objReader.ReadLine();
 
 						//Close the file
 						objReader.Close();
+
+						DataStr = DataValues;
 					}
 				}
 				catch(Exception ex)

@@ -18,12 +18,12 @@ namespace GraphLib
 
          if (Mag > 1)
          {
-            while (MSD < Mag)
+            while (MSD <= Mag)
             {
                MSD *= 10;
             }
 
-            // For 345, MSD climbs to 1000, so 100 is returned.
+            // For 345, and for 100 itself, MSD climbs to 1000, so 100 is returned.
             return (int)(TempValue * MSD / 10F);
          }
          else
