@@ -30,9 +30,9 @@ namespace SelnoMex
 		/// <summary>
 		/// Runs the firmware update and then restores factory defaults for the key typed into
 		/// textBoxDefaultKey. The notice is shown first, and Cancel there ends it with nothing
-		/// changed; then the hex files are loaded and UpdateFirmware is called. Only if UpdateFirmware returns true and IsConnected(5) answers
-		/// are program values erased and the defaults fetched, shown and sent back. If
-		/// UpdateFirmware returns false, the form closes.
+		/// changed; then the hex files are loaded and UpdateFirmware is called. Only if
+		/// UpdateFirmware returns true and IsConnected(5) answers are program values erased and the
+		/// defaults fetched, shown and sent back. If UpdateFirmware returns false, the form closes.
 		/// </summary>
 		private void DoAllTheStuffThatTheUpdateButtonNormallyDoes()
 		{
