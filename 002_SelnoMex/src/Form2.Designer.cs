@@ -1,9 +1,9 @@
 /*
  * The form's designer code: creates every control Form2.cs declares, sets the slider ranges from
- * the B1 MIN/MAX/DEFAULT constants in CyveNia.cs, lays the settings out on four tabs with the
- * command buttons below them, attaches each context menu to its slider and LED, wires the handlers of
- * Form2.2.cs. The firmware-version controls sit in a 90 px strip beyond the right edge of the
- * client area, which ExpandFormToShowControls reveals.
+ * the B1 MIN/MAX/DEFAULT constants in Form2.DefaultsAndLimits.cs, lays the settings out on four
+ * tabs with the command buttons below them, attaches each context menu to its slider and LED,
+ * wires the handlers of Form2.ButtonsAndSliders.cs. The firmware-version controls sit in a 90 px
+ * strip beyond the right edge of the client area, which ExpandFormToShowControls reveals.
  */
 namespace SelnoMex
 {

@@ -1,8 +1,8 @@
 /*
- * The form's designer code: creates every control FormFX.cs declares, sets the slider ranges from the
- * MIN/MAX constants in FormFX.5.cs, lays the groups out on four tabs with the command buttons at the
- * right, and wires the handlers. The firmware-version controls sit in a 90 px strip beyond the
- * right edge of the client area, which ExpandFormToShowControls reveals.
+ * The form's designer code: creates every control FormFX.cs declares, sets the slider ranges from
+ * the MIN/MAX constants in FormFX.DefaultsAndMenus.cs, lays the groups out on four tabs with the
+ * command buttons at the right, and wires the handlers. The firmware-version controls sit in a
+ * 90 px strip beyond the right edge of the client area, which ExpandFormToShowControls reveals.
  */
 namespace SelnoMex
 {

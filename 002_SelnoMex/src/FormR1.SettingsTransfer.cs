@@ -3,8 +3,8 @@
  * runs every ConvertValuesTakenFromESC_ method over one settings array, and
  * SendFormattedSettingsToESC writes a built array to the device in eight-byte rows. The
  * ConvertValuesToGiveToESC_ helpers here are the ones the chain in ConvertValuesToGiveToESC calls
- * beyond those in FormR1.5.cs; each writes the slots its ConvertValuesTakenFromESC_ twin reads,
- * and throws a bare Exception on failure like the others.
+ * beyond those in FormR1.SettingsToESC.cs; each writes the slots its ConvertValuesTakenFromESC_
+ * twin reads, and throws a bare Exception on failure like the others.
  */
 using System;
 using System.Diagnostics;

@@ -1,9 +1,9 @@
 /*
- * The parts of the B1F0/B1R0 settings form that Form2.cs and Form2.2.cs call but did not have,
- * written after their FormFX twins: the constructor, the Load and Closing handlers, reading and
- * writing the three 8-byte settings rows, the conversion between those bytes and the trackbars,
- * the firmware lists and defaults from the database, and the firmware update. The settings bytes
- * follow the order of CyveNia.cs's B1 defaults below version 29 and FormFX's order for 29 from
+ * The B1F0/B1R0 settings form's start and its work with the speed control, after their FormFX
+ * twins: the constructor, the Load and Closing handlers, reading and writing the three 8-byte
+ * settings rows, the conversion between those bytes and the trackbars, the firmware lists and
+ * defaults from the database, and the firmware update. The settings bytes follow the order of
+ * the B1 defaults in Form2.DefaultsAndLimits.cs below version 29 and FormFX's order for 29 from
  * there, and the built-in defaults are placed by that layout. B1R0 adds reverse type and
  * strength, where B1F0 always sends forward-only values.
  */
@@ -228,9 +228,9 @@ namespace SelnoMex
 
         /// <summary>
         /// Positions of the settings in the settings rows, and the built-in defaults placed there.
-        /// Below version 29 the positions follow the order of CyveNia.cs's defaults; from 29
-        /// unknown_6 moves to 25 and the settings after it move down by one, as in FormFX's layout
-        /// for 29, Form2 having no throttle minimum.
+        /// Below version 29 the positions follow the order of the defaults in
+        /// Form2.DefaultsAndLimits.cs; from 29 unknown_6 moves to 25 and the settings after it move
+        /// down by one, as in FormFX's layout for 29, Form2 having no throttle minimum.
         /// </summary>
         private void SetArrayIndexesForCurrentSoftwareVersion(string deviceVersion)
         {

@@ -3,8 +3,9 @@
  * control is configured, parented and wired here. The tab control holds six pages (dash, setup,
  * brake, throttle, timing, throttle profile), each with one black panel of slider columns (up
  * button, LED, slider, caption, down button) and groups; the slider ranges come from the MIN/MAX
- * constants in FormR1.12.cs. The command buttons sit right of the tabs, and the firmware version
- * controls in an 80 px strip beyond the right edge that ExpandFormToShowControls reveals.
+ * constants in FormR1.DefaultsAndLimits.cs. The command buttons sit right of the tabs, and the
+ * firmware version controls in an 80 px strip beyond the right edge that ExpandFormToShowControls
+ * reveals.
  * Controls that no code uses are parented but hidden. The context menus configured here share the
  * dark background image of contextMenuBrakeStrength, under their white items.
  */
