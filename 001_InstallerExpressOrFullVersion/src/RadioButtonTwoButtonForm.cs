@@ -13,8 +13,7 @@ namespace InstallerExpressOrFullVersion
 	public partial class RadioButtonTwoButtonForm : Form
 	{
 		/// <summary>
-		/// Set true only by the handler the designer wires to the button whose text reads Classic
-		/// Version.
+		/// Set true only by radioButtonClassicVersion's handler.
 		/// </summary>
 		private bool classicChecked = false;
 

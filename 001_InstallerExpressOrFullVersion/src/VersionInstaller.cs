@@ -7,7 +7,6 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Configuration.Install;
-using System.Drawing.Imaging;
 using System.Windows.Forms;
 
 namespace InstallerExpressOrFullVersion
@@ -23,7 +22,6 @@ namespace InstallerExpressOrFullVersion
         {
             base.Install(savedState);
 
-            string filePath = Context.Parameters["file"];
             string helpLink = Context.Parameters["link"];
             string installDirectory = Context.Parameters["TARGETDIR"];
 
@@ -34,7 +32,7 @@ namespace InstallerExpressOrFullVersion
         private string StripDir(string fullPath)
         {
             string ret = null;
-            if (!(fullPath == null || fullPath == string.Empty) && (fullPath != null))
+            if (!string.IsNullOrEmpty(fullPath))
             {
                 // Keeps the text before the last backslash. For example, C:\a\b.skf gives C:\a,
                 // and null or empty input gives null.
