@@ -407,14 +407,13 @@ namespace SelnoMex
 			lock(_lock)
 			{
 				Packet p = new Packet(PacketTypes.SET_PROGRAM_VALUES_COMMAND);
-				Packet p2;
 
 				p.DestAddr = address;
 				p.SetBody(values, offset, values.Length - offset);
 				p.SetChecksum();
                 
-				p2 = WritePacketWithResponse(p, 5);
-				byte[] VS = (GetProgramValues(address));
+				WritePacketWithResponse(p, 5);
+				GetProgramValues(address);
 			}
 		}
 
@@ -427,14 +426,13 @@ namespace SelnoMex
 			lock(_lock)
 			{
 				Packet p = new Packet(PacketTypes.SET_THROTTLE_VALUES_CALIBRATION);
-				Packet p2;
 
 				p.DestAddr = address;
 				p.SetBody(values, offset, values.Length - offset);
 				p.SetChecksum();
                 
-				p2 = WritePacketWithResponse(p, 5);
-				byte[] TV = (GetProgramValues(address));
+				WritePacketWithResponse(p, 5);
+				GetProgramValues(address);
 			}
 		}
 

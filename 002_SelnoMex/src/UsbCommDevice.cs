@@ -25,7 +25,7 @@ namespace SelnoMex
             {
                 // Always sends exactly 13 bytes of p.Data, so every packet's buffer must hold at
                 // least that many.
-                _usbDevice.Stream.Write(p.Data,0,13);
+                _usbDevice.Stream.Write(p.Data,0,Packet.PacketLength);
             }
             catch (USBExpress.UsbException e)
             {
@@ -41,7 +41,7 @@ namespace SelnoMex
             {
                 // A read returning fewer than 13 bytes is reported as an error rather than
                 // returning a partly filled packet.
-                if (_usbDevice.Stream.Read(p.Data, 0, 13) != 13)
+                if (_usbDevice.Stream.Read(p.Data, 0, Packet.PacketLength) != Packet.PacketLength)
                     throw new CommException("Not Enough Data Present In Response");
             }
             catch (USBExpress.UsbException e)

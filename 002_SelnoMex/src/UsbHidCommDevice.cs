@@ -23,12 +23,12 @@ namespace SelnoMex
         /// </summary>
         public static UsbHidCommDevice [] GetHIDDevices()
         {
-			HIDDevice.SelnoMexHIDDevice hBw = HIDDevice.SelnoMexHIDDevice.FindHotWire();
-			if(hBw != null)
+			HIDDevice.SelnoMexHIDDevice hotWire = HIDDevice.SelnoMexHIDDevice.FindHotWire();
+			if(hotWire != null)
 			{
-				UsbHidCommDevice[] tECs = new UsbHidCommDevice[1];
-				tECs[0] = new UsbHidCommDevice(hBw);
-				return tECs;
+				UsbHidCommDevice[] devices = new UsbHidCommDevice[1];
+				devices[0] = new UsbHidCommDevice(hotWire);
+				return devices;
 			}
 			else
 				return new UsbHidCommDevice[0];
@@ -64,7 +64,7 @@ namespace SelnoMex
 
 				// Sends only the first 13 bytes of the packet data; any device error is rethrown
 				// as CommException carrying the same message.
-				_usbDevice.WritePacket(p.Data, 0, 13);
+				_usbDevice.WritePacket(p.Data, 0, Packet.PacketLength);
             }
             catch (Exception ex)
             {
@@ -149,11 +149,11 @@ namespace SelnoMex
 
         private void _usbDevice_DataReceived(InputReport inRep)
         {
-            byte[] msgbytes = new byte[13];
+            byte[] msgbytes = new byte[Packet.PacketLength];
 
             lock (_waitLock)
             {
-                for(int i = 0; i < 13; i ++)
+                for(int i = 0; i < Packet.PacketLength; i ++)
                 {
                     // Offset by one: the report buffer's first byte is skipped and the following
                     // 13 bytes form the packet.
