@@ -42,11 +42,11 @@ namespace SelnoMex
 		    // nodes and paths into the following two children layers. This ensures 
 		    // that the PNodes are always rendered on top of the layer that contains 
             // the paths.
-		    PLayer nodeLayer = new PLayer();
-		    // Despite its name, this layer receives the edges; inserting it at camera index 0
+		    PLayer edgeLayer = new PLayer();
+		    // This layer receives the edges; inserting it at camera index 0
 		    // paints it before the default layer, so the ellipses draw over the lines.
-		    Root.AddChild(nodeLayer);
-            Camera.AddLayer(0, nodeLayer);
+		    Root.AddChild(edgeLayer);
+            Camera.AddLayer(0, edgeLayer);
 
             this.Size = new Size(width, height);
 
@@ -70,7 +70,7 @@ namespace SelnoMex
             // Add the edges to the edge container layer.
 		    // Add a child path between two nodes if they are supposed to be connected.
             // Note that we are keeping track of the edges via the Tag properties of the nodes
-            // and we are storing follow to the nodes via the Tag property of the edges.
+            // and we are storing references to the nodes via the Tag property of the edges.
 		    for (int i = 0; i < numberOfEdges; i++) {
                 int fromIndex = i;
 			    int toIndex = i + 1;
@@ -88,7 +88,7 @@ namespace SelnoMex
                 ((ArrayList) edge.Tag).Add(fromNode);
                 ((ArrayList) edge.Tag).Add(toNode);
 
-                nodeLayer.AddChild(edge);
+                edgeLayer.AddChild(edge);
                 UpdateEdge(edge);
             }
 
@@ -97,7 +97,7 @@ namespace SelnoMex
 
             // The controller is not stored, but its handler subscription on the camera keeps it
             // alive as long as the camera.
-            MouseWheelZoomController mouseWheelZoomController = new MouseWheelZoomController(Camera);
+            new MouseWheelZoomController(Camera);
         }
 
         public static void UpdateEdge(PPath edge) {

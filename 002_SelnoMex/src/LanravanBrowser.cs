@@ -82,8 +82,8 @@ public class LanravanBrowser : System.Windows.Forms.Form
                 System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                 // The one null reference fills the four optional Navigate arguments: flags, target
                 // frame, post data and headers.
-                Object tt = null;
-                this.axWebBrowser2.Navigate(theURL, ref tt, ref tt, ref tt, ref tt);
+                Object none = null;
+                this.axWebBrowser2.Navigate(theURL, ref none, ref none, ref none, ref none);
             }
             finally
             {
