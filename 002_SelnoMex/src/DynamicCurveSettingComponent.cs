@@ -290,9 +290,7 @@ namespace SelnoMex
 		private string ExtractESCType()
 		{
 			_deviceVersion = _commDevice.GetBootloaderVersion();
-			string release = _deviceVersion.ToString();
-			string deviceType = release.Remove(4, 3);
-			return deviceType;
+			return _deviceVersion.Remove(4, 3);
 		}
 
 		private void LoadGUISkins()
@@ -496,8 +494,7 @@ namespace SelnoMex
 		/// </summary>
 		private void UpdateThrottleProfileGUI(int currTP)
 		{	//update the profile GUI and refresh																			
-			string strTP = currTP.ToString();
-			label1.Text = strTP;
+			label1.Text = currTP.ToString();
 			switch(currTP)
 			{
 				case 0x01:
@@ -650,9 +647,6 @@ namespace SelnoMex
 		/// </summary>
 		private byte[] RemoveExtraThrottleValuesRS(byte[] profile)
 		{	//Grabs 3 values from ESC Values array
-			int values = ESCVALUES;
-			int divisor = DIVISOR;
-			int size = values/divisor;
 			int inc = 0;
 			byte[] ret = new byte[3];
 			try
@@ -660,7 +654,7 @@ namespace SelnoMex
 				int i = 0;
 				foreach(byte val in profile)
 				{
-					if(inc == 16)
+					if(inc == DIVISOR)
 					{
 						ret[i] = val;
 						i++;

@@ -90,8 +90,6 @@ namespace SelnoMex
 
 			byte[] toEncryptArray = UTF8Encoding.UTF8.GetBytes(toEncrypt);
 
-			AppSettingsReader appReader = new AppSettingsReader();
-			
 			//If hashing use get hashcode regards to your key
 			if(useHashing)
 			{
@@ -129,8 +127,6 @@ namespace SelnoMex
 			const string key = "PROFILE_ENCRYPTION_KEY";
 			byte[] keyArray;
             byte[] toEncryptArray = Convert.FromBase64String(cipherString);
-			
-			AppSettingsReader appReader = new AppSettingsReader();
 			
 			//If hashing use get hashcode regards to your key
 			if(useHashing)
@@ -376,8 +372,7 @@ namespace SelnoMex
 						//Close the file
 						objReader.Close();
 
-						string DataValues = UserProfile.Decrypt(encrptValues, useHash);
-						DataStr = DataValues;
+						DataStr = UserProfile.Decrypt(encrptValues, useHash);
 
 					}
 					else
