@@ -1,5 +1,5 @@
 /*
- * Tests of the data logs (issue 12): FormGraphMain opened from FormR1, and in demo mode from the main
+ * Tests of the data logs: FormGraphMain opened from FormR1, and in demo mode from the main
  * window, of the program run with the stand-in speed control (ProgramRun, in FormR1LogicTests.cs) and
  * a log built here in the format Session.ParseMultiSessionData reads; the log's split into runs; the
  * .tek files Session writes and reads back.

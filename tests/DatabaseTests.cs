@@ -1,5 +1,5 @@
 /*
- * Tests of the database lanravan2.esc (issue 4) through the forms' own database methods, on the
+ * Tests of the database lanravan2.esc through the forms' own database methods, on the
  * forms as the program opens them (ProgramRun): the firmware list of the speed control's type and
  * the defaults of its version's key. The version read and the versions list are shown through the
  * main window's and the forms' own tests.

@@ -1,5 +1,5 @@
 /*
- * Tests of the device layer (issue 3): CommDevice called as the program calls it, talking through
+ * Tests of the device layer: CommDevice called as the program calls it, talking through
  * UsbHidCommDevice to the stand-in adapter and speed control, and the Intel HEX parsing rules of
  * HexRecord. The stand-in reads its HOTWIRE_ settings from the environment; each test sets them
  * and the old values come back afterwards.
@@ -77,7 +77,7 @@ namespace SelnoMex.Tests
 			return HexRecord.CreateHexRecords(text);
 		}
 
-		#region Jobs
+		#region CommDevice
 		[Fact]
 		public void GetDevicesFindsTheAdapterUnlessNoneIsAttached()
 		{

@@ -1,5 +1,5 @@
 /*
- * Tests of Form2, the B1F0/B1R0 settings form (issue 10): the program is started from its main form
+ * Tests of Form2, the B1F0/B1R0 settings form: the program is started from its main form
  * with the stand-in speed control (ProgramRun, FormR1LogicTests.cs), FormHW opens Form2, and the
  * test works its buttons, menus and combos. The settings rows are given in the memory file, in the
  * layout of the version: from 029 drag brake is byte 6, current limit 7, throttle and brake profile

@@ -1,5 +1,5 @@
 /*
- * Tests of FormFX, the FXF0/FXR0 settings form (issue 9): the program is started from its main form
+ * Tests of FormFX, the FXF0/FXR0 settings form: the program is started from its main form
  * with the stand-in speed control (ProgramRun, FormR1LogicTests.cs), FormHW opens FormFX, and the
  * test works its buttons, menus and combos. The settings rows are given in the memory file in the
  * layout of 030 and later: brake type 1, brake strength 2, reverse strength 3, cutoff 4 and 5, drag

@@ -1,5 +1,5 @@
 /*
- * Tests of FormR1's settings logic (issue 8): the program is started from its main form with the
+ * Tests of FormR1's settings logic: the program is started from its main form with the
  * stand-in speed control, FormR1 reads the settings, and its buttons write them back. Also the
  * throttle profile page's curve and its .ttp files, through ProgramRun.
  */

@@ -1,5 +1,5 @@
 /*
- * Tests of FormR1's screen (issue 7): the program is started with the stand-in speed control (ProgramRun,
+ * Tests of FormR1's screen: the program is started with the stand-in speed control (ProgramRun,
  * in FormR1LogicTests.cs) and FormR1's buttons, preset menus and LED combos are used as a user would; the
  * sliders must move within their ranges and the LED and dash labels follow.
  */

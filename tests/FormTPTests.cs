@@ -1,5 +1,5 @@
 /*
- * Tests of FormTP (issue 11), the throttle profile window of FormFX and Form2, from the program's
+ * Tests of FormTP, the throttle profile window of FormFX and Form2, from the program's
  * start with the stand-in speed control (ProgramRun in FormR1LogicTests.cs).
  */
 using System;

@@ -1,5 +1,5 @@
 /*
- * Tests of the public classes no screen creates (issue 13): GraphEditor's node drag, fed the mouse
+ * Tests of the public classes no screen creates: GraphEditor's node drag, fed the mouse
  * events the canvas gets from the window system, and GraphLib's MostSignificantDigit.
  */
 using System;

@@ -1,5 +1,5 @@
 /*
- * Tests of the program's start (issue 6): the main window with the stand-in adapter, its database
+ * Tests of the program's start: the main window with the stand-in adapter, its database
  * read, the adapter update and its failure, and the form it opens for each speed control.
  */
 using System;
