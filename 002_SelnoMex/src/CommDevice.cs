@@ -464,7 +464,7 @@ namespace SelnoMex
 		}
 
 		/// <summary>
-		/// Sets the igpn1 and igpn2 settings
+		/// Sets the LED display to the supplied bytes
 		/// Parameters are checked outside the function
 		/// </summary>
 		/// <param name="address"></param>

@@ -499,8 +499,8 @@ namespace SelnoMex
 			{
 				case 0x01:
 					byte[] profile1 = RemoveExtraThrottleValuesRS(RSprofile1);
-					string title1 = CreateAxisValues(profile1);
-					pbCurveImage.ControlPoints.DataStr = title1;
+					string points1 = CreateAxisValues(profile1);
+					pbCurveImage.ControlPoints.DataStr = points1;
 					byte[] dataVals1 = pbCurveImage.ControlPoints.Data;
 					RSprofile1 = ConvertGUIValuesToESCValues(dataVals1, currTP);
 					// Loading a file is allowed only on the custom profiles 6 and 7.
@@ -508,40 +508,40 @@ namespace SelnoMex
 					break;
 				case 0x02:
 					byte[] profile2 = RemoveExtraThrottleValuesRS(RSprofile2);
-					string title2 = CreateAxisValues(profile2);
-					pbCurveImage.ControlPoints.DataStr = title2;
+					string points2 = CreateAxisValues(profile2);
+					pbCurveImage.ControlPoints.DataStr = points2;
 					byte[] dataVals2 = pbCurveImage.ControlPoints.Data;
 					RSprofile2 = ConvertGUIValuesToESCValues(dataVals2, currTP);
 					btLoad.Enabled = false;					
 					break;
 				case 0x03:
 					byte[] profile3 = RemoveExtraThrottleValuesRS(RSprofile3);
-					string title3 = CreateAxisValues(profile3);
-					pbCurveImage.ControlPoints.DataStr = title3;
+					string points3 = CreateAxisValues(profile3);
+					pbCurveImage.ControlPoints.DataStr = points3;
 					byte[] dataVals3 = pbCurveImage.ControlPoints.Data;
 					RSprofile3 = ConvertGUIValuesToESCValues(dataVals3, currTP);
 					btLoad.Enabled = false;
 					break;
 				case 0x04:
 					byte[] profile4 = RemoveExtraThrottleValuesRS(RSprofile4);
-					string title4 = CreateAxisValues(profile4);
-					pbCurveImage.ControlPoints.DataStr = title4;
+					string points4 = CreateAxisValues(profile4);
+					pbCurveImage.ControlPoints.DataStr = points4;
 					byte[] dataVals4 = pbCurveImage.ControlPoints.Data;
 					RSprofile4 = ConvertGUIValuesToESCValues(dataVals4, currTP);
 					btLoad.Enabled = false;
 					break;
 				case 0x05:
 					byte[] profile5 = RemoveExtraThrottleValuesRS(RSprofile5);
-					string title5 = CreateAxisValues(profile5);
-					pbCurveImage.ControlPoints.DataStr = title5;
+					string points5 = CreateAxisValues(profile5);
+					pbCurveImage.ControlPoints.DataStr = points5;
 					byte[] dataVals5 = pbCurveImage.ControlPoints.Data;
 					RSprofile5 = ConvertGUIValuesToESCValues(dataVals5, currTP);
 					btLoad.Enabled = false;
 					break;
 				case 0x06:
 					byte[] profile6 = RemoveExtraThrottleValuesRS(RSprofile6);
-					string title6 = CreateAxisValues(profile6);
-					pbCurveImage.ControlPoints.DataStr = title6;
+					string points6 = CreateAxisValues(profile6);
+					pbCurveImage.ControlPoints.DataStr = points6;
 					byte[] dataVals6 = pbCurveImage.ControlPoints.Data;
 					RSprofile6 = ConvertGUIValuesToESCValues(dataVals6, currTP);
 				    btLoad.Enabled = true;                    
@@ -549,8 +549,8 @@ namespace SelnoMex
                     break;
 				case 0x07:
 					byte[] profile7 = RemoveExtraThrottleValuesRS(RSprofile7);
-					string title7 = CreateAxisValues(profile7);
-					pbCurveImage.ControlPoints.DataStr = title7;
+					string points7 = CreateAxisValues(profile7);
+					pbCurveImage.ControlPoints.DataStr = points7;
 					byte[] dataVals7 = pbCurveImage.ControlPoints.Data;
 					RSprofile7 = ConvertGUIValuesToESCValues(dataVals7, currTP);
 					btLoad.Enabled = true;
@@ -560,8 +560,8 @@ namespace SelnoMex
 				// was.
 				default:
 					byte[] profile3def = RemoveExtraThrottleValuesRS(RSprofile3);
-					string title3def = CreateAxisValues(profile3def);
-					pbCurveImage.ControlPoints.DataStr = title3def;					
+					string points3def = CreateAxisValues(profile3def);
+					pbCurveImage.ControlPoints.DataStr = points3def;					
 					byte[] dataVals3def = pbCurveImage.ControlPoints.Data;
 					RSprofile3 = ConvertGUIValuesToESCValues(dataVals3def, 0x03);
 					label1.Text = "E";

@@ -17,8 +17,8 @@ namespace SelnoMex
 		/// <summary>
 		/// A Constructor used to specify both the setting data and the general data
 		/// </summary>
-		/// <param name="settingParams">string of igpn and brake settings</param>
-		/// <param name="settingVals">Byte[] of thint, brake value and menu data</param>
+		/// <param name="settingParams">the setup text saved ahead of the values</param>
+		/// <param name="settingVals">Byte[] of the setting values</param>
 		/// <param name="deviceType">The kind of device being accessed</param>
 		///
 		public UserProfile(string settingParams, byte[] settingVals, string deviceType)
@@ -43,7 +43,7 @@ namespace SelnoMex
 		{
 			get 
 			{
-				//Get the ESC parameter settings such as igpn and brake setting
+				//Get the ESC setup text
 				StringBuilder sDat = new StringBuilder();
 				sDat.Append(_parameters);
 				//delimit the ESC params from the rest of the data
