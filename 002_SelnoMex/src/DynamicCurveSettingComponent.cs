@@ -203,7 +203,7 @@ namespace SelnoMex
             this.label1.ForeColor = Color.White;
             this.label1.Visible = true;
             //
-            // comboBox1
+            // cbInterpolation
             //
             this.cbInterpolation.Location = new System.Drawing.Point(200, 0);
             this.cbInterpolation.Name = "cbInterpolation";
