@@ -564,10 +564,10 @@ namespace SelnoMex
 				{
 					string[] list = buffer.Split(new char[] { ',' });
 					// Motor temperature is the eighth column; a row of seven columns gets 0.
-					DataPoint temp = new DataPoint(double.Parse(list[0].Trim()), double.Parse(list[1].Trim()),
+					DataPoint point = new DataPoint(double.Parse(list[0].Trim()), double.Parse(list[1].Trim()),
 						double.Parse(list[2].Trim()), double.Parse(list[3].Trim()), double.Parse(list[4].Trim()),
 						double.Parse(list[5].Trim()), double.Parse(list[6].Trim()), list.Length >= 8 ? double.Parse(list[7].Trim()) : 0);
-					thisSessionPoints.Add(temp);
+					thisSessionPoints.Add(point);
 				}
 			}
 			// Closes the last run, since no further session line arrives to trigger it.
@@ -601,60 +601,45 @@ namespace SelnoMex
 			// The text before the value is 26 characters long; the reader cuts at 25 and trims
 			// away the leftover space.
 			string outString = "Start Of Run Sample Time: {0}";
-			string temp1 = "";
-			temp1 = SampleTime.ToString("0.000");
-			outString = String.Format(outString, temp1);
-			string temp0 = UserProfile.Encrypt(outString, encrypt);
-			w.WriteLine(temp0);
+			outString = String.Format(outString, SampleTime.ToString("0.000"));
+			w.WriteLine(UserProfile.Encrypt(outString, encrypt));
 
-			string[] temp2 = new string[2];
+			string[] idleValues = new string[2];
 			if (voltageCutoff != 0 || currentCutoff != 0 || tempCutoff != 0)
 			{
 				outString = "Voltage Cutoff: {0}";
-				temp1 = "";
-				temp1 = voltageCutoff.ToString("0.00");
-				outString = String.Format(outString, temp1);
-				temp0 = UserProfile.Encrypt(outString, encrypt);
-				w.WriteLine(temp0);
+				outString = String.Format(outString, voltageCutoff.ToString("0.00"));
+				w.WriteLine(UserProfile.Encrypt(outString, encrypt));
 				
 				outString = "Current Cutoff: {0}";
-				temp1 = "";
-				temp1 = currentCutoff.ToString("0.0");
-				outString = String.Format(outString, temp1);
-				temp0 = UserProfile.Encrypt(outString, encrypt);
-				w.WriteLine(temp0);
+				outString = String.Format(outString, currentCutoff.ToString("0.0"));
+				w.WriteLine(UserProfile.Encrypt(outString, encrypt));
 				
 				outString = "Temperature Cutoff: {0}";
-				temp1 = "";
-				temp1 = tempCutoff.ToString("0.0");
-				outString = String.Format(outString, temp1);
-				temp0 = UserProfile.Encrypt(outString, encrypt);
-				w.WriteLine(temp0);
+				outString = String.Format(outString, tempCutoff.ToString("0.0"));
+				w.WriteLine(UserProfile.Encrypt(outString, encrypt));
 			}
 
 			outString = "Idle Times: ";
 			for (int i = 0; i < IdleTimes.Length; i++)
 			{
-				temp2[0] = IdleTimes[i].Start.ToString("0.000");
-				temp2[1] = IdleTimes[i].Span.ToString("0.000");
-				outString += String.Format("{0}, {1}", temp2);
+				idleValues[0] = IdleTimes[i].Start.ToString("0.000");
+				idleValues[1] = IdleTimes[i].Span.ToString("0.000");
+				outString += String.Format("{0}, {1}", idleValues);
 				if (i < IdleTimes.Length - 1)
 					outString += ", ";
 			}
-			temp0 = UserProfile.Encrypt(outString, encrypt);
-			w.WriteLine(temp0);
+			w.WriteLine(UserProfile.Encrypt(outString, encrypt));
 
 			// Names the speed column RPM; the reader skips this line without checking it.
 			outString = (String.Format("{0}, {1}, {2}, {3}, {4}, {5}, {6}, {7}", "Throttle",
 				"Power-Out", "Voltage", "Ripple", "Current", "Temperature", "RPM", "Motor Temp"));
-			temp0 = UserProfile.Encrypt(outString, encrypt);
-			w.WriteLine(temp0);
+			w.WriteLine(UserProfile.Encrypt(outString, encrypt));
 
 			outString = String.Format("{0}, {1}, {2}, {3}, {4}, {5}, {6}, {7}",
 				throttleEnabled, pwmEnabled, voltageEnabled, rippleEnabled, currentEnabled,
 				temperatureEnabled, rpmEnabled, motorTempEnabled);
-			temp0 = UserProfile.Encrypt(outString, encrypt);
-			w.WriteLine(temp0);
+			w.WriteLine(UserProfile.Encrypt(outString, encrypt));
 
 			foreach (DataPoint point in Points)
 			{
@@ -667,8 +652,7 @@ namespace SelnoMex
 					point.Temperature.ToString("0.0"),
 					point.Speed.ToString("0"),
 					point.MotorTemperature.ToString("0"));
-				temp0 = UserProfile.Encrypt(outString, encrypt);
-				w.WriteLine(temp0);
+				w.WriteLine(UserProfile.Encrypt(outString, encrypt));
 			}
 		}
 		
@@ -762,11 +746,11 @@ namespace SelnoMex
 			units = -1;
 			kv = -1;
 
-			string buffer1, buffer0;
-			while ((buffer1 = r.ReadLine()) != null)
+			string encryptedLine, buffer;
+			while ((encryptedLine = r.ReadLine()) != null)
 			{
-				buffer0 = UserProfile.Decrypt(buffer1, encrypt);
-				if (buffer0.StartsWith("Start Of Run Sample Time: "))
+				buffer = UserProfile.Decrypt(encryptedLine, encrypt);
+				if (buffer.StartsWith("Start Of Run Sample Time: "))
 				{
 					// The previous run is flushed before this header's values replace its
 					// settings.
@@ -783,100 +767,100 @@ namespace SelnoMex
 
 					// 25 stops one character short of the 26-character prefix; Trim removes the
 					// space left over.
-					loopTime = double.Parse(buffer0.Substring(25).Trim());
+					loopTime = double.Parse(buffer.Substring(25).Trim());
 
-					buffer1 = r.ReadLine();
-					buffer0 = UserProfile.Decrypt(buffer1, encrypt);
+					encryptedLine = r.ReadLine();
+					buffer = UserProfile.Decrypt(encryptedLine, encrypt);
 
-					if (buffer0.StartsWith("Voltage Cutoff: "))
+					if (buffer.StartsWith("Voltage Cutoff: "))
 					{
-						buffer0 = buffer0.Substring("Voltage Cutoff: ".Length);
-						cutoffVoltage = double.Parse(buffer0);
+						buffer = buffer.Substring("Voltage Cutoff: ".Length);
+						cutoffVoltage = double.Parse(buffer);
 
-						buffer1 = r.ReadLine();
-						buffer0 = UserProfile.Decrypt(buffer1, encrypt);
+						encryptedLine = r.ReadLine();
+						buffer = UserProfile.Decrypt(encryptedLine, encrypt);
 					}
-					if (buffer0.StartsWith("Current Cutoff: "))
+					if (buffer.StartsWith("Current Cutoff: "))
 					{
-						buffer0 = buffer0.Substring("Current Cutoff: ".Length);
+						buffer = buffer.Substring("Current Cutoff: ".Length);
 
-						if (buffer0 == "Infinity")
+						if (buffer == "Infinity")
 							cutoffCurrent = double.PositiveInfinity;
 						else
-							cutoffCurrent = double.Parse(buffer0);
+							cutoffCurrent = double.Parse(buffer);
 
-						buffer1 = r.ReadLine();
-						buffer0 = UserProfile.Decrypt(buffer1, encrypt);
+						encryptedLine = r.ReadLine();
+						buffer = UserProfile.Decrypt(encryptedLine, encrypt);
 					}
-					if (buffer0.StartsWith("Temperature Cutoff: "))
+					if (buffer.StartsWith("Temperature Cutoff: "))
 					{
-						buffer0 = buffer0.Substring("Temperature Cutoff: ".Length);
-						cutoffTemp = double.Parse(buffer0);
+						buffer = buffer.Substring("Temperature Cutoff: ".Length);
+						cutoffTemp = double.Parse(buffer);
 
-						buffer1 = r.ReadLine();
-						buffer0 = UserProfile.Decrypt(buffer1, encrypt);
+						encryptedLine = r.ReadLine();
+						buffer = UserProfile.Decrypt(encryptedLine, encrypt);
 					}
 
-					if (buffer0.StartsWith("Idle Times: "))
+					if (buffer.StartsWith("Idle Times: "))
 					{
-						buffer0 = buffer0.Substring("Idle Times: ".Length);
+						buffer = buffer.Substring("Idle Times: ".Length);
 
-						string[] temp0 = buffer0.Split(new char[] { ',' });
-						for (int i = 0; i < temp0.Length - 1; i += 2)
-							thisSessionIdle.Add(new SimpleTimeSpan(double.Parse(temp0[i]), double.Parse(temp0[i + 1])));
+						string[] data = buffer.Split(new char[] { ',' });
+						for (int i = 0; i < data.Length - 1; i += 2)
+							thisSessionIdle.Add(new SimpleTimeSpan(double.Parse(data[i]), double.Parse(data[i + 1])));
 
 						r.ReadLine();
 					}
 
 					// Unlike the plain reader, eight flag fields are always required here.
-					if ((buffer1 = r.ReadLine()) != null)
+					if ((encryptedLine = r.ReadLine()) != null)
 					{
-						buffer0 = UserProfile.Decrypt(buffer1, encrypt);
-						string[] temp0 = buffer0.Split(new char[] { ',' });
+						buffer = UserProfile.Decrypt(encryptedLine, encrypt);
+						string[] list = buffer.Split(new char[] { ',' });
 
-						throttleEnabled = bool.Parse(temp0[0].Trim());
-						pwmEnabled = bool.Parse(temp0[1].Trim());
-						voltageEnabled = bool.Parse(temp0[2].Trim());
-						rippleEnabled = bool.Parse(temp0[3].Trim());
-						currentEnabled = bool.Parse(temp0[4].Trim());
-						temperatureEnabled = bool.Parse(temp0[5].Trim());
-						rpmEnabled = bool.Parse(temp0[6].Trim());
-						motorTempEnabled = bool.Parse(temp0[7].Trim());
+						throttleEnabled = bool.Parse(list[0].Trim());
+						pwmEnabled = bool.Parse(list[1].Trim());
+						voltageEnabled = bool.Parse(list[2].Trim());
+						rippleEnabled = bool.Parse(list[3].Trim());
+						currentEnabled = bool.Parse(list[4].Trim());
+						temperatureEnabled = bool.Parse(list[5].Trim());
+						rpmEnabled = bool.Parse(list[6].Trim());
+						motorTempEnabled = bool.Parse(list[7].Trim());
 					}
 				}
-				else if (buffer0.StartsWith("Notes:"))
+				else if (buffer.StartsWith("Notes:"))
 				{
-					notes += buffer0.Substring("Notes: ".Length).Trim() + "\r\n";
+					notes += buffer.Substring("Notes: ".Length).Trim() + "\r\n";
 				}
-				else if (buffer0.StartsWith("ESC"))
+				else if (buffer.StartsWith("ESC"))
 				{
-					esc = buffer0.Substring("ESC: ".Length).Trim();
+					esc = buffer.Substring("ESC: ".Length).Trim();
 				}
-				else if (buffer0.StartsWith("Poles"))
+				else if (buffer.StartsWith("Poles"))
 				{
-					numPoles = short.Parse(buffer0.Substring("POLES: ".Length).Trim());
+					numPoles = short.Parse(buffer.Substring("POLES: ".Length).Trim());
 				}
-				else if (buffer0.StartsWith("Units"))
+				else if (buffer.StartsWith("Units"))
 				{
-					units = short.Parse(buffer0.Substring("UNITS: ".Length).Trim());
+					units = short.Parse(buffer.Substring("UNITS: ".Length).Trim());
 				}
-				else if (buffer0.StartsWith("Gear Ratio"))
+				else if (buffer.StartsWith("Gear Ratio"))
 				{
-					gearRatio = short.Parse(buffer0.Substring("GEAR RATIO: ".Length).Trim());
+					gearRatio = short.Parse(buffer.Substring("GEAR RATIO: ".Length).Trim());
 				}
-				else if (buffer0.StartsWith("KV"))
+				else if (buffer.StartsWith("KV"))
 				{
-					kv = short.Parse(buffer0.Substring("KV: ".Length).Trim());
+					kv = short.Parse(buffer.Substring("KV: ".Length).Trim());
 				}
 				else
 				{
 					// Every decrypted line that matches no prefix is taken as a data row of eight
 					// fields, including motor temperature.
-					string[] temp0 = buffer0.Split(new char[] { ',' });
-					DataPoint temp = new DataPoint(double.Parse(temp0[0].Trim()), double.Parse(temp0[1].Trim()),
-						double.Parse(temp0[2].Trim()), double.Parse(temp0[3].Trim()), double.Parse(temp0[4].Trim()),
-						double.Parse(temp0[5].Trim()), double.Parse(temp0[6].Trim()), double.Parse(temp0[7].Trim()));
-					thisSessionPoints.Add(temp);
+					string[] list = buffer.Split(new char[] { ',' });
+					DataPoint point = new DataPoint(double.Parse(list[0].Trim()), double.Parse(list[1].Trim()),
+						double.Parse(list[2].Trim()), double.Parse(list[3].Trim()), double.Parse(list[4].Trim()),
+						double.Parse(list[5].Trim()), double.Parse(list[6].Trim()), double.Parse(list[7].Trim()));
+					thisSessionPoints.Add(point);
 				}
 			}
 			if (thisSessionPoints.Count > 0)
@@ -971,7 +955,7 @@ namespace SelnoMex
 			int sub = 0;
 			int resetSource = 0xff;
 			double cutoffVoltage = 0;
-			double cutoffTemp = 0;
+			double sampleTime = 0;
 			bool voltageEnabled = false, rippleEnabled = false, currentEnabled = false, temperatureEnabled = false,
 				throttleEnabled = false, pwmEnabled = false, rpmEnabled = false, motorTempEnabled = false;
 
@@ -1025,14 +1009,12 @@ namespace SelnoMex
 						sub = 0;
 					}
 
-					// Keeps the run before this marker only when it has more than ten points. The
-					// value held in cutoffTemp is what the constructor receives as its sample time
-					// argument.
+					// Keeps the run before this marker only when it has more than ten points.
 					if (thisSessionPoints.Count > 10)
 					{
 						DataPoint[] d = (DataPoint[])thisSessionPoints.ToArray(typeof(DataPoint));
 						SimpleTimeSpan[] s = (SimpleTimeSpan[])thisSessionIdle.ToArray(typeof(SimpleTimeSpan));
-						Session session = new Session(sessions.Count + 1, cutoffTemp, resetSource, cutoffVoltage, 0, 0,
+						Session session = new Session(sessions.Count + 1, sampleTime, resetSource, cutoffVoltage, 0, 0,
 							voltageEnabled, rippleEnabled, currentEnabled, temperatureEnabled, throttleEnabled,
 							pwmEnabled, rpmEnabled, motorTempEnabled, d, s);
 						sessions.Add(session);
@@ -1043,17 +1025,17 @@ namespace SelnoMex
 					thisSessionPoints.Clear();
 					thisSessionIdle.Clear();
 
-					// Format 3 header: scaled first byte, two flag bytes with the high byte first,
+					// Format 3 header: sample time byte, two flag bytes with the high byte first,
 					// reset code, voltage cutoff byte. Any other format, or too few bytes left,
 					// ends decoding completely.
 					if (sub == 3 && i < data.Length - 6)
 					{
 						// The record branch below runs only while this value is non-zero, so a
 						// first header byte of 0 stops any records from being decoded.
-						cutoffTemp = data[i] * 0.02;
+						sampleTime = data[i] * 0.02;
 
-						int lordIKnows = data[++i] << 8;
-						int flags = lordIKnows | data[++i];
+						int flagsHigh = data[++i] << 8;
+						int flags = flagsHigh | data[++i];
 						currentEnabled = (flags & 0x4000) == 0x4000;
 						temperatureEnabled = (flags & 0x2000) == 0x2000;
 						motorTempEnabled = (flags & 0x1000) == 0x1000;
@@ -1074,7 +1056,7 @@ namespace SelnoMex
 						break;
 					}
 				}
-				else if (cutoffTemp != 0)
+				else if (sampleTime != 0)
 				{
 					// Records are decoded only while more than eight bytes remain; otherwise the
 					// loop ends.
@@ -1114,28 +1096,28 @@ namespace SelnoMex
 							// throttle (0x80) and voltage (0x40) cannot be flagged in a one-byte
 							// record.
 							int firstFlags = data[i++];
-							int secondFlags = 0;
+							int recordFlags = 0;
 							if ((firstFlags & 0x80) == 0x80)
 							{
-								secondFlags = firstFlags << 8 | data[i++];
+								recordFlags = firstFlags << 8 | data[i++];
 							}
 							else
 							{
-								secondFlags = firstFlags << 8;
+								recordFlags = firstFlags << 8;
 							}
 
 							// Example: flag bytes 0xC4 0xC0 give 0xC4C0, which flags current, the
 							// low speed byte, throttle and voltage, so the next four bytes are
 							// read in that order.
-							currentGiven = (secondFlags & 0x4000) == 0x4000;
-							temperatureGiven = (secondFlags & 0x2000) == 0x2000;
-							motorTempGiven = (secondFlags & 0x1000) == 0x1000;
-							rpmHighGiven = (secondFlags & 0x800) == 0x800;
-							rpmLowGiven = (secondFlags & 0x400) == 0x400;
-							rippleGiven = (secondFlags & 0x200) == 0x200;
-							pwmGiven = (secondFlags & 0x100) == 0x100;
-							throttleGiven = (secondFlags & 0x80) == 0x80;
-							voltageGiven = (secondFlags & 0x40) == 0x40;
+							currentGiven = (recordFlags & 0x4000) == 0x4000;
+							temperatureGiven = (recordFlags & 0x2000) == 0x2000;
+							motorTempGiven = (recordFlags & 0x1000) == 0x1000;
+							rpmHighGiven = (recordFlags & 0x800) == 0x800;
+							rpmLowGiven = (recordFlags & 0x400) == 0x400;
+							rippleGiven = (recordFlags & 0x200) == 0x200;
+							pwmGiven = (recordFlags & 0x100) == 0x100;
+							throttleGiven = (recordFlags & 0x80) == 0x80;
+							voltageGiven = (recordFlags & 0x40) == 0x40;
 						}
 
 						// Copies of the previous values, used only by the debug messages below.
@@ -1166,12 +1148,12 @@ namespace SelnoMex
 							// used.
 							if (tempB != 0)
 							{
-								lastTemp = tempR2 / ((3.3 / ((double)lastTemp / 256 * 3.3)) - 1);
+								lastTemp = tempR2 / ((3.3 / (lastTemp / 256 * 3.3)) - 1);
 								lastTemp = tempB / (Math.Log(lastTemp / (10000 * Math.Pow(Math.E, -(tempB / 298.15))))) - 273.15;
 							}
 							else
 							{
-								lastTemp = ((double)lastTemp / 256 * 3300 - 802) / 2.18;
+								lastTemp = (lastTemp / 256 * 3300 - 802) / 2.18;
 							}
 						}
 						// The motor temperature byte is converted only when its flag is set and
@@ -1181,7 +1163,7 @@ namespace SelnoMex
 							lastMotorTemp = data[i++];
 							if (lastMotorTemp == 0)
 								lastMotorTemp = 1;
-							lastMotorTemp = motorTempR2 / (motorTempV / ((double)lastMotorTemp / 256 * 3.3) - 1);
+							lastMotorTemp = motorTempR2 / (motorTempV / (lastMotorTemp / 256 * 3.3) - 1);
 							lastMotorTemp = motorTempB / Math.Log(lastMotorTemp / (10000 * Math.Pow(Math.E, -(motorTempB / 298.15)))) - 273.15;
 						}
 						else if (motorTempGiven)
@@ -1245,7 +1227,7 @@ namespace SelnoMex
 			{
 				DataPoint[] d = (DataPoint[])thisSessionPoints.ToArray(typeof(DataPoint));
 				SimpleTimeSpan[] s = (SimpleTimeSpan[])thisSessionIdle.ToArray(typeof(SimpleTimeSpan));
-				Session session = new Session(sessions.Count + 1, cutoffTemp, resetSource, cutoffVoltage, 0, 0,
+				Session session = new Session(sessions.Count + 1, sampleTime, resetSource, cutoffVoltage, 0, 0,
 					voltageEnabled, rippleEnabled, currentEnabled, temperatureEnabled, throttleEnabled,
 					pwmEnabled, rpmEnabled, motorTempEnabled, d, s);
 				sessions.Add(session);
