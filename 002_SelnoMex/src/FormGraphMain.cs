@@ -215,14 +215,14 @@ namespace SelnoMex
         /// 0.5, 1 and 2; any other value, including the default 0.2, uses the
         /// 300-samples-per-minute divisor.
         /// </summary>
-        private double SAMPLE_TIME_THIS_RUN = (double) 0.2;
+        private double SAMPLE_TIME_THIS_RUN = 0.2;
         private int frequency = 0x05;
         /// <summary>
         /// Grid spacing and visible x span, both in samples, set together by InitializeDisplay from
         /// the rate code. The resolution menu changes only xWidth afterwards.
         /// </summary>
-        private int minuteGridMark = 300;
-        private int xWidth = 300;
+        private int minuteGridMark = medLoRes;
+        private int xWidth = medLoRes;
         /// <summary>
         /// Series for the channel slot currently being built in DisplayDataGraphs. It is reassigned
         /// for each enabled channel and only holds meaning inside that loop.
@@ -491,13 +491,10 @@ namespace SelnoMex
         /// </summary>
         private string ExtractCurrentVersion()
         {
-            string strVersion;
             string strVersionString = _commDev.GetBootloaderVersion();
             StringBuilder sb = new StringBuilder(strVersionString);
-            strVersion = sb.ToString();
-            StringBuilder sb1 = new StringBuilder(strVersion);
-            sb1.Remove(0, 4);
-            return (sb1.ToString());
+            sb.Remove(0, 4);
+            return (sb.ToString());
         }
         #endregion
 
@@ -982,16 +979,16 @@ namespace SelnoMex
 
             switch (xWidth)
             {
-                case 30:
+                case hiRes:
                     highResToolStripMenuItem.Checked = true;
                     break;
-                case 60:
+                case medHiRes:
                     medHighResToolStripMenuItem.Checked = true;
                     break;
-                case 120:
+                case medRes:
                     medResToolStripMenuItem.Checked = true;
                     break;
-                case 600:
+                case loRes:
                     lowResToolStripMenuItem.Checked = true;
                     break;
                 default:
@@ -1964,7 +1961,7 @@ namespace SelnoMex
                 }
                 str = "";
                 // The fallback covers 0.2 s, where 300 samples span one minute.
-                num = (int)(s.Samples[idx].x / 300);
+                num = (int)(s.Samples[idx].x / medLoRes);
                 if (num == 0)
                 {
                     str = "";
@@ -2736,11 +2733,11 @@ namespace SelnoMex
             switch (logSampleFreq)
             {
                 case 5: minuteGridMark = loRes; xWidth = loRes; break;
-                case 10: minuteGridMark = 300; xWidth = 300; break;
+                case 10: minuteGridMark = medLoRes; xWidth = medLoRes; break;
                 case 25: minuteGridMark = medRes; xWidth = medRes; break;
                 case 50: minuteGridMark = medHiRes; xWidth = medHiRes; break;
                 case 100: minuteGridMark = hiRes; xWidth = hiRes; break;
-                default: minuteGridMark = 300; xWidth = 300; break;
+                default: minuteGridMark = medLoRes; xWidth = medLoRes; break;
             }
         }
 
@@ -2772,7 +2769,7 @@ namespace SelnoMex
 
         private void medLowToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            xWidth = 300;
+            xWidth = medLoRes;
             medLowToolStripMenuItem.Checked = true;
             DisplayDataGraphs();
         }
