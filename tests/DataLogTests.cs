@@ -139,7 +139,7 @@ namespace SelnoMex.Tests
 			{
 				// The 80TM is plugged in just as Data Logs is pressed, before the next search finds it.
 				Environment.SetEnvironmentVariable("HOTWIRE_ESC_PLUGGED", Path.Combine(folder, "plugged"));
-				Button dataLogs = Get<Button>(run.Main, "buttonLookForUpdates");
+				Button dataLogs = Get<Button>(run.Main, "buttonDataLogs");
 				ProgramRun.Until(() => ProgramRun.Get(run.Main, "_statemgr") != null && dataLogs.Visible);
 				File.WriteAllText(Path.Combine(folder, "plugged"), "");
 				dataLogs.PerformClick();

@@ -57,7 +57,7 @@ namespace SelnoMex.Tests
             using (ProgramRun run = new ProgramRun("R2TM235", null))
             {
                 // The first search is a second after the window shows.
-                ProgramRun.Click(run.Main, "buttonLookForUpdates");
+                ProgramRun.Click(run.Main, "buttonDataLogs");
                 ProgramRun.Shown<FormR1>();
             }
         }

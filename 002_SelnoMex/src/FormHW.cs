@@ -116,9 +116,9 @@ namespace SelnoMex
         private System.Windows.Forms.Label label1;
         /// <summary>
         /// Hidden by the designer and made visible by FormHW_Load and TurnOnTimerToLookForESC. Its
-        /// click handler opens the data-logging screen rather than running an update check.
+        /// click handler opens the data-logging screen.
         /// </summary>
-        private System.Windows.Forms.Button buttonLookForUpdates;
+        private System.Windows.Forms.Button buttonDataLogs;
 
         //URLs FOR UPDATES AND HELP INFO
 
@@ -255,7 +255,7 @@ namespace SelnoMex
                     if (dialogresult == DialogResult.No)
                     {
                         //Next time the program runs, just go out and check for updates, make button visible
-                        buttonLookForUpdates.Visible = true;
+                        buttonDataLogs.Visible = true;
 
                         //Update the bit in DB so the hotwire never asks to update again
                        UpdateDBToNotPromptForUpdates();
@@ -277,7 +277,7 @@ namespace SelnoMex
                 else //go on about business of looking for HotWire
                 {
                     //Next time the program runs, just go out and check for updates
-                    buttonLookForUpdates.Visible = true;
+                    buttonDataLogs.Visible = true;
                     tmrLookForHotWire.Enabled = true;
                 }
 
@@ -300,7 +300,7 @@ namespace SelnoMex
                         catch
                         {
                             int iColor = 5;
-                            string s2 = CustomMessageBox.MyMessageBox.ShowBox(iColor, "Unable to navigate to website " + CURRENT_MDAC_WEB_URL, 0xFF, 0, 0);
+                            CustomMessageBox.MyMessageBox.ShowBox(iColor, "Unable to navigate to website " + CURRENT_MDAC_WEB_URL, 0xFF, 0, 0);
                         }
                     }
                     else
@@ -499,7 +499,6 @@ namespace SelnoMex
             tempconn.Open();
 
             //SEND UPDATE QUERY
-            int i;
             string sqlText = "UPDATE Hotwire SET updateflag = no";
             sqlText += " WHERE key = ";
             sqlText += "?";
@@ -509,7 +508,7 @@ namespace SelnoMex
             GetRecords.CommandType = System.Data.CommandType.Text;
             GetRecords.CommandTimeout = 30;
             GetRecords.Connection = tempconn;
-            i = GetRecords.ExecuteNonQuery();
+            GetRecords.ExecuteNonQuery();
             tempconn.Close();
 
             //RELEASE THE RESOURCES
@@ -754,7 +753,7 @@ namespace SelnoMex
             //make the HotWire visible again, if hidden
             Visible = true;
 
-            buttonLookForUpdates.Visible = true;
+            buttonDataLogs.Visible = true;
 
             System.Diagnostics.Debug.WriteLine("Timer Re-enabled");
             
@@ -922,11 +921,8 @@ namespace SelnoMex
                 System.Diagnostics.Debug.Write("Found the ESC ");
                 System.Diagnostics.Debug.WriteLine(deviceVersion);
 
-                //convert the string to a string
-                string haystack = deviceVersion.ToString();
-
                 //strip the revision characters to get the controller id
-                string controllerId = haystack.Remove(4, 3);
+                string controllerId = deviceVersion.Remove(4, 3);
                 // Remove(4, 3) deletes the three characters after the first four, so a
                 // seven-character version "ABCD123" becomes "ABCD". Characters past the seventh
                 // are kept, and the string needs at least seven characters for Remove to succeed.
@@ -1202,7 +1198,7 @@ namespace SelnoMex
 
                     //Website not up, so send a message saying connection is unavailable; try again later
                     int iColor = 3;
-                    string s6 = CustomMessageBox.MyMessageBox.ShowBox(iColor, "Unable to connect to website, try again later.", 0xFF, 0, 0);
+                    CustomMessageBox.MyMessageBox.ShowBox(iColor, "Unable to connect to website, try again later.", 0xFF, 0, 0);
                 }
 
             }
@@ -1212,7 +1208,7 @@ namespace SelnoMex
                 trd1.Join();
 
                 int iColor = 3;
-                string s7 = CustomMessageBox.MyMessageBox.ShowBox(iColor, "Unable to check for updates, try again later.", 0xFF, 0, 0);
+                CustomMessageBox.MyMessageBox.ShowBox(iColor, "Unable to check for updates, try again later.", 0xFF, 0, 0);
             }
 
             //Enable the main timer to look for HotWire/ESC connections
@@ -1575,8 +1571,6 @@ namespace SelnoMex
 
             if (_commDevice != null)
             {
-                string tempstring = null;
-
                 // Dispatch happens only when the device reports the SN property as connected;
                 // until then each tick just repeats this check. A Windows Forms timer ticks on the
                 // UI thread, so InvokeIfRequired normally calls the method directly.
@@ -1607,7 +1601,7 @@ namespace SelnoMex
         }
       
         //Data Logs button, get this instance to launch the Form Graph Main screen
-        private void buttonLookForUpdates_Click(object sender, System.EventArgs e)
+        private void buttonDataLogs_Click(object sender, System.EventArgs e)
         {
 
             // Opens the data-logging screen without any device check. It needs _statemgr, which
@@ -1652,7 +1646,7 @@ namespace SelnoMex
             this.tmrLookForHotWire = new System.Windows.Forms.Timer(this.components);
             this.buttonHelp = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
-            this.buttonLookForUpdates = new System.Windows.Forms.Button();
+            this.buttonDataLogs = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -1703,17 +1697,17 @@ namespace SelnoMex
             this.label1.TabIndex = 3;
             this.label1.Text = "Copyright\r\nLanravan, Inc.\r\n2009-12";
             // 
-            // buttonLookForUpdates
+            // buttonDataLogs
             // 
-            this.buttonLookForUpdates.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.buttonLookForUpdates.Location = new System.Drawing.Point(105, 114);
-            this.buttonLookForUpdates.Name = "buttonLookForUpdates";
-            this.buttonLookForUpdates.Size = new System.Drawing.Size(75, 25);
-            this.buttonLookForUpdates.TabIndex = 1;
-            this.buttonLookForUpdates.Text = "Data Logs";
-            this.buttonLookForUpdates.UseVisualStyleBackColor = true;
-            this.buttonLookForUpdates.Visible = false;
-            this.buttonLookForUpdates.Click += new System.EventHandler(this.buttonLookForUpdates_Click);
+            this.buttonDataLogs.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.buttonDataLogs.Location = new System.Drawing.Point(105, 114);
+            this.buttonDataLogs.Name = "buttonDataLogs";
+            this.buttonDataLogs.Size = new System.Drawing.Size(75, 25);
+            this.buttonDataLogs.TabIndex = 1;
+            this.buttonDataLogs.Text = "Data Logs";
+            this.buttonDataLogs.UseVisualStyleBackColor = true;
+            this.buttonDataLogs.Visible = false;
+            this.buttonDataLogs.Click += new System.EventHandler(this.buttonDataLogs_Click);
             // 
             // FormHW
             //
@@ -1721,7 +1715,7 @@ namespace SelnoMex
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.ControlText;
             this.ClientSize = new System.Drawing.Size(352, 148);
-            this.Controls.Add(this.buttonLookForUpdates);
+            this.Controls.Add(this.buttonDataLogs);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.buttonHelp);
             this.Controls.Add(this.pictureBox1);
