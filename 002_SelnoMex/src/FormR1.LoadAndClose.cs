@@ -852,9 +852,9 @@ Text= "R1/R1 Pro";
                 ConvertValuesTakenFromESC(userUnformattedCurrentValues);
                 
                 
-                // huh is always false here and is passed unchanged to
-                // UpdateTrackbarsToShowNewValues.
-                bool huh = false;
+                // No button was used: the values come from the speed control, so the trackbars
+                // move to them as well.
+                bool buttonWasUsed = false;
                 int vers = Convert.ToInt16(strdeviceVersion);
                 // Firmware 214 and up has throttle profiles that are read back and shown; e.g.
                 // version 213 takes the else branch, hides the tab and uses the constructed
@@ -884,10 +884,10 @@ Text= "R1/R1 Pro";
                 {
                     HideCustomSetupControls();
                 }
-                int verccc = Convert.ToInt16(strdeviceVersion);
+                int dataLogVersCheck = Convert.ToInt16(strdeviceVersion);
                 // The data log button needs both version 232 or higher and one of four model
                 // codes; an 8STM unit at 238, for example, still has it hidden.
-                if (verccc >= 232 && (strdeviceType == "R2TM" || strdeviceType == "RPTM" || strdeviceType == "M2TM" || strdeviceType == "8XTM"))
+                if (dataLogVersCheck >= 232 && (strdeviceType == "R2TM" || strdeviceType == "RPTM" || strdeviceType == "M2TM" || strdeviceType == "8XTM"))
                 {
                     buttonDataLog.Visible = true;
                 }
@@ -899,7 +899,7 @@ Text= "R1/R1 Pro";
                 trd0.Join();
                 // Runs only after trd0.Join returns, so ThreadTask0 has finished before the
                 // trackbars are refreshed.
-                UpdateTrackbarsToShowNewValues(huh);                
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);                
             }
             }
             catch 
