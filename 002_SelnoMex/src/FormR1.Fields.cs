@@ -1,8 +1,7 @@
 /*
  * Declares FormR1's instance fields other than its controls (those are declared after
  * InitializeComponent in FormR1.cs). The constructors assign nearly all of them; only
- * minVersionForThisHotWire needs its value here, since the constructors use it inside the
- * throttle curve tables before any assignment could run.
+ * minVersionForThisHotWire takes its value here, and nothing assigns it later.
  */
 namespace SelnoMex
 {
@@ -32,8 +31,7 @@ namespace SelnoMex
 
         //------------------------------versions and links------------------------------//
         /// <summary>
-        /// Lowest firmware with the two custom timing profiles (C1 and C2); the curve tables also
-        /// use it as the byte 0xD0.
+        /// Lowest firmware with the two custom timing profiles (C1 and C2).
         /// </summary>
         private byte minVersionForThisHotWire = 208;
         private int maxVersionForThisHotWire;
