@@ -307,7 +307,7 @@ namespace SelnoMex
             this.newerVersionExists = false;
             this.recordnumber = 0;
             this.newerrecordquantity = 0;
-            this.bam_val = 80;
+            this.expandWidth = 80;
             this.expandVal = 40;
             this.expandTurboVal = 40;
             // Both profile selections start at 3, matching TPDEFAULT.
@@ -579,7 +579,7 @@ namespace SelnoMex
             this.newerVersionExists = false;
             this.recordnumber = 0;
             this.newerrecordquantity = 0;
-            this.bam_val = 80;
+            this.expandWidth = 80;
             this.expandVal = 40;
             this.expandTurboVal = 40;
             this.selectedThrottleProfile = 3;

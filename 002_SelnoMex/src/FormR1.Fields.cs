@@ -291,7 +291,7 @@ namespace SelnoMex
         private string _softwareToUpdateToDragonSL;
 
         //------------------------------form state--------------------------------------//
-        private int bam_val;
+        private int expandWidth;
         private int expandVal;
         private int expandTurboVal;
         private int selectedThrottleProfile;

@@ -969,22 +969,22 @@ namespace SelnoMex
 			return temprecordcounter;
 		}
 		/// <summary>
-		/// Widens the form by bam_val pixels and records the expanded state. Neither this method
+		/// Widens the form by expandWidth pixels and records the expanded state. Neither this method
 		/// nor its partner checks formIsExpanded, so callers must test the flag first, or a second
 		/// call widens the form again.
 		/// </summary>
 		private void ExpandFormToShowControls()
 		{
-			this.Width =  this.Width + bam_val;
+			this.Width =  this.Width + expandWidth;
 			formIsExpanded = true;
 		}
 		/// <summary>
-		/// Reverses ExpandFormToShowControls by the same bam_val, so the width returns to its
-		/// earlier value as long as bam_val has not changed in between.
+		/// Reverses ExpandFormToShowControls by the same expandWidth, so the width returns to its
+		/// earlier value as long as expandWidth has not changed in between.
 		/// </summary>
 		private void ShrinkFormToHideControls()
 		{
-			this.Width = this.Width - bam_val;
+			this.Width = this.Width - expandWidth;
 			formIsExpanded = false;
 		}
 		/// <summary>

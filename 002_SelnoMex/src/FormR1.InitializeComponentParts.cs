@@ -3133,7 +3133,7 @@ namespace SelnoMex
     /// <summary>
     /// Puts the panels on the tab pages, the command buttons in the column right of the tabs and the
     /// firmware version controls in the strip beyond the client area's right edge, which
-    /// ExpandFormToShowControls reveals by widening the form by bam_val. Then the pinger, the tool
+    /// ExpandFormToShowControls reveals by widening the form by expandWidth. Then the pinger, the tool
     /// tips and the form itself are set up, and layout resumes.
     /// </summary>
     private void InitializeComponentPart5()

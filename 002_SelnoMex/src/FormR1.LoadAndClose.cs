@@ -335,7 +335,7 @@ Text= "R1/R1 Pro";
             newerrecordquantity = 0;
 
         //Form state
-            bam_val = 80;
+            expandWidth = 80;
             // Flags start in their pre-load state: escDisconnected false means a close shuts down
             // instead of waiting for a reconnect, and checkConnection stays false until
             // ExtractESCType finishes its first bootloader read.

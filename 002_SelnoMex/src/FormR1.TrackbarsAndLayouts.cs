@@ -1141,8 +1141,8 @@ namespace SelnoMex
         private void ShowR1SettingsHideRSandRX8Settings()
         {
             /************hide/show controls based on mode*******/
-            bam_val = 80;
-            // bam_val is set to 80, as in the RS and RSX layouts. This layout keeps only voltage
+            expandWidth = 80;
+            // expandWidth is set to 80, as in the RS and RSX layouts. This layout keeps only voltage
             // cutoff and timing advance. It hides the newer option groups, the RX8 cutoff, the RX8
             // sensored checkbox and the dash sensored-only label.
             ShowVoltageCutoffControls();
@@ -1168,7 +1168,7 @@ namespace SelnoMex
         {
             // RS and RSX differ only in the BEC voltage group: RS hides it and RSX shows it. Both
             // show the full timing set, motor reverse, the 1S checkbox and active brake.
-            bam_val = 80;
+            expandWidth = 80;
             ShowVoltageCutoffControls();
             ShowTimingAdvanceControls();
             ShowSensoredOnlyControls();
@@ -1190,7 +1190,7 @@ namespace SelnoMex
         private void ShowRSXSettingsHideR1AndRX8Settings()
         {
             // Same as the RS layout apart from ShowBECVoltageControls.
-            bam_val = 80;
+            expandWidth = 80;
             ShowVoltageCutoffControls();
             ShowTimingAdvanceControls();
             ShowSensoredOnlyControls();
@@ -1209,7 +1209,7 @@ namespace SelnoMex
         /// <summary>
         /// Swaps the standard cutoff slider for the RX8 one. It hides sensored-only, boost, turbo,
         /// the 1S checkbox, BEC, active brake and the spec mode controls. Unlike the other layouts,
-        /// it leaves bam_val and the RX8 sensored checkbox untouched.
+        /// it leaves expandWidth and the RX8 sensored checkbox untouched.
         /// </summary>
         private void ShowRX8SettingsHideR1AndRSSettings()
         {
