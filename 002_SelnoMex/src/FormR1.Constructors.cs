@@ -252,7 +252,7 @@ namespace SelnoMex
             this.BSTDEFAULT = 0;
             this.TBDEFAULT = 0;
             this.TDDEFAULT = 0;
-            this.TMDEFAULF = 0x80;
+            this.TMDEFAULT = 0x80;
             this.BECDEFAULT = 0xc0;
             this.ACTIVEBRAKEDEFAULT = 0xff;
             this.STOCKBRAKEDEFAULT = 0;
@@ -531,7 +531,7 @@ namespace SelnoMex
             this.BSTDEFAULT = 0;
             this.TBDEFAULT = 0;
             this.TDDEFAULT = 0;
-            this.TMDEFAULF = 0x80;
+            this.TMDEFAULT = 0x80;
             this.BECDEFAULT = 0xc0;
             this.ACTIVEBRAKEDEFAULT = 0xff;
             this.STOCKBRAKEDEFAULT = 0;

@@ -204,7 +204,7 @@ namespace SelnoMex
         private int BSTDEFAULT;
         private int TBDEFAULT;
         private int TDDEFAULT;
-        private int TMDEFAULF;
+        private int TMDEFAULT;
         private int BECDEFAULT;
         private int ACTIVEBRAKEDEFAULT;
         private int STOCKBRAKEDEFAULT;
