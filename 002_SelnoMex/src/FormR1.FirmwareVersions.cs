@@ -948,10 +948,9 @@ namespace SelnoMex
 					}
 					temprecordcounter ++;		
 				}
-				int tempr = temprecordcounter;
 				// With two string arguments, Debug.WriteLine treats the second as a category, so
 				// the count is printed as the category in front of the message text.
-				Debug.WriteLine(" Records Found", tempr.ToString());
+				Debug.WriteLine(" Records Found", temprecordcounter.ToString());
 				dr.Close();
 				connection.Close();
 				dr = null;
@@ -1041,23 +1040,23 @@ namespace SelnoMex
 				OleDbDataReader dr = cmd.ExecuteReader(CommandBehavior.SingleResult);
 				while (dr.Read()) 
 				{
-					// iii is the last column index copied. With 49, columns 2 to 49 become 48
+					// With lastColumn at 49, columns 2 to 49 become 48
 					// bytes at positions 0 to 47. Version 232 or later on device types R2TM, RPTM,
 					// M2TM or 8XTM raises it to 57, giving 56 bytes; these counts match the 6 or 7
 					// blocks read by GetCurrentSettings when each block holds 8 bytes. A
 					// non-numeric strdeviceVersion throws FormatException here, which the
 					// OleDbException handler does not catch.
-					int iii = 49;
+					int lastColumn = 49;
                     int _deviceVersion = Convert.ToInt16(strdeviceVersion);
                     if (_deviceVersion >= 232)
                     {
                         if (strdeviceType.Equals("R2TM") || strdeviceType.Equals("RPTM") || strdeviceType.Equals("M2TM") || strdeviceType.Equals("8XTM"))
                         {
-                            iii = 57;
+                            lastColumn = 57;
                         }
                     }
                     //2 because SQL table starts with 2 integers (primary key and default key)
-					for (int i=2;i<=iii;i++)
+					for (int i=2;i<=lastColumn;i++)
 					{
 						// GetInt32 requires the column to hold a 32-bit integer; any other type
 						// throws InvalidCastException, which also escapes the OleDbException
