@@ -429,8 +429,7 @@ Text= "R1/R1 Pro";
                         }
                         if (message.Equals("2")) //Cancel
                         {
-                            int t = 3;
-                            string d = MyMessageBox.ShowBox(t, "Update skipped,\nshutting down the HotWire.", 255, 0, 0);
+                            MyMessageBox.ShowBox(3, "Update skipped,\nshutting down the HotWire.", 255, 0, 0);
 
                             Debug.WriteLine("Mandatory update skipped, closing");
                             // Clearing escDisconnected makes FormR1_Closing stop the pinger and
@@ -467,8 +466,7 @@ Text= "R1/R1 Pro";
                     // last two cases, and none of these paths reads settings from the controller.
                     if (vers < minVersionForThisHotWire)
                     {
-                        int t = 12;                        
-                            string message = MyMessageBox.ShowBox(t, "This computer cannot perform ESC updates and your ESC contains older software. Use a fully functional computer to update the ESC, then you will be able to use this computer.", 255, 0, 0);
+                            MyMessageBox.ShowBox(12, "This computer cannot perform ESC updates and your ESC contains older software. Use a fully functional computer to update the ESC, then you will be able to use this computer.", 255, 0, 0);
                             Debug.WriteLine("Mandatory update skipped, closing");
                             escDisconnected = false;
                             this.Close();                                               
@@ -484,8 +482,7 @@ Text= "R1/R1 Pro";
                         }
                         else
                         {
-                            int t = 6;
-                            string message = MyMessageBox.ShowBox(t, "ENABLED: Adjustments \n DISABLED: Updates", 255, 0, 0);
+                            MyMessageBox.ShowBox(6, "ENABLED: Adjustments \n DISABLED: Updates", 255, 0, 0);
                             Debug.WriteLine("Connect to DB failed but ESC has compatible software");
                             buttonDisplayDefaults.Enabled = false;
                             buttonViewAllVersions.Enabled = false;
@@ -495,8 +492,7 @@ Text= "R1/R1 Pro";
             }
             catch
             {
-                int t = 6;
-                string message = MyMessageBox.ShowBox(t, "ENABLED: Adjustments \n DISABLED: Updates", 255, 0, 0);
+                MyMessageBox.ShowBox(6, "ENABLED: Adjustments \n DISABLED: Updates", 255, 0, 0);
             }
         }
 
@@ -748,11 +744,10 @@ Text= "R1/R1 Pro";
             // Stores into the _deviceVersion field, whereas ExtractCurrentVersion reads into a
             // local of the same name.
             _deviceVersion = _commDev.GetBootloaderVersion();
-            string typeOnly = _deviceVersion.ToString();
             // Remove(4, 3) drops the three characters after the first four, so a seven-character
             // string such as "8STM238" leaves "8STM"; a shorter string makes Remove throw, and any
             // characters past the seventh would stay on the type.
-            string usefulPart = typeOnly.Remove(4, 3);
+            string usefulPart = _deviceVersion.Remove(4, 3);
             Debug.WriteLine("Device Type");
             Debug.WriteLine(usefulPart);
             checkConnection = true;
@@ -763,13 +758,11 @@ Text= "R1/R1 Pro";
         private string ExtractCurrentVersion()
         {
             checkConnection = false; //disables updating checkbox
-            string typeOnly;
             // Remove(0, 4) below keeps everything after the four type characters, e.g. "8STM238"
             // gives "238", which FormR1_Load then parses with Convert.ToInt16.
             string _deviceVersion = _commDev.GetBootloaderVersion();
-            typeOnly = _deviceVersion.ToString();
             //Remove the device type, first 4 chars
-            string usefulPart = typeOnly.Remove(0, 4);
+            string usefulPart = _deviceVersion.Remove(0, 4);
             //What version is at the moment?                  
             textBoxCurrentVersion.Text = usefulPart;
             // The setup box shows the same number with a V prefix, e.g. V238.
@@ -908,8 +901,7 @@ Text= "R1/R1 Pro";
                 trd0.Abort();
                 // Any failure in reading, converting or building profiles aborts the helper thread
                 // and shows one generic error.
-                int t = 9;
-                string d = MyMessageBox.ShowBox(t, "A problem occured while reading values from the speed control. Try performing a factory reset and/or updating the speed control software.", 255, 0, 0);
+                MyMessageBox.ShowBox(9, "A problem occured while reading values from the speed control. Try performing a factory reset and/or updating the speed control software.", 255, 0, 0);
                 Debug.WriteLine("Problems occured while reading vals & constructing throttle profile.");
             }
         }
