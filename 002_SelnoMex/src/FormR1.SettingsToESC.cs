@@ -529,7 +529,7 @@ namespace SelnoMex {
                     // older-version branch.
                     if (throttleProfileVal > TPMAX || throttleProfileVal < TPMIN) {
                         /*if the throttle profile is garbage, set to default - "3"*/
-                        throttleProfileVal = ((Byte)3);
+                        throttleProfileVal = DEF_TP;
                     }
 
                     // Only fore_throttle_profile is written; the throttle tables themselves are
@@ -544,7 +544,7 @@ namespace SelnoMex {
                     // lblTP.
                     if (throttleProfileVal > TPMAX || throttleProfileVal < TPMIN) {
                         /*if the throttle profile is garbage, set to default - "3"*/
-                        throttleProfileVal = ((Byte)3);
+                        throttleProfileVal = DEF_TP;
                     }
 
                     toRet[fore_throttle_profile] = throttleProfileVal;
