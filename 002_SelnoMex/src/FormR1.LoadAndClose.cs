@@ -742,7 +742,7 @@ Text= "R1/R1 Pro";
         {
             checkConnection = false; //disables updating checkbox
             // Stores into the _deviceVersion field, whereas ExtractCurrentVersion reads into a
-            // local of the same name.
+            // local.
             _deviceVersion = _commDev.GetBootloaderVersion();
             // Remove(4, 3) drops the three characters after the first four, so a seven-character
             // string such as "8STM238" leaves "8STM"; a shorter string makes Remove throw, and any
@@ -760,9 +760,9 @@ Text= "R1/R1 Pro";
             checkConnection = false; //disables updating checkbox
             // Remove(0, 4) below keeps everything after the four type characters, e.g. "8STM238"
             // gives "238", which FormR1_Load then parses with Convert.ToInt16.
-            string _deviceVersion = _commDev.GetBootloaderVersion();
+            string bootloaderVersion = _commDev.GetBootloaderVersion();
             //Remove the device type, first 4 chars
-            string usefulPart = _deviceVersion.Remove(0, 4);
+            string usefulPart = bootloaderVersion.Remove(0, 4);
             //What version is at the moment?                  
             textBoxCurrentVersion.Text = usefulPart;
             // The setup box shows the same number with a V prefix, e.g. V238.
