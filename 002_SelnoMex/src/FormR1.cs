@@ -524,7 +524,7 @@ namespace SelnoMex
       // 
       this.trackBarBrakeDuration.LargeChange = 10;
       this.trackBarBrakeDuration.Location = new System.Drawing.Point(258, 72);
-      this.trackBarBrakeDuration.Maximum = 195;
+      this.trackBarBrakeDuration.Maximum = BDMAX;
       this.trackBarBrakeDuration.Name = "trackBarBrakeDuration";
       this.trackBarBrakeDuration.Orientation = System.Windows.Forms.Orientation.Vertical;
       this.trackBarBrakeDuration.Size = new System.Drawing.Size(45, 105);
@@ -594,7 +594,7 @@ namespace SelnoMex
       this.trackBarActiveBrake.ContextMenuStrip = this.contextMenuActivebrake;
       this.trackBarActiveBrake.LargeChange = 1;
       this.trackBarActiveBrake.Location = new System.Drawing.Point(211, 72);
-      this.trackBarActiveBrake.Maximum = 6;
+      this.trackBarActiveBrake.Maximum = ABMAX;
       this.trackBarActiveBrake.Name = "trackBarActiveBrake";
       this.trackBarActiveBrake.Orientation = System.Windows.Forms.Orientation.Vertical;
       this.trackBarActiveBrake.Size = new System.Drawing.Size(45, 105);
@@ -707,7 +707,7 @@ namespace SelnoMex
       // trackBarBrakeMinimum
       // 
       this.trackBarBrakeMinimum.Location = new System.Drawing.Point(160, 72);
-      this.trackBarBrakeMinimum.Maximum = 30;
+      this.trackBarBrakeMinimum.Maximum = BMINMAX;
       this.trackBarBrakeMinimum.Name = "trackBarBrakeMinimum";
       this.trackBarBrakeMinimum.Orientation = System.Windows.Forms.Orientation.Vertical;
       this.trackBarBrakeMinimum.Size = new System.Drawing.Size(45, 105);
@@ -759,7 +759,7 @@ namespace SelnoMex
       this.trackBarPushControl.ContextMenuStrip = this.contextMenuPushControl;
       this.trackBarPushControl.LargeChange = 1;
       this.trackBarPushControl.Location = new System.Drawing.Point(108, 72);
-      this.trackBarPushControl.Maximum = 100;
+      this.trackBarPushControl.Maximum = PCMAX;
       this.trackBarPushControl.Name = "trackBarPushControl";
       this.trackBarPushControl.Orientation = System.Windows.Forms.Orientation.Vertical;
       this.trackBarPushControl.Size = new System.Drawing.Size(45, 105);
@@ -903,7 +903,7 @@ namespace SelnoMex
       // 
       this.trackBarBrakeStrength.ContextMenuStrip = this.contextMenuBrakeStrength;
       this.trackBarBrakeStrength.Location = new System.Drawing.Point(57, 72);
-      this.trackBarBrakeStrength.Maximum = 100;
+      this.trackBarBrakeStrength.Maximum = BSMAX;
       this.trackBarBrakeStrength.Name = "trackBarBrakeStrength";
       this.trackBarBrakeStrength.Orientation = System.Windows.Forms.Orientation.Vertical;
       this.trackBarBrakeStrength.Size = new System.Drawing.Size(45, 105);
