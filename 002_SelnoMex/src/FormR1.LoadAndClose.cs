@@ -77,7 +77,7 @@ Text= "R1/R1 Pro";
                                        0x4c, 0x50, 0x54, 0x58, 0x5d, 0x61, 0x65, 
                                        0x6a, 0x6e, 0x73, 0x78, 0x7c, 0x81, 0x86, 0x8b, 
                                        0x90, 0x95, 0x9a, 0x9f, 0xa4, 0xaa, 0xaf, 0xb4, 
-                                       0xba, 0xbf, 0xc5, 0xca, minVersionForThisHotWire, 0xd5, 0xdb, 0xe1,
+                                       0xba, 0xbf, 0xc5, 0xca, 0xd0, 0xd5, 0xdb, 0xe1,
                                        0xe7, 0xed, 0xf3, 0xf8};
         RSprofile3 = new byte[] {0x00, 0x03, 0x07, 0x0b, 0x0f, 0x13, 0x17, 0x1b,
                                        0x1f, 0x23, 0x27, 0x2b, 0x2f, 0x33, 0x37, 0x3b,
@@ -92,7 +92,7 @@ Text= "R1/R1 Pro";
                                        0x66, 0x6a, 0x6e, 0x72, 0x76, 0x7a, 0x7e, 0x82,
                                        0x86, 0x89, 0x8d, 0x90, 0x94, 0x97, 0x9b, 0x9e,
                                        0xa2, 0xa5, 0xa8, 0xab, 0xaf, 0xb2, 0xb5, 0xb8,
-                                       0xbb, 0xbe, 0xc1, 0xc4, 0xc7, 0xca, 0xcd, minVersionForThisHotWire, 
+                                       0xbb, 0xbe, 0xc1, 0xc4, 0xc7, 0xca, 0xcd, 0xd0, 
                                        0xd3, 0xd6, 0xd8, 0xdb, 0xde, 0xe1, 0xe4, 0xe6,
                                        0xe9, 0xec, 0xef, 0xf1, 0xf4, 0xf7, 0xf9, 0xfc};
         RSprofile5 = new byte[] {0x00, 0x1e, 0x2e, 0x39, 0x42, 0x4a, 0x51, 0x57,
@@ -100,7 +100,7 @@ Text= "R1/R1 Pro";
                                        0x83, 0x86, 0x8a, 0x8e, 0x91, 0x95, 0x98, 0x9c, 
                                        0x9f, 0xa2, 0xa5, 0xa8, 0xab, 0xae, 0xb1, 0xb4,
                                        0xb7, 0xb9, 0xbc, 0xbf, 0xc1, 0xc4, 0xc6, 0xc9,
-                                       0xcb, 0xce, minVersionForThisHotWire, 0xd2, 0xd5, 0xd7, 0xd9, 0xdc,
+                                       0xcb, 0xce, 0xd0, 0xd2, 0xd5, 0xd7, 0xd9, 0xdc,
                                        0xde, 0xe0, 0xe2, 0xe4, 0xe6, 0xe9, 0xeb, 0xed,
                                        0xef, 0xf1, 0xf3, 0xf5, 0xf7, 0xf9, 0xfb, 0xfd};
         RScorruptedprofile1 = new byte[]{0x28, 0x27, 0x26, 0x25, 0x24, 0x23, 0x22, 0x21,
@@ -295,7 +295,7 @@ Text= "R1/R1 Pro";
             BSTDEFAULT = 0;
             TBDEFAULT = 0;
             TDDEFAULT = 0;
-            TMDEFAULF = 128;
+            TMDEFAULT = 128;
             BECDEFAULT = 192;
             ACTIVEBRAKEDEFAULT = 255;
             STOCKBRAKEDEFAULT = 0;
@@ -335,7 +335,7 @@ Text= "R1/R1 Pro";
             newerrecordquantity = 0;
 
         //Form state
-            bam_val = 80;
+            expandWidth = 80;
             // Flags start in their pre-load state: escDisconnected false means a close shuts down
             // instead of waiting for a reconnect, and checkConnection stays false until
             // ExtractESCType finishes its first bootloader read.
@@ -429,8 +429,7 @@ Text= "R1/R1 Pro";
                         }
                         if (message.Equals("2")) //Cancel
                         {
-                            int t = 3;
-                            string d = MyMessageBox.ShowBox(t, "Update skipped,\nshutting down the HotWire.", 255, 0, 0);
+                            MyMessageBox.ShowBox(3, "Update skipped,\nshutting down the HotWire.", 255, 0, 0);
 
                             Debug.WriteLine("Mandatory update skipped, closing");
                             // Clearing escDisconnected makes FormR1_Closing stop the pinger and
@@ -467,8 +466,7 @@ Text= "R1/R1 Pro";
                     // last two cases, and none of these paths reads settings from the controller.
                     if (vers < minVersionForThisHotWire)
                     {
-                        int t = 12;                        
-                            string message = MyMessageBox.ShowBox(t, "This computer cannot perform ESC updates and your ESC contains older software. Use a fully functional computer to update the ESC, then you will be able to use this computer.", 255, 0, 0);
+                            MyMessageBox.ShowBox(12, "This computer cannot perform ESC updates and your ESC contains older software. Use a fully functional computer to update the ESC, then you will be able to use this computer.", 255, 0, 0);
                             Debug.WriteLine("Mandatory update skipped, closing");
                             escDisconnected = false;
                             this.Close();                                               
@@ -484,8 +482,7 @@ Text= "R1/R1 Pro";
                         }
                         else
                         {
-                            int t = 6;
-                            string message = MyMessageBox.ShowBox(t, "ENABLED: Adjustments \n DISABLED: Updates", 255, 0, 0);
+                            MyMessageBox.ShowBox(6, "ENABLED: Adjustments \n DISABLED: Updates", 255, 0, 0);
                             Debug.WriteLine("Connect to DB failed but ESC has compatible software");
                             buttonDisplayDefaults.Enabled = false;
                             buttonViewAllVersions.Enabled = false;
@@ -495,8 +492,7 @@ Text= "R1/R1 Pro";
             }
             catch
             {
-                int t = 6;
-                string message = MyMessageBox.ShowBox(t, "ENABLED: Adjustments \n DISABLED: Updates", 255, 0, 0);
+                MyMessageBox.ShowBox(6, "ENABLED: Adjustments \n DISABLED: Updates", 255, 0, 0);
             }
         }
 
@@ -746,13 +742,12 @@ Text= "R1/R1 Pro";
         {
             checkConnection = false; //disables updating checkbox
             // Stores into the _deviceVersion field, whereas ExtractCurrentVersion reads into a
-            // local of the same name.
+            // local.
             _deviceVersion = _commDev.GetBootloaderVersion();
-            string typeOnly = _deviceVersion.ToString();
             // Remove(4, 3) drops the three characters after the first four, so a seven-character
             // string such as "8STM238" leaves "8STM"; a shorter string makes Remove throw, and any
             // characters past the seventh would stay on the type.
-            string usefulPart = typeOnly.Remove(4, 3);
+            string usefulPart = _deviceVersion.Remove(4, 3);
             Debug.WriteLine("Device Type");
             Debug.WriteLine(usefulPart);
             checkConnection = true;
@@ -763,13 +758,11 @@ Text= "R1/R1 Pro";
         private string ExtractCurrentVersion()
         {
             checkConnection = false; //disables updating checkbox
-            string typeOnly;
             // Remove(0, 4) below keeps everything after the four type characters, e.g. "8STM238"
             // gives "238", which FormR1_Load then parses with Convert.ToInt16.
-            string _deviceVersion = _commDev.GetBootloaderVersion();
-            typeOnly = _deviceVersion.ToString();
+            string bootloaderVersion = _commDev.GetBootloaderVersion();
             //Remove the device type, first 4 chars
-            string usefulPart = typeOnly.Remove(0, 4);
+            string usefulPart = bootloaderVersion.Remove(0, 4);
             //What version is at the moment?                  
             textBoxCurrentVersion.Text = usefulPart;
             // The setup box shows the same number with a V prefix, e.g. V238.
@@ -852,9 +845,9 @@ Text= "R1/R1 Pro";
                 ConvertValuesTakenFromESC(userUnformattedCurrentValues);
                 
                 
-                // huh is always false here and is passed unchanged to
-                // UpdateTrackbarsToShowNewValues.
-                bool huh = false;
+                // No button was used: the values come from the speed control, so the trackbars
+                // move to them as well.
+                bool buttonWasUsed = false;
                 int vers = Convert.ToInt16(strdeviceVersion);
                 // Firmware 214 and up has throttle profiles that are read back and shown; e.g.
                 // version 213 takes the else branch, hides the tab and uses the constructed
@@ -884,10 +877,10 @@ Text= "R1/R1 Pro";
                 {
                     HideCustomSetupControls();
                 }
-                int verccc = Convert.ToInt16(strdeviceVersion);
+                int dataLogVersCheck = Convert.ToInt16(strdeviceVersion);
                 // The data log button needs both version 232 or higher and one of four model
                 // codes; an 8STM unit at 238, for example, still has it hidden.
-                if (verccc >= 232 && (strdeviceType == "R2TM" || strdeviceType == "RPTM" || strdeviceType == "M2TM" || strdeviceType == "8XTM"))
+                if (dataLogVersCheck >= 232 && (strdeviceType == "R2TM" || strdeviceType == "RPTM" || strdeviceType == "M2TM" || strdeviceType == "8XTM"))
                 {
                     buttonDataLog.Visible = true;
                 }
@@ -899,7 +892,7 @@ Text= "R1/R1 Pro";
                 trd0.Join();
                 // Runs only after trd0.Join returns, so ThreadTask0 has finished before the
                 // trackbars are refreshed.
-                UpdateTrackbarsToShowNewValues(huh);                
+                UpdateTrackbarsToShowNewValues(buttonWasUsed);                
             }
             }
             catch 
@@ -908,8 +901,7 @@ Text= "R1/R1 Pro";
                 trd0.Abort();
                 // Any failure in reading, converting or building profiles aborts the helper thread
                 // and shows one generic error.
-                int t = 9;
-                string d = MyMessageBox.ShowBox(t, "A problem occured while reading values from the speed control. Try performing a factory reset and/or updating the speed control software.", 255, 0, 0);
+                MyMessageBox.ShowBox(9, "A problem occured while reading values from the speed control. Try performing a factory reset and/or updating the speed control software.", 255, 0, 0);
                 Debug.WriteLine("Problems occured while reading vals & constructing throttle profile.");
             }
         }
