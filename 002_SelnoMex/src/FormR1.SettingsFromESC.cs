@@ -116,12 +116,12 @@ namespace SelnoMex
 						// rather than to the nearer bound.
 						if((calc < VC_VOLT_MIN) || (calc > VC_VOLT_MAX))
 						{
-							numericUpDown1.Value = (decimal)(double)VC_VOLT_MIN ;
+							numericUpDown1.Value = (decimal)VC_VOLT_MIN ;
 						}else{
 							// Assigning Value outside the box's Minimum to Maximum range throws
 							// ArgumentOutOfRangeException, which the catch below turns into a
 							// plain Exception.
-							numericUpDown1.Value = (decimal)(double)calc;
+							numericUpDown1.Value = (decimal)calc;
 						}
 					}
 					formattedForTrackbarCurrentUserValues[v_cutoff] = v_cutoff_form_value;
@@ -199,9 +199,9 @@ namespace SelnoMex
 						// The upper bound on this path is VC_VOLT_MAX_RX8 rather than VC_VOLT_MAX.
 						if((calc2 < VC_VOLT_MIN) || (calc2 > VC_VOLT_MAX_RX8))
 						{
-							numericUpDown2.Value = (decimal)(double)VC_VOLT_MIN ;
+							numericUpDown2.Value = (decimal)VC_VOLT_MIN ;
 						}else{
-							numericUpDown2.Value = (decimal)(double)calc2;
+							numericUpDown2.Value = (decimal)calc2;
 						}
 					}
 					formattedForTrackbarCurrentUserValues[v_cutoff] = v_cutoff_form_value;
@@ -280,9 +280,9 @@ namespace SelnoMex
 						calc2 = VC_VOLT_MIN_RX8G2 + ((temp_vals[custom_v_cutoff] - VC_MINIMUM_RX8G2) * 0.1);
 						if((calc2 < VC_VOLT_MIN_RX8G2) || (calc2 > VC_VOLT_MAX_RX8))
 						{
-							numericUpDown2.Value = (decimal)(double)VC_VOLT_MIN_RX8G2 ;
+							numericUpDown2.Value = (decimal)VC_VOLT_MIN_RX8G2 ;
 						}else{
-							numericUpDown2.Value = (decimal)(double)calc2;
+							numericUpDown2.Value = (decimal)calc2;
 						}
 					}		
 					formattedForTrackbarCurrentUserValues[v_cutoff] = v_cutoff_form_value;
@@ -346,11 +346,11 @@ namespace SelnoMex
 						calc2 = VC_VOLT_MIN + ((temp_vals[custom_v_cutoff] - VC_MINIMUM_RX8) * 0.107);
 						if ((calc2 < VC_VOLT_MIN) || (calc2 > VC_VOLT_MAX_RX8))
 						{
-							numericUpDown1.Value = (decimal)(double)VC_VOLT_MIN;
+							numericUpDown1.Value = (decimal)VC_VOLT_MIN;
 						}
 						else
 						{
-							numericUpDown1.Value = (decimal)(double)calc2;
+							numericUpDown1.Value = (decimal)calc2;
 						}
 					}
 					formattedForTrackbarCurrentUserValues[v_cutoff] = v_cutoff_form_value;
@@ -410,9 +410,9 @@ namespace SelnoMex
 						calc = VC_VOLT_MIN + ((temp_vals[custom_v_cutoff] - VC_MINIMUM) * 0.061);
 						if((calc < VC_VOLT_MIN) || (calc > (double)numericUpDown1.Maximum))
 						{
-							numericUpDown1.Value = (decimal)(double)VC_VOLT_MIN ;
+							numericUpDown1.Value = (decimal)VC_VOLT_MIN ;
 						}	else {
-							numericUpDown1.Value = (decimal)(double)calc;
+							numericUpDown1.Value = (decimal)calc;
 						}
 					}				
 					formattedForTrackbarCurrentUserValues[v_cutoff] = v_cutoff_form_value;
@@ -445,9 +445,9 @@ namespace SelnoMex
 				formatToTrackbar = (System.Convert.ToInt16((temp_vals[brake_throttle_shift]) * (200.0 / 256.0)));
 				// Raw values above 128 scale past 100 and are set to 100; for example raw 200
 				// gives 156 and is replaced by 100.
-				if ((formatToTrackbar > 100) || (formatToTrackbar < 0))
+				if ((formatToTrackbar > BSMAX) || (formatToTrackbar < BSMIN))
 				{
-					formatToTrackbar = 100;
+					formatToTrackbar = BSMAX;
 				}
 
 				formattedForTrackbarCurrentUserValues[brake_throttle_shift] = formatToTrackbar;
@@ -528,9 +528,9 @@ namespace SelnoMex
 				// and so 78, and raw 255 gives 199 and is set to 100.
 				formatToTrackbar = (System.Convert.ToInt16((temp_vals[reverse_throttle_shift]) * (200.0 / 256.0)));
 
-				if ((formatToTrackbar > 100) || (formatToTrackbar < 0))
+				if ((formatToTrackbar > RSMAX) || (formatToTrackbar < RSMIN))
 				{
-					formatToTrackbar = 100;
+					formatToTrackbar = RSMAX;
 				}
 
 				formattedForTrackbarCurrentUserValues[reverse_throttle_shift] = formatToTrackbar;
@@ -594,14 +594,14 @@ namespace SelnoMex
 				// Scales 0 to 255 onto 0 to 100 with ties-to-even rounding: raw 128 gives 50.2 and
 				// so 50, and raw 255 gives 100.
 				formatToTrackbar = (System.Convert.ToInt16((temp_vals[drag_brake]) * (100.0 / 255.0)));
-				if(formatToTrackbar > 100)
+				if(formatToTrackbar > DBMAX)
 				{
-					formatToTrackbar = 100;
+					formatToTrackbar = DBMAX;
 				}
 				// The lower clamp is 1, not 0, so raw 0 or 1, which both scale to 0, show as 1.
-				if(formatToTrackbar < 1)
+				if(formatToTrackbar < DBMIN)
 				{
-					formatToTrackbar = 1;
+					formatToTrackbar = DBMIN;
 				}
 
 				formattedForTrackbarCurrentUserValues[drag_brake] = formatToTrackbar;
@@ -630,7 +630,7 @@ namespace SelnoMex
 					// clamps. Below 44 they use the same formula as the other types.
 					if (System.Convert.ToInt16(temp_vals[punch_control]) >= 44)
 					{
-						formatToTrackbar = 100;
+						formatToTrackbar = CLMAX;
 					}
 					else
 					{
@@ -939,14 +939,14 @@ namespace SelnoMex
 					else
 					{
 						// Bytes below 28 are raised to 28 in the caller's array before scaling.
-						if (temp_vals[sensor_boost_timing_custom_1] < 28)
+						if (temp_vals[sensor_boost_timing_custom_1] < MAX_BOOST_TESTING)
 						{
-							temp_vals[sensor_boost_timing_custom_1] = 28;
+							temp_vals[sensor_boost_timing_custom_1] = (byte)MAX_BOOST_TESTING;
 						}
 
 						// Every 12 raw steps change the result by 5, and the result falls as the
 						// byte rises; a byte equal to MAX_BOOST_TESTING gives 55.
-						int formatToTrackbar = (System.Convert.ToInt16(55 - (temp_vals[sensor_boost_timing_custom_1] - MAX_BOOST_TESTING) * (5.0 / 12.0)));
+						int formatToTrackbar = (System.Convert.ToInt16(BSTMAX - (temp_vals[sensor_boost_timing_custom_1] - MAX_BOOST_TESTING) * (5.0 / 12.0)));
 						formattedForTrackbarCurrentUserValues[sensor_boost_timing_custom_1] = formatToTrackbar;
 						lblBST = formattedForTrackbarCurrentUserValues[sensor_boost_timing_custom_1];
 						// showSensoredDialog is cleared only when a non-linear boost value is
@@ -964,12 +964,12 @@ namespace SelnoMex
 					{
 						// Applies the same clamp to 28 and the same formula as the low boost byte,
 						// here to the high byte.
-						if (temp_vals[sensor_boost_timing_custom_2] < 28)
+						if (temp_vals[sensor_boost_timing_custom_2] < MAX_BOOST_TESTING)
 						{
-							temp_vals[sensor_boost_timing_custom_2] = 28;
+							temp_vals[sensor_boost_timing_custom_2] = (byte)MAX_BOOST_TESTING;
 						}
 
-						int formatToTrackbar = (System.Convert.ToInt16(55 - (temp_vals[sensor_boost_timing_custom_2] - MAX_BOOST_TESTING) * (5.0 / 12.0)));
+						int formatToTrackbar = (System.Convert.ToInt16(BSTMAX - (temp_vals[sensor_boost_timing_custom_2] - MAX_BOOST_TESTING) * (5.0 / 12.0)));
 						formattedForTrackbarCurrentUserValues[sensor_boost_timing_custom_2] = formatToTrackbar;
 						lblBST2 = formattedForTrackbarCurrentUserValues[sensor_boost_timing_custom_2];
 						showSensoredDialog = false;
