@@ -51,8 +51,7 @@ namespace SelnoMex
 					// The division is done in double and then cast to decimal, so a byte of 75
 					// shows as 1.5 rather than being cut to an integer, and 100 shows as 2.
 					double d = eb_val[turbo_delay_custom_1];
-					decimal d1 = (decimal)(d / 50.0);
-					lblTD = d1;
+					lblTD = (decimal)(d / 50.0);
 				}
 
 				if (eb_val[turbo_delay_custom_2] < MIN_TURBO_DEL || eb_val[turbo_delay_custom_2] < 0)
@@ -69,8 +68,7 @@ namespace SelnoMex
 				{
 					formattedForTrackbarCurrentUserValues[turbo_delay_custom_2] = 1;
 					double d = eb_val[turbo_delay_custom_2];
-					decimal d1 = (decimal)(d / 50.0);
-					lblTD2 = d1;
+					lblTD2 = (decimal)(d / 50.0);
 				}
 
 				// Boost is stored in thirds and integer division runs before Convert.ToInt16, so a
@@ -290,8 +288,8 @@ namespace SelnoMex
 				// strdeviceVersion must parse as a 16-bit number; otherwise Convert.ToInt16 throws
 				// into the catch. Versions below minVersionForThisHotWire skip this whole step,
 				// leaving the profile values and controls as they were.
-				int minimumVersionForCustom2 = Convert.ToInt16(strdeviceVersion);
-				if (minimumVersionForCustom2 >= minVersionForThisHotWire)
+				int esc_version = Convert.ToInt16(strdeviceVersion);
+				if (esc_version >= minVersionForThisHotWire)
 				{
 					Debug.WriteLine("In Custom Profiles");
 					// A profile byte of 0 or above TPROMAX counts as unset. The profile is
@@ -354,7 +352,7 @@ namespace SelnoMex
 						}
 						// A profile outside 1..7 that passed the checks above is recorded as 1,
 						// and the controls stay enabled.
-						if (eb_val[timing_profile] < 1 || eb_val[timing_profile] > 7)
+						if (eb_val[timing_profile] < TPROMIN || eb_val[timing_profile] > TPROMAX)
 						{
 							formattedForTrackbarCurrentUserValues[timing_profile] = 1;
 							lblTPRO = formattedForTrackbarCurrentUserValues[timing_profile];
@@ -379,9 +377,9 @@ namespace SelnoMex
 				// From version 223, the 8STM, 8XTM, R2TM, RPTM and M2TM types store the throttle
 				// minimum in thirds, and other types store it directly. Below 223 every type uses
 				// thirds, so a byte of 60 gives 20.
-				int minimumVersionToCheckForCustom = Convert.ToInt16(strdeviceVersion);
+				int esc_version = Convert.ToInt16(strdeviceVersion);
 				int pol_val;
-				if (minimumVersionToCheckForCustom >= 223)
+				if (esc_version >= 223)
 				{
 					if (strdeviceType == "8STM" || strdeviceType == "8XTM" || strdeviceType == "R2TM" || strdeviceType == "RPTM" || strdeviceType == "M2TM")
 					{
@@ -471,11 +469,11 @@ namespace SelnoMex
 			eb_val = vals;
 			try
 			{ //Stock Brakes Enabled
-				int minimumVersionToCheckForCustom = Convert.ToInt16(strdeviceVersion);
+				int esc_version = Convert.ToInt16(strdeviceVersion);
 				// Only version 217 and above read the stored stock-brake flag, where exactly 1
 				// ticks the box and any other byte clears it. Older versions keep the unknown_7
 				// byte, record the flag as 0 and leave the check box as it was.
-				if (minimumVersionToCheckForCustom >= 211 && minimumVersionToCheckForCustom >= 217)
+				if (esc_version >= 211 && esc_version >= 217)
 				{
 					formattedForTrackbarCurrentUserValues[stock_brakes_enabled] = eb_val[stock_brakes_enabled];
 					if (formattedForTrackbarCurrentUserValues[stock_brakes_enabled] == 1) // set to yes
@@ -541,11 +539,11 @@ namespace SelnoMex
 					{
 						formattedForTrackbarCurrentUserValues[bec_voltage] = BEC_VOLTAGE_MIN_RX8G2;
 						radioButtonBEC6V.Checked = true;
-						lblBEC = 96; // as an int
+						lblBEC = BEC_VOLTAGE_MIN_RX8G2;
 					}
 					else
 					{
-						if (eb_val[bec_voltage] == 128) // if it's 8V
+						if (eb_val[bec_voltage] == BEC_VOLTAGE_MAX_RX8G2) // if it's 8V
 						{
 							formattedForTrackbarCurrentUserValues[bec_voltage] = BEC_VOLTAGE_MAX_RX8G2;
 							radioButtonBEC8V.Checked = true;
@@ -673,8 +671,8 @@ namespace SelnoMex
 
 			try
 			{ //Fan Turnon
-				int minimumVersionForFan = Convert.ToInt16(strdeviceVersion);
-				if (minimumVersionForFan >= 235 && (strdeviceType.Equals("8XTM") || strdeviceType == "M2TM"))
+				int esc_version = Convert.ToInt16(strdeviceVersion);
+				if (esc_version >= 235 && (strdeviceType.Equals("8XTM") || strdeviceType == "M2TM"))
 				{
 					// Only a byte equal to FAN_ON_TEMP selects automatic. Every other byte selects
 					// always on, yet the raw byte is written to the array in both cases.
