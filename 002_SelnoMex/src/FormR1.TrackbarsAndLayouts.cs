@@ -405,8 +405,8 @@ namespace SelnoMex
                     }
                     else
                     {
-                        string rorippsHyperScaleCSTND = selectedThrottleProfile.ToString();
-                        this.labelDashThrottleProfile.Text = "Throttle Profile: " + rorippsHyperScaleCSTND;
+                        string valTP = selectedThrottleProfile.ToString();
+                        this.labelDashThrottleProfile.Text = "Throttle Profile: " + valTP;
                     }
                 }
                 else
