@@ -51,11 +51,11 @@ namespace SelnoMex
                 trackBarTurboBoost.Value = lblTB;
                 labelTurboBoostLED.Text = lblTB.ToString();
                 labelDashTurbo.Text = lblTB.ToString();
-                // The cast is needed because NumericUpDown.Value is a decimal; the dash label gets
-                // the plain ToString of the stored value.
-                numericUpDown3.Value = (decimal)lblTD;
+                // NumericUpDown.Value is a decimal, as the stored value is; the dash label gets the
+                // plain ToString of the stored value.
+                numericUpDown3.Value = lblTD;
                 labelDashTurboDelay.Text = lblTD.ToString();
-                numericUpDownTurboRamp.Value = (decimal)lblTR;
+                numericUpDownTurboRamp.Value = lblTR;
                 labelDashTurboRamp.Text = lblTR.ToString();
 
                 // A value of 0 checks the dual drive box and any other value checks the
@@ -102,9 +102,9 @@ namespace SelnoMex
                 trackBarTurboBoost.Value = lblTB2;
                 labelTurboBoostLED.Text = lblTB2.ToString();
                 labelDashTurbo.Text = lblTB2.ToString();
-                numericUpDown3.Value = (decimal)lblTD2;
+                numericUpDown3.Value = lblTD2;
                 labelDashTurboDelay.Text = lblTD2.ToString();
-                numericUpDownTurboRamp.Value = (decimal)lblTR2;
+                numericUpDownTurboRamp.Value = lblTR2;
                 labelDashTurboRamp.Text = lblTR2.ToString();
 
                 // Same drive-mode choice as above, driven by lblSO2 instead of lblSO.
@@ -939,8 +939,8 @@ namespace SelnoMex
                         checkBoxSpecMode.Checked = false;
                         
                         //Update trackbars
-                        bool showaspercentage = false;
-                        UpdateTrackbarsToShowNewValues(showaspercentage);
+                        bool buttonwasused = false;
+                        UpdateTrackbarsToShowNewValues(buttonwasused);
 
                         bool formatvalues = false;
                         // This returns the bytes sent to the controller; the false flags passed
