@@ -704,10 +704,9 @@ namespace SelnoMex
                 // refreshed from them.
                 ConvertValuesTakenFromESC(defaultvalues);
 
-                bool useUserTP = false;
-                // false keeps the refresh from using the user's custom throttle profile, so the
-                // defaults stay on screen.
-                UpdateTrackbarsToShowNewValues(useUserTP);
+                bool buttonwasused = false;
+                // false moves the sliders to the converted values, so the defaults show on screen.
+                UpdateTrackbarsToShowNewValues(buttonwasused);
 
                 trd0.Join(); 
                 ////////////////////////////////////////////////////////////
@@ -771,8 +770,8 @@ namespace SelnoMex
                         // which also sends control to the catch.
                         UpdateCustomSetupToCurrentVersion(); // 2.1.0
                         ConvertValuesTakenFromESC(userUnformattedCurrentValues);  
-                        bool useUserTP = false;
-                        UpdateTrackbarsToShowNewValues(useUserTP); 
+                        bool buttonwasused = false;
+                        UpdateTrackbarsToShowNewValues(buttonwasused); 
                     }
 
                     if (mbox.Equals("2")) // keep setup data just the values to reflect active HW
@@ -781,8 +780,8 @@ namespace SelnoMex
                         // text fields are not parsed on this path.
                         byte[] currentSettings = GetCurrentSettings(); // 2.1.0
                         ConvertValuesTakenFromESC(currentSettings);    // 2.1.0
-                        bool useUserTP = false;
-                        UpdateTrackbarsToShowNewValues(useUserTP);
+                        bool buttonwasused = false;
+                        UpdateTrackbarsToShowNewValues(buttonwasused);
                     }
                 }
                 else
@@ -795,8 +794,8 @@ namespace SelnoMex
                         throw new Exception();
                     }
                     ConvertValuesTakenFromESC(userUnformattedCurrentValues);
-                    bool useUserTP = false;
-                    UpdateTrackbarsToShowNewValues(useUserTP);
+                    bool buttonwasused = false;
+                    UpdateTrackbarsToShowNewValues(buttonwasused);
                 }  
             }
             catch
@@ -895,21 +894,20 @@ namespace SelnoMex
             bool discardProfile2 = true;
             // The 100-byte array is replaced by the one ConvertValuesToGiveToESC returns, so its
             // size is set by that method.
-            byte[] passwordSafeByteSettingsArrayForSaving = new byte[100];  // assign some memory to this
+            byte[] byteSettingsArrayForSaving = new byte[100];  // assign some memory to this
             // true drops the second profile's values when building the bytes to save.
-            passwordSafeByteSettingsArrayForSaving = ConvertValuesToGiveToESC(discardProfile2);
+            byteSettingsArrayForSaving = ConvertValuesToGiveToESC(discardProfile2);
             
             // The version byte is written so a later load can compare it with the device and offer
             // conversion. The cast keeps only the low byte of the parsed number.
-            passwordSafeByteSettingsArrayForSaving[version_location] = (byte)Convert.ToInt16(strdeviceVersion); ;
+            byteSettingsArrayForSaving[version_location] = (byte)Convert.ToInt16(strdeviceVersion); ;
 
-            UserProfile userProfileOne = new UserProfile(formattedUnformattedSetupText, passwordSafeByteSettingsArrayForSaving, strdeviceType);		
+            UserProfile userProfileOne = new UserProfile(formattedUnformattedSetupText, byteSettingsArrayForSaving, strdeviceType);		
             // The form is hidden and the express skin shown for the save dialog, then the normal
             // skins and visibility are restored.
             this.Visible = false; 
             LoadExpressGUISkin();
-            var isExport = export;
-            userProfileOne.SaveUserProfileData(isExport);
+            userProfileOne.SaveUserProfileData(export);
             LoadGUISkins();
             this.Visible = true;
         }
