@@ -129,12 +129,12 @@ namespace SelnoMex
 							tempStartRPM[i] += finalEndRPMInt;
 
 							Int64 tempStartRPM64 = tempStartRPM[i];
-							float blah2Big = 15312500f;
+							float calConstant = 15312500f;
 							// This is float division by the widened sum, rounded half-to-even. The
 							// divisor is always positive because both terms are positive.
-							int blah2 = Convert.ToInt32(blah2Big/tempStartRPM64);
+							int startRPM = Convert.ToInt32(calConstant/tempStartRPM64);
 
-							finalStartRPM[i] = blah2.ToString();
+							finalStartRPM[i] = startRPM.ToString();
 						}
 
 
@@ -318,8 +318,8 @@ namespace SelnoMex
 			}
 
 			// The read path passes false, while every slider button and preset menu passes true.
-			bool skipUpdatingUserProfiles = false;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);  
+			bool buttonwasused = false;
+			UpdateTrackbarsToShowNewValues(buttonwasused);  
 			this.trd0.Join();
 		}
 
@@ -437,8 +437,8 @@ namespace SelnoMex
 			if(trackBarDragBrake.Value > DBMIN)
 			{
 				trackBarDragBrake.Value--;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 
@@ -450,9 +450,9 @@ namespace SelnoMex
 			if(trackBarTimingAdvance.Value > TAMIN)
 			{
 				trackBarTimingAdvance.Value--;
-				bool skipUpdatingUserProfiles = true;
+				bool buttonwasused = true;
 				this.skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 				this.skipUpdatingUserProfiles = false;
 			}
 		}
@@ -462,8 +462,8 @@ namespace SelnoMex
 			if(trackBarNeutralWidth.Value > NWMIN)
 			{
 				trackBarNeutralWidth.Value--;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 
@@ -472,8 +472,8 @@ namespace SelnoMex
 			if(trackBarReverseStrength.Value > RSMIN)
 			{
 				trackBarReverseStrength.Value--;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 
@@ -482,8 +482,8 @@ namespace SelnoMex
 			if(trackBarPushControl.Value > PCMIN)
 			{
 				trackBarPushControl.Value--;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 
@@ -492,8 +492,8 @@ namespace SelnoMex
 			if(trackBarThrottleProfile.Value > TPMIN)
 			{
 				trackBarThrottleProfile.Value--;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 		/// <summary>
@@ -504,9 +504,9 @@ namespace SelnoMex
 			if(trackBarMotorType.Value > MTMIN)
 			{
 				trackBarMotorType.Value--;
-				bool skipUpdatingUserProfiles = true;
+				bool buttonwasused = true;
 
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 
@@ -515,8 +515,8 @@ namespace SelnoMex
 			if(trackBarVoltageCutoff.Value > VCMIN)
 			{
 				trackBarVoltageCutoff.Value--;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 		/// <summary>
@@ -528,8 +528,8 @@ namespace SelnoMex
 			if(trackBarVoltageCutoffRX8.Value > VCMIN)
 			{
 				trackBarVoltageCutoffRX8.Value--;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 		private void downbuttonCurrentLimit_Click(object sender, System.EventArgs e)
@@ -537,8 +537,8 @@ namespace SelnoMex
 			if(trackBarCurrentLimit.Value > CLMIN)
 			{
 				trackBarCurrentLimit.Value--;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 		private void downbuttonBrakeStrength_Click(object sender, System.EventArgs e)
@@ -546,8 +546,8 @@ namespace SelnoMex
 			if(trackBarBrakeStrength.Value > BSMIN)
 			{
 				trackBarBrakeStrength.Value--;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 		private void downbuttonBoost_Click(object sender, System.EventArgs e)
@@ -555,9 +555,9 @@ namespace SelnoMex
 			if(trackBarBoost.Value > BSTMIN)
 			{
 				trackBarBoost.Value--;
-				bool skipUpdatingUserProfiles = true;
+				bool buttonwasused = true;
 				this.skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 				this.skipUpdatingUserProfiles = false;
 			}
 		}
@@ -566,9 +566,9 @@ namespace SelnoMex
 			if(trackBarTurboBoost.Value > TBMIN)
 			{
 				trackBarTurboBoost.Value--;
-				bool skipUpdatingUserProfiles = true;
+				bool buttonwasused = true;
 				this.skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 				this.skipUpdatingUserProfiles = false;
 			}
 		}
@@ -577,8 +577,8 @@ namespace SelnoMex
 			if(trackBarTimingMix.Value > TMMIN)
 			{
 				trackBarTimingMix.Value--;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 		/// <summary>
@@ -593,8 +593,8 @@ namespace SelnoMex
                 int profile = trackBarTimingProfile.Value;
 				UpdateTrackbarsToShowUserProfileValues(profile);
 
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 			// Whenever the slider sits below the two top profiles, labelDashTurbo is set to "0".
 			// This check runs even when the button was already at its limit. Only TPROMAX - 1 and
@@ -610,8 +610,8 @@ namespace SelnoMex
 			if(trackBarBrakeMinimum.Value > BMINMIN)
 			{
 				trackBarBrakeMinimum.Value--;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 
@@ -620,8 +620,8 @@ namespace SelnoMex
 			if(trackBarThrottleMinimum.Value > TMINMIN)
 			{
 				trackBarThrottleMinimum.Value--;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 
@@ -630,8 +630,8 @@ namespace SelnoMex
 			if(trackBarActiveBrake.Value > ABMIN)
 			{
 				trackBarActiveBrake.Value--;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 
@@ -643,8 +643,8 @@ namespace SelnoMex
 			if(trackBarBrakeDuration.Value > BDMIN)
 			{
 				trackBarBrakeDuration.Value = trackBarBrakeDuration.Value - 10;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 
@@ -657,8 +657,8 @@ namespace SelnoMex
 			if(trackBarDragBrake.Value < DBMAX)
 			{
 				trackBarDragBrake.Value++;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 
@@ -667,9 +667,9 @@ namespace SelnoMex
 			if(trackBarTimingAdvance.Value < TAMAX)
 			{
 				trackBarTimingAdvance.Value++;
-				bool skipUpdatingUserProfiles = true;
+				bool buttonwasused = true;
 				this.skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 				this.skipUpdatingUserProfiles = false;
 			}
 		}
@@ -679,8 +679,8 @@ namespace SelnoMex
 			if(trackBarNeutralWidth.Value < NWMAX)
 			{
 				trackBarNeutralWidth.Value++;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 
@@ -689,8 +689,8 @@ namespace SelnoMex
 			if(trackBarReverseStrength.Value < RSMAX)
 			{
 				trackBarReverseStrength.Value++;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 
@@ -699,8 +699,8 @@ namespace SelnoMex
 			if(trackBarPushControl.Value < PCMAX)
 			{
 				trackBarPushControl.Value++;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 
@@ -709,8 +709,8 @@ namespace SelnoMex
 			if(trackBarThrottleProfile.Value < TPMAX)
 			{
 				trackBarThrottleProfile.Value++;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 
@@ -719,8 +719,8 @@ namespace SelnoMex
 			if(trackBarMotorType.Value < MTMAX)
 			{
 				trackBarMotorType.Value++;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 
@@ -729,8 +729,8 @@ namespace SelnoMex
 			if(trackBarVoltageCutoff.Value < VCMAX)
 			{
 				trackBarVoltageCutoff.Value++;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 		private void upbuttonVoltageCutoffRX8_Click(object sender, System.EventArgs e)
@@ -738,8 +738,8 @@ namespace SelnoMex
 			if(trackBarVoltageCutoffRX8.Value < VCMAX_RX8)
 			{
 				trackBarVoltageCutoffRX8.Value++;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 		private void upbuttonCurrentLimit_Click(object sender, System.EventArgs e)
@@ -747,8 +747,8 @@ namespace SelnoMex
 			if(trackBarCurrentLimit.Value < CLMAX)
 			{
 				trackBarCurrentLimit.Value++;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 		private void upbuttonBrakeStrength_Click(object sender, System.EventArgs e)
@@ -756,8 +756,8 @@ namespace SelnoMex
 			if(trackBarBrakeStrength.Value < BSMAX)
 			{
 				trackBarBrakeStrength.Value++;
-				bool skipUpdatingUserProfiles = true;
-                UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+                UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 		private void upbuttonBoost_Click(object sender, System.EventArgs e)
@@ -765,9 +765,9 @@ namespace SelnoMex
 			if(trackBarBoost.Value < BSTMAX)
 			{
 				trackBarBoost.Value++;
-				bool skipUpdatingUserProfiles = true;
+				bool buttonwasused = true;
 				this.skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 				this.skipUpdatingUserProfiles = false;
 			}
 		}
@@ -776,9 +776,9 @@ namespace SelnoMex
 			if(trackBarTurboBoost.Value < TBMAX)
 			{
 				trackBarTurboBoost.Value++;
-				bool skipUpdatingUserProfiles = true;
+				bool buttonwasused = true;
 				this.skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 				this.skipUpdatingUserProfiles = false;
 			}
 		}
@@ -787,8 +787,8 @@ namespace SelnoMex
 			if(trackBarTimingMix.Value < TMMAX)
 			{
 				trackBarTimingMix.Value++;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 		/// <summary>
@@ -802,8 +802,8 @@ namespace SelnoMex
 				trackBarTimingProfile.Value++;
                 int profile = trackBarTimingProfile.Value;
 				UpdateTrackbarsToShowUserProfileValues(profile);
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 			if(trackBarTimingProfile.Value < (TPROMAX - 1))
 			{
@@ -816,8 +816,8 @@ namespace SelnoMex
 			if(trackBarThrottleMinimum.Value < TMINMAX)
 			{
 				trackBarThrottleMinimum.Value++;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 
@@ -826,8 +826,8 @@ namespace SelnoMex
 			if(trackBarBrakeMinimum.Value < BMINMAX)
 			{
 				trackBarBrakeMinimum.Value++;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 
@@ -836,8 +836,8 @@ namespace SelnoMex
 			if(trackBarActiveBrake.Value < ABMAX)
 			{
 				trackBarActiveBrake.Value++;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 
@@ -849,8 +849,8 @@ namespace SelnoMex
 			if(trackBarBrakeDuration.Value < BDMAX) 
 			{
 				trackBarBrakeDuration.Value = trackBarBrakeDuration.Value + 10;
-				bool skipUpdatingUserProfiles = true;
-				UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+				bool buttonwasused = true;
+				UpdateTrackbarsToShowNewValues(buttonwasused);
 			}
 		}
 
@@ -873,8 +873,8 @@ namespace SelnoMex
 			labelDragBrakeLED.Text = temp;
 
 			labelDragBrakeLED.BackColor = Color.Red;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void minimumToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -886,12 +886,11 @@ namespace SelnoMex
 			labelVoltageCutoffLED.BackColor = Color.Black;
 
 			trackBarDragBrake.Value = DBMIN;
-			int temppresennewValue = trackBarDragBrake.Value;
 			// Asked to show off instead of simply low
 			labelDragBrakeLED.Text = "Off";
 			labelDragBrakeLED.BackColor = Color.Red;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void defaultToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -906,8 +905,8 @@ namespace SelnoMex
 			// Default shows "Off" like the minimum preset, whatever number DBDEFAULT holds.
 			labelDragBrakeLED.Text = "Off";
 			labelDragBrakeLED.BackColor = Color.Red;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		/// <summary>
@@ -918,85 +917,85 @@ namespace SelnoMex
 		private void maximumRSToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarReverseStrength.Value = RSMAX;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void minimumRSToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarReverseStrength.Value = RSMIN;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void defaultRSToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarReverseStrength.Value = RSDEFAULT;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void maximumBSToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarBrakeStrength.Value = BSMAX;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void minimumBSToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarBrakeStrength.Value = BSMIN;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void defaultBSToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarBrakeStrength.Value = BSDEFAULT;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void maximumCLToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarCurrentLimit.Value = CLMAX;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void minimumCLToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarCurrentLimit.Value = CLMIN;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void defaultCLToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarCurrentLimit.Value = CLDEFAULT;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void toolStripMenuItemNeutralWidthMax_Click(object sender, System.EventArgs e)
 		{
 			trackBarNeutralWidth.Value = NWMAX;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void toolStripMenuItemNeutralWidthMin_Click(object sender, System.EventArgs e)
 		{
 			trackBarNeutralWidth.Value = NWMIN;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void toolStripMenuItemNeutralWidthDefault_Click(object sender, System.EventArgs e)
 		{
 			trackBarNeutralWidth.Value = NWDEFAULT;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void MotorType6ToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -1005,43 +1004,43 @@ namespace SelnoMex
 			// ArgumentOutOfRangeException for a value outside the slider's Minimum..Maximum, so
 			// the slider range must include them.
 			trackBarMotorType.Value = 6;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void MotorType5ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarMotorType.Value = 5;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void MotorType4ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarMotorType.Value = 4;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void MotorType3ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarMotorType.Value = 3;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void MotorType2ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarMotorType.Value = 2;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void MotorType1ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarMotorType.Value = 1;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void TP7ToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -1049,50 +1048,50 @@ namespace SelnoMex
 			// Throttle profile presets set fixed values 7 down to 1, with the same range
 			// requirement on the slider.
 			trackBarThrottleProfile.Value = 7;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void TP6ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarThrottleProfile.Value = 6;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void TP5ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarThrottleProfile.Value = 5;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void TP4ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarThrottleProfile.Value = 4;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void TP3ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarThrottleProfile.Value = 3;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void TP2ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarThrottleProfile.Value = 2;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void TP1ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarThrottleProfile.Value = 1;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 
 		}
 
@@ -1100,93 +1099,93 @@ namespace SelnoMex
 		{
 			// Standard voltage cutoff presets use 1 to 4.
 			trackBarVoltageCutoff.Value = 4;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void VC3ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarVoltageCutoff.Value = 3;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void VC2ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarVoltageCutoff.Value = 2;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void VC1ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarVoltageCutoff.Value = 1;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 		private void VC7_RX8ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			// RX8 cutoff presets use 1 to 7 on their own slider, trackBarVoltageCutoffRX8.
 			trackBarVoltageCutoffRX8.Value = 7;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 		private void VC6_RX8ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarVoltageCutoffRX8.Value = 6;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 		private void VC5_RX8ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarVoltageCutoffRX8.Value = 5;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 		private void VC4_RX8ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarVoltageCutoffRX8.Value = 4;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 		private void VC3_RX8ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarVoltageCutoffRX8.Value = 3;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 		private void VC2_RX8ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarVoltageCutoffRX8.Value = 2;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 		private void VC1_RX8ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarVoltageCutoffRX8.Value = 1;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void toolStripMenuItemPushControlMax_Click(object sender, System.EventArgs e)
 		{
 			trackBarPushControl.Value = PCMAX;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void toolStripMenuItemPushControlMin_Click(object sender, System.EventArgs e)
 		{
 			trackBarPushControl.Value = PCMIN;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void toolStripMenuItemPushControlDefault_Click(object sender, System.EventArgs e)
 		{
 			trackBarPushControl.Value = PCDEFAULT;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void toolStripMenuItemBrakeMinimumDefault_Click(object sender, System.EventArgs e)
@@ -1194,59 +1193,59 @@ namespace SelnoMex
 			// The brake minimum default uses BRMINDEFAULT while its limits use BMINMIN and
 			// BMINMAX.
 			trackBarBrakeMinimum.Value = BRMINDEFAULT;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void toolStripMenuItemBrakeMinimumMin_Click(object sender, System.EventArgs e)
 		{
 			trackBarBrakeMinimum.Value = BMINMIN;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void toolStripMenuItemBrakeMinimumMax_Click(object sender, System.EventArgs e)
 		{
 			trackBarBrakeMinimum.Value = BMINMAX;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void toolStripMenuItemThrottleMinimumDefault_Click_1(object sender, System.EventArgs e)
 		{
 			// The throttle minimum default uses THMINDEFAULT, with limits TMINMIN and TMINMAX.
 			trackBarThrottleMinimum.Value = THMINDEFAULT;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void toolStripMenuItemThrottleMinimumMin_Click_1(object sender, System.EventArgs e)
 		{
 			trackBarThrottleMinimum.Value = TMINMIN;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void toolStripMenuItemThrottleMinimumMax_Click_1(object sender, System.EventArgs e)
 		{
 			trackBarThrottleMinimum.Value = TMINMAX;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void toolStripMenuItemActiveBrakeOn_Click(object sender, System.EventArgs e)
 		{
 			// Active brake has only on and off presets, which map to ABMAX and ABMIN.
 			trackBarActiveBrake.Value = ABMAX;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void toolStripMenuItemActiveBrakeOff_Click(object sender, System.EventArgs e)
 		{
 			trackBarActiveBrake.Value = ABMIN;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 		}
 
 		private void toolStripMenuItemTimingAdvanceMax_Click(object sender, System.EventArgs e)
@@ -1254,8 +1253,8 @@ namespace SelnoMex
 			// This preset sets TAMAX without raising this.skipUpdatingUserProfiles, unlike the
 			// timing advance step buttons.
 			trackBarTimingAdvance.Value = TAMAX;
-			bool skipUpdatingUserProfiles = true;
-			UpdateTrackbarsToShowNewValues(skipUpdatingUserProfiles);
+			bool buttonwasused = true;
+			UpdateTrackbarsToShowNewValues(buttonwasused);
 
 		}
 
