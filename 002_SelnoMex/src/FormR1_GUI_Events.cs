@@ -545,7 +545,6 @@ namespace SelnoMex
                     switch (trackBarTimingProfile.Value)
                     {
                         case 6: // custom 1
-                            int calConstant = 15312500; // 0.3/(16000000/(1/.0008))
                             int endRPM = lblRPM_END;
                             int startRPM = lblRPM_START;
                             int differenceVal = startRPM - endRPM;
@@ -596,7 +595,6 @@ namespace SelnoMex
                         // Same ladder as custom 1, but it reads the custom-2 start and end fields
                         // and writes lblRPM_RANGE2.
                         case 7: // custom 2
-                            int calConstant2 = 15312500; // 0.3/(16000000/(1/.0008))
                             int endRPM2 = lblRPM_END2;
                             int startRPM2 = lblRPM_START2;
                             int differenceVal2 = startRPM2 - endRPM2;
@@ -654,7 +652,6 @@ namespace SelnoMex
                 else
                 {
                     // if device version is older than the minimum version
-                    int calConstant = 15312500; // 0.3/(16000000/(1/.0008))
                     int endRPM = lblRPM_END;
                     int startRPM = lblRPM_START;
                     int differenceVal = startRPM - endRPM;
@@ -1104,7 +1101,7 @@ namespace SelnoMex
 
         /// <summary>
         /// The notice comes first and blocks until it is closed, and its answer is ignored. The
-        /// save runs with true for the internal-event flag.
+        /// save runs with true for the export flag.
         /// </summary>
         private void buttonExportSetup_Click(object sender, EventArgs e)
         {
@@ -1116,8 +1113,8 @@ namespace SelnoMex
             if (strUserSelection.Equals("2"))
             {
             }
-            bool tempIsSparkInternalEvent = true;
-            DoAllTheStuffThatTheSaveProfileButtonDoes(tempIsSparkInternalEvent);
+            bool export = true;
+            DoAllTheStuffThatTheSaveProfileButtonDoes(export);
         }
         /// <summary>
         /// Only file drops are accepted, and they show the copy cursor. Any other drag data is
