@@ -857,8 +857,6 @@ namespace SelnoMex
         }
         private void ThreadTask7()
         {
-            int responseType = 5;
-         
             // Calls the ShowBox overload that takes no response type, unlike the other thread
             // bodies.
             string response = CustomMessageBox.MyMessageBox.ShowBox("Apply the selected settings \nto the Speed Control?", 192, 192, 192);
