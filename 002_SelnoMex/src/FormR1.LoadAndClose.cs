@@ -847,7 +847,7 @@ Text= "R1/R1 Pro";
                 
                 // No button was used: the values come from the speed control, so the trackbars
                 // move to them as well.
-                bool buttonWasUsed = false;
+                bool buttonwasused = false;
                 int vers = Convert.ToInt16(strdeviceVersion);
                 // Firmware 214 and up has throttle profiles that are read back and shown; e.g.
                 // version 213 takes the else branch, hides the tab and uses the constructed
@@ -892,7 +892,7 @@ Text= "R1/R1 Pro";
                 trd0.Join();
                 // Runs only after trd0.Join returns, so ThreadTask0 has finished before the
                 // trackbars are refreshed.
-                UpdateTrackbarsToShowNewValues(buttonWasUsed);                
+                UpdateTrackbarsToShowNewValues(buttonwasused);                
             }
             }
             catch 

@@ -216,8 +216,8 @@ namespace SelnoMex
 
 			try
 			{
-				int minimumVersionToCheckForCustom = Convert.ToInt16(strdeviceVersion);
-				if (minimumVersionToCheckForCustom >= 223 && !(strdeviceType == "8STM" || strdeviceType == "8XTM" || strdeviceType == "R2TM" || strdeviceType == "RPTM" || strdeviceType == "M2TM"))
+				int esc_version = Convert.ToInt16(strdeviceVersion);
+				if (esc_version >= 223 && !(strdeviceType == "8STM" || strdeviceType == "8XTM" || strdeviceType == "R2TM" || strdeviceType == "RPTM" || strdeviceType == "M2TM"))
 				{
 					toRet[throttle_minimum] = (Byte)lblTH_M;
 				}
@@ -267,8 +267,8 @@ namespace SelnoMex
 
 			try
 			{
-				int minimumVersionToCheckForCustom = Convert.ToInt16(strdeviceVersion);
-				if (minimumVersionToCheckForCustom >= 217)
+				int esc_version = Convert.ToInt16(strdeviceVersion);
+				if (esc_version >= 217)
 				{
 					if (checkBoxStockBrakes.Checked)
 					{
@@ -392,8 +392,8 @@ namespace SelnoMex
 
 			try
 			{
-				int minimumVersionForFan = Convert.ToInt16(strdeviceVersion);
-				if (minimumVersionForFan >= 235 && (strdeviceType.Equals("8XTM") || strdeviceType == "M2TM"))
+				int esc_version = Convert.ToInt16(strdeviceVersion);
+				if (esc_version >= 235 && (strdeviceType.Equals("8XTM") || strdeviceType == "M2TM"))
 				{
 					toRet[fan_on_temp_flash] = (Byte)lblFAN;
 				}
