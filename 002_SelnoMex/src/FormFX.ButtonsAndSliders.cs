@@ -76,8 +76,8 @@ namespace SelnoMex
 					// Converting and then displaying with false is the same sequence used by
 					// buttonDisplayDefaults_Click and buttonGetCurrentValues_Click.
 					ConvertValuesTakenFromESC(defaultvalues);
-					bool updateSucceeded = false;
-					UpdateTrackbarsToShowNewValues(updateSucceeded);
+					bool updatingValues = false;
+					UpdateTrackbarsToShowNewValues(updatingValues);
 					bool converToUnformattedValue = false;
 					// Passes false, whereas buttonUpdateUserSettings_Click passes true. The
 					// returned bytes are sent right after the erase above.
@@ -492,8 +492,8 @@ namespace SelnoMex
 		{
 			defaultvalues = GetDefaultValuesForFirmwareVersion(defaultkey);
 			ConvertValuesTakenFromESC(defaultvalues);
-			bool updateSucceeded = false;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = false;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 
 		}//End of method buttonDisplayDefaults_Click()
 
@@ -662,8 +662,8 @@ namespace SelnoMex
 			// following the same convert-then-display order as the defaults path.
 			byte[] convertedStringToNumbers = GetCurrentSettings();
 			ConvertValuesTakenFromESC(convertedStringToNumbers);
-			bool updateSucceeded = false;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = false;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 
 		}//End of method buttonGetCurrentValues_Click()
 
@@ -762,8 +762,8 @@ namespace SelnoMex
 			if (trackBarDragBrake.Value > DBMIN)
 			{
 				trackBarDragBrake.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbutton0_Click()
@@ -776,8 +776,8 @@ namespace SelnoMex
 			if (trackBarNeutralWidth.Value > NWMIN)
 			{
 				trackBarNeutralWidth.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbutton1_Click()
@@ -790,8 +790,8 @@ namespace SelnoMex
 			if (trackBarReverseStrength.Value > RSMIN)
 			{
 				trackBarReverseStrength.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbutton1b_Click()
@@ -805,8 +805,8 @@ namespace SelnoMex
 			if (trackBarCurrentLimit.Value > CLMIN)
 			{
 				trackBarCurrentLimit.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbutton2_Click()
@@ -819,8 +819,8 @@ namespace SelnoMex
 			if (trackBarPushControl.Value > PCMIN)
 			{
 				trackBarPushControl.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbutton3_Click()
@@ -833,8 +833,8 @@ namespace SelnoMex
 			if (trackBarThrottleProfile.Value > TPMIN)
 			{
 				trackBarThrottleProfile.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbutton4_Click()
@@ -847,8 +847,8 @@ namespace SelnoMex
 			if (trackBarReverseType.Value > RTMIN)
 			{
 				trackBarReverseType.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbutton4b__Click()
@@ -861,8 +861,8 @@ namespace SelnoMex
 			if (trackBarVoltageCutoff.Value > VCMIN)
 			{
 				trackBarVoltageCutoff.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbutton5_Click()
@@ -875,8 +875,8 @@ namespace SelnoMex
 			if (trackBarBrakeProfile.Value > BPMIN)
 			{
 				trackBarBrakeProfile.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbutton6_Click()
@@ -889,8 +889,8 @@ namespace SelnoMex
 			if (trackBarBrakeStrength.Value > BSMIN)
 			{
 				trackBarBrakeStrength.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbutton7_Click()
@@ -903,8 +903,8 @@ namespace SelnoMex
 			if (trackBarThrottleMinimum.Value > THMIN)
 			{
 				trackBarThrottleMinimum.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbuttonThrottleMinimum_Click()
@@ -918,8 +918,8 @@ namespace SelnoMex
 			if (trackBarDragBrake.Value < DBMAX)
 			{
 				trackBarDragBrake.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbutton0_Click()
@@ -930,8 +930,8 @@ namespace SelnoMex
 			if (trackBarNeutralWidth.Value < NWMAX)
 			{
 				trackBarNeutralWidth.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbutton1_Click()
@@ -942,8 +942,8 @@ namespace SelnoMex
 			if (trackBarReverseStrength.Value < RSMAX)
 			{
 				trackBarReverseStrength.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbutton1b_Click()
@@ -954,8 +954,8 @@ namespace SelnoMex
 			if (trackBarCurrentLimit.Value < CLMAX)
 			{
 				trackBarCurrentLimit.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbutton2_Click()
@@ -966,8 +966,8 @@ namespace SelnoMex
 			if (trackBarPushControl.Value < PCMAX)
 			{
 				trackBarPushControl.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbutton3_Click()
@@ -978,8 +978,8 @@ namespace SelnoMex
 			if (trackBarThrottleProfile.Value < TPMAX)
 			{
 				trackBarThrottleProfile.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbutton4_Click()
@@ -990,8 +990,8 @@ namespace SelnoMex
 			if (trackBarReverseType.Value < RTMAX)
 			{
 				trackBarReverseType.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbutton4b__Click()
@@ -1002,8 +1002,8 @@ namespace SelnoMex
 			if (trackBarVoltageCutoff.Value < VCMAX)
 			{
 				trackBarVoltageCutoff.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbutton5_Click()
@@ -1014,8 +1014,8 @@ namespace SelnoMex
 			if (trackBarBrakeProfile.Value < BPMAX)
 			{
 				trackBarBrakeProfile.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbutton6_Click()
@@ -1026,8 +1026,8 @@ namespace SelnoMex
 			if (trackBarBrakeStrength.Value < BSMAX)
 			{
 				trackBarBrakeStrength.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbutton7_Click()
@@ -1039,8 +1039,8 @@ namespace SelnoMex
 			if (trackBarThrottleMinimum.Value < THMAX)
 			{
 				trackBarThrottleMinimum.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbuttonThrottleMinimum_Click()
@@ -1074,8 +1074,8 @@ namespace SelnoMex
 			string labelText = DBreading.ToString();
 			labelDragBrakeLED.Text = labelText;
 			labelDragBrakeLED.BackColor = Color.Red;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method maximumToolStripMenuItem_Click()
 		/// <summary>
 		/// At DBMIN the label is set to "Off", matching what the scroll handler shows at that
@@ -1094,8 +1094,8 @@ namespace SelnoMex
 			string labelText = "Off";
 			labelDragBrakeLED.Text = labelText;
 			labelDragBrakeLED.BackColor = Color.Red;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method minimumToolStripMenuItem_Click()
 		/// <summary>
 		/// Sets the slider to DBDEFAULT and writes the drag brake label directly before refreshing.
@@ -1112,8 +1112,8 @@ namespace SelnoMex
 			string labelText = "Off";
 			labelDragBrakeLED.Text = labelText;
 			labelDragBrakeLED.BackColor = Color.Red;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method defaultToolStripMenuItem_Click()
 
 		/// <summary>
@@ -1123,41 +1123,41 @@ namespace SelnoMex
 		private void maximumBSToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarBrakeStrength.Value = BSMAX;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method maximumBSToolStripMenuItem_Click()
 		private void minimumBSToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			// BSMIN is the position the scroll handler labels "Off".
 			trackBarBrakeStrength.Value = BSMIN;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method minimumBSToolStripMenuItem_Click()
 		private void defaultBSToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarBrakeStrength.Value = BSDEFAULT;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method defaultBSToolStripMenuItem_Click()
 
 		private void maximumRSToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarReverseStrength.Value = RSMAX;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method maximumRSToolStripMenuItem_Click()
 		private void minimumRSToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			// RSMIN is the position the scroll handler labels "Off".
 			trackBarReverseStrength.Value = RSMIN;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method minimumRSToolStripMenuItem_Click()
 		private void defaultRSToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarReverseStrength.Value = RSDEFAULT;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method defaultRSToolStripMenuItem_Click()
 
 		private void maximumCLToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -1165,42 +1165,42 @@ namespace SelnoMex
 			// For current limit, the maximum item selects CLMAX, which the scroll handler labels
 			// "Off".
 			trackBarCurrentLimit.Value = CLMAX;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method maximumCLToolStripMenuItem_Click()
 		private void minimumCLToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			// CLMIN is the lowest current limit the buttons can reach.
 			trackBarCurrentLimit.Value = CLMIN;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method minimumCLToolStripMenuItem_Click()
 		private void defaultCLToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarCurrentLimit.Value = CLDEFAULT;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method defaultCLToolStripMenuItem_Click()
 		private void toolStripMenuItemNeutralWidthMax_Click(object sender, System.EventArgs e)
 		{
 			trackBarNeutralWidth.Value = NWMAX;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method toolStripMenuItemNeutralWidthMax_Click()
 
 		private void toolStripMenuItemNeutralWidthMin_Click(object sender, System.EventArgs e)
 		{
 			// NWMIN is the position the scroll handler labels "Min".
 			trackBarNeutralWidth.Value = NWMIN;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method toolStripMenuItemNeutralWidthMin_Click()
 
 		private void toolStripMenuItemNeutralWidthDefault_Click(object sender, System.EventArgs e)
 		{
 			trackBarNeutralWidth.Value = NWDEFAULT;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method toolStripMenuItemNeutralWidthDefault_Click()
 
 		/// <summary>
@@ -1209,8 +1209,8 @@ namespace SelnoMex
 		private void ReverseTypeDefaultToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarReverseType.Value = RTDEFAULT;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method ReverseTypeDefaultToolStripMenuItem_Click()
 
 		private void ReverseType1ToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -1218,31 +1218,31 @@ namespace SelnoMex
 			// The reverse type items set the fixed positions 1, 2 and 3. Assigning a value outside
 			// the trackbar's Minimum..Maximum throws ArgumentOutOfRangeException.
 			trackBarReverseType.Value = 1;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method ReverseType1ToolStripMenuItem_Click()
 
 		private void ReverseType2ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			// The value 2 is the position the scroll handler labels "F/R".
 			trackBarReverseType.Value = 2;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method ReverseType2ToolStripMenuItem_Click()
 
 		private void ReverseType3ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarReverseType.Value = 3;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method ReverseType3ToolStripMenuItem_Click()
 
 		private void TP6ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			// TPMAX is the position the scroll handler labels "CST".
 			trackBarThrottleProfile.Value = TPMAX;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of TP6ToolStripMenuItem_Click()
 
 		private void TP5ToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -1250,8 +1250,8 @@ namespace SelnoMex
 			// Selects the fixed throttle profile position 5, which the scroll handler shows as "5"
 			// unless 5 equals TPMAX.
 			trackBarThrottleProfile.Value = 5;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method TP5ToolStripMenuItem_Click()
 
 

@@ -137,8 +137,8 @@ namespace SelnoMex
 			// then skipped. Every handler in this file passes true to
 			// UpdateTrackbarsToShowNewValues, so none of them takes the false path.
 			trackBarThrottleProfile.Value = 4;
-			bool keepDragBrakeAndNeutralWidth = true;
-			UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}
 
 		/// <summary>
@@ -148,8 +148,8 @@ namespace SelnoMex
 		{
 			// The value is written before the refresh call so the refresh sees the new position.
 			trackBarThrottleProfile.Value = 3;
-			bool keepDragBrakeAndNeutralWidth = true;
-			UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}
 
 		/// <summary>
@@ -158,8 +158,8 @@ namespace SelnoMex
 		private void TP2ToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
 		{
 			trackBarThrottleProfile.Value = 2;
-			bool keepDragBrakeAndNeutralWidth = true;
-			UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}
 
 		/// <summary>
@@ -168,8 +168,8 @@ namespace SelnoMex
 		private void TP1ToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
 		{
 			trackBarThrottleProfile.Value = 1;
-			bool keepDragBrakeAndNeutralWidth = true;
-			UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}
 
 		/// <summary>
@@ -180,8 +180,8 @@ namespace SelnoMex
 			// The handler writes the constant rather than a literal; with BPMAX at 6 it matches
 			// the menu label.
 			trackBarBrakeProfile.Value = BPMAX;
-			bool keepDragBrakeAndNeutralWidth = true;
-			UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}
 
 		/// <summary>
@@ -191,8 +191,8 @@ namespace SelnoMex
 		{
 			// The literal 5 lies within BPMIN..BPMAX (1..6).
 			trackBarBrakeProfile.Value = 5;
-			bool keepDragBrakeAndNeutralWidth = true;
-			UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}
 
 		/// <summary>
@@ -201,8 +201,8 @@ namespace SelnoMex
 		private void BP4ToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
 		{
 			trackBarBrakeProfile.Value = 4;
-			bool keepDragBrakeAndNeutralWidth = true;
-			UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}
 
 		/// <summary>
@@ -211,8 +211,8 @@ namespace SelnoMex
 		private void BP3ToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
 		{
 			trackBarBrakeProfile.Value = 3;
-			bool keepDragBrakeAndNeutralWidth = true;
-			UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}
 
 		/// <summary>
@@ -221,8 +221,8 @@ namespace SelnoMex
 		private void BP2ToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
 		{
 			trackBarBrakeProfile.Value = 2;
-			bool keepDragBrakeAndNeutralWidth = true;
-			UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}
 
 		/// <summary>
@@ -232,8 +232,8 @@ namespace SelnoMex
 		{
 			// The literal 1 equals BPMIN, the lowest brake profile position.
 			trackBarBrakeProfile.Value = 1;
-			bool keepDragBrakeAndNeutralWidth = true;
-			UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}
 
 		/// <summary>
@@ -243,8 +243,8 @@ namespace SelnoMex
 		{
 			// The literal 4 equals VCMAX, the top of the voltage cutoff range.
 			trackBarVoltageCutoff.Value = 4;
-			bool keepDragBrakeAndNeutralWidth = true;
-			UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}
 
 		/// <summary>
@@ -253,8 +253,8 @@ namespace SelnoMex
 		private void VC3ToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
 		{
 			trackBarVoltageCutoff.Value = 3;
-			bool keepDragBrakeAndNeutralWidth = true;
-			UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}
 
 		/// <summary>
@@ -263,8 +263,8 @@ namespace SelnoMex
 		private void VC2ToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
 		{
 			trackBarVoltageCutoff.Value = 2;
-			bool keepDragBrakeAndNeutralWidth = true;
-			UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}
 
 		/// <summary>
@@ -275,8 +275,8 @@ namespace SelnoMex
 			// The literal 1 equals both VCMIN and VCDEFAULT, so no separate default menu item is
 			// needed.
 			trackBarVoltageCutoff.Value = 1;
-			bool keepDragBrakeAndNeutralWidth = true;
-			UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}
 
 		/// <summary>
@@ -286,8 +286,8 @@ namespace SelnoMex
 		{
 			// PCMAX is 100, the top of the push control display range.
 			trackBarPushControl.Value = PCMAX;  
-			bool keepDragBrakeAndNeutralWidth = true;
-			UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}
 
 		/// <summary>
@@ -298,8 +298,8 @@ namespace SelnoMex
 			// PCMIN and PCDEFAULT are both 0, so the Min and Default menu items put the slider at
 			// the same position.
 			trackBarPushControl.Value = PCMIN;
-			bool keepDragBrakeAndNeutralWidth = true;
-			UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}
 
 		/// <summary>
@@ -310,8 +310,8 @@ namespace SelnoMex
 			// The value comes from PCDEFAULT, so changing that constant changes what this item
 			// sets.
 			trackBarPushControl.Value = PCDEFAULT;
-			bool keepDragBrakeAndNeutralWidth = true;
-			UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}
 
 		/// <summary>
@@ -332,8 +332,8 @@ namespace SelnoMex
 				// must fit the trackbar's range, or the Value setter throws.
 				LEDValueChooser myChooserCopy = new LEDValueChooser("oneortwo", dbVals, selectedItemAsString);
 				trackBarDragBrake.Value = myChooserCopy.GetArrayValueCorrespondingToSelection();
-				bool keepDragBrakeAndNeutralWidth = true;
-				UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 		}
 
@@ -349,8 +349,8 @@ namespace SelnoMex
 
 				LEDValueChooser myChooserCopy = new LEDValueChooser("oneortwo", bsVals, selectedItemAsString);
 				trackBarBrakeStrength.Value = myChooserCopy.GetArrayValueCorrespondingToSelection();
-				bool keepDragBrakeAndNeutralWidth = true;
-				UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 		}
 
@@ -368,8 +368,8 @@ namespace SelnoMex
 				// to RSMAX 100.
 				LEDValueChooser myChooserCopy = new LEDValueChooser("oneortwo", rsVals, selectedItemAsString);
 				trackBarReverseStrength.Value = myChooserCopy.GetArrayValueCorrespondingToSelection();
-				bool keepDragBrakeAndNeutralWidth = true;
-				UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 		}
 
@@ -387,8 +387,8 @@ namespace SelnoMex
 				// 10, not 0.
 				LEDValueChooser myChooserCopy = new LEDValueChooser("oneortwo", clVals, selectedItemAsString);
 				trackBarCurrentLimit.Value = myChooserCopy.GetArrayValueCorrespondingToSelection();
-				bool keepDragBrakeAndNeutralWidth = true;
-				UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 		}
 
@@ -406,8 +406,8 @@ namespace SelnoMex
 				// whose default is NWDEFAULT 60.
 				LEDValueChooser myChooserCopy = new LEDValueChooser("oneortwo", nwVals, selectedItemAsString);
 				trackBarNeutralWidth.Value = myChooserCopy.GetArrayValueCorrespondingToSelection();
-				bool keepDragBrakeAndNeutralWidth = true;
-				UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 		}
 
@@ -425,8 +425,8 @@ namespace SelnoMex
 				// trackBarPushControl, so whichever fires last sets the position.
 				LEDValueChooser myChooserCopy = new LEDValueChooser("oneortwo", pcVals, selectedItemAsString);
 				trackBarPushControl.Value = myChooserCopy.GetArrayValueCorrespondingToSelection();
-				bool keepDragBrakeAndNeutralWidth = true;
-				UpdateTrackbarsToShowNewValues(keepDragBrakeAndNeutralWidth);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 		}
 
