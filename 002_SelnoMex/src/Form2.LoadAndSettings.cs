@@ -641,7 +641,7 @@ namespace SelnoMex
             // Punch control: ESC range 10-40, user range 10-100 (100 = off)
             if (vals[punch_control] >= 40)
             {
-                formattedForTrackbarCurrentUserValues[punch_control] = 100;
+                formattedForTrackbarCurrentUserValues[punch_control] = CLMAX;
                 labelCurrentLimitLED.Text = "Off";
             }
             else if (vals[punch_control] < 10)

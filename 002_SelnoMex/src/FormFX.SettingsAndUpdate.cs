@@ -79,7 +79,7 @@ namespace SelnoMex
 			_tempreturnarray[center_pad] = convertcp;  //converted it is on a range from 50-100
 
 			// Punch Control 0-100 scale
-			if(lblCL == 100) //100 means setting is off
+			if(lblCL == CLMAX) //CLMAX means setting is off
 			{
 			   // 0xFF marks punch control as off. On read-back, any stored value of 40 or more is
 			   // treated as off.
@@ -154,39 +154,39 @@ namespace SelnoMex
 			switch (convertcp3)
 			{
 				case 0:
-					convertcp4 = 1; 
+					convertcp4 = VC_NONE; 
 					_tempreturnarray[v_cutoff] = convertcp4;
 					break;
 
 				case 1:
-					convertcp4 = 1;  
+					convertcp4 = VC_NONE;  
 					_tempreturnarray[v_cutoff] = convertcp4; 
 					break;
 
 				case 2:
-					convertcp4 = 81;  //turn off after 2.8v
+					convertcp4 = VC_2SLIPO;  //turn off after 2.8v
 					_tempreturnarray[v_cutoff] = convertcp4; 
 					break;
 
 				case 3:
-					convertcp4 = 121;  //turn off after 3.2v
+					convertcp4 = VC_3SLIPO;  //turn off after 3.2v
 					_tempreturnarray[v_cutoff] = convertcp4; 
 					break;
 
 				case 4:
-					convertcp4 = 254;  //custom cutoff
+					convertcp4 = VC_CUSTOM;  //custom cutoff
 					_tempreturnarray[v_cutoff] = convertcp4; 
 					break;
 
 				default:
-					convertcp4 = 1;
+					convertcp4 = VC_NONE;
 					_tempreturnarray[v_cutoff] = convertcp4; 
 					break;
 			}
 
 			// Codes above VC_MAXIMUM are reduced to it, but 254 is exempt because it is the code
 			// that selects the custom cutoff.
-			if((convertcp4 > VC_MAXIMUM) && (convertcp4 != 254))
+			if((convertcp4 > VC_MAXIMUM) && (convertcp4 != VC_CUSTOM))
 			{
 				convertcp4 = (byte)VC_MAXIMUM;  
 				_tempreturnarray[v_cutoff] = convertcp4; 
@@ -529,17 +529,17 @@ namespace SelnoMex
 					vcuttobe = 1;  
 					break;
 
-				case 81:
+				case VC_2SLIPO:
 					vcuttobe = 2;  
 					break;
 
-				case 121:
+				case VC_3SLIPO:
 					vcuttobe = 3;  
 					break;
 
 				// Code 254 selects slider position 4, and the custom voltage box is made visible
 				// when the custom cutoff byte is in range.
-				case 254:
+				case VC_CUSTOM:
 					vcuttobe = 4;  
 					
 					System.Diagnostics.Debug.WriteLine("Custom Voltage Cutoff");
@@ -609,7 +609,7 @@ namespace SelnoMex
 			{
 				// 40 or more, including the 0xFF off marker, shows as 100, which is the off
 				// position.
-				formattedForTrackbarCurrentUserValues[punch_control] = 100;
+				formattedForTrackbarCurrentUserValues[punch_control] = CLMAX;
 				labelCurrentLimitLED.Text = "Off";
 			}
 			else

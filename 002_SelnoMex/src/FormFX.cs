@@ -188,8 +188,8 @@ namespace SelnoMex
 		// VOLTAGE CUTOFF
 		const byte VC_NONE   =    1;
 		/// <summary>
-		/// Kept as bytes so each fits in one device byte. VC_2SLIPO (81) equals VC_MAXIMUM below,
-		/// while VC_3SLIPO (121) and VC_CUSTOM (254) lie above it.
+		/// Kept as bytes so each fits in one device byte. VC_2SLIPO (81) and VC_3SLIPO (121) lie
+		/// below VC_MAXIMUM (161), VC_CUSTOM (254) above it.
 		/// </summary>
 		const byte VC_2SLIPO =   81;
 		const byte VC_3SLIPO =  121;
