@@ -54,8 +54,7 @@ namespace SelnoMex
             }
             else
             {
-                string str_tpval = tpval.ToString();
-                labelThrottleProfileLED.Text = str_tpval;
+                labelThrottleProfileLED.Text = tpval.ToString();
             }
             labelThrottleProfileLED.BackColor = System.Drawing.Color.Red;
         }
@@ -88,8 +87,7 @@ namespace SelnoMex
             }
             else
             {
-                string str_pc_val = pc_val.ToString();
-                labelPushControlLED.Text = str_pc_val;
+                labelPushControlLED.Text = pc_val.ToString();
             }
             labelPushControlLED.BackColor = System.Drawing.Color.Red;
         }
@@ -124,8 +122,7 @@ namespace SelnoMex
             }
             else
             {
-                string str_vcval = vcval.ToString();
-                labelVoltageCutoffLED.Text =  str_vcval;
+                labelVoltageCutoffLED.Text = vcval.ToString();
                 numericUpDown1.Visible = false;
             }
             // This check runs after the Off/number choice, so at VCMAX the label shows the number
@@ -204,8 +201,7 @@ namespace SelnoMex
             }
             else
             {
-                string str_rs_val = rs_val.ToString();
-                labelReverseStrengthLED.Text = str_rs_val;
+                labelReverseStrengthLED.Text = rs_val.ToString();
             }
 
             labelReverseStrengthLED.BackColor = System.Drawing.Color.Red;
@@ -238,8 +234,7 @@ namespace SelnoMex
             }
             else
             {
-                string str_bp_val = bp_val.ToString();
-                labelBrakeProfileLED.Text = str_bp_val;
+                labelBrakeProfileLED.Text = bp_val.ToString();
             }
 
             labelBrakeProfileLED.BackColor = System.Drawing.Color.Red;
@@ -272,8 +267,7 @@ namespace SelnoMex
             }
             else
             {
-                string str_bs_val = bs_val.ToString();
-                labelBrakeStrengthLED.Text = str_bs_val;
+                labelBrakeStrengthLED.Text = bs_val.ToString();
             }
 
             labelBrakeStrengthLED.BackColor = System.Drawing.Color.Red;
@@ -476,8 +470,7 @@ namespace SelnoMex
         {
             // Reads the device's present settings as raw bytes. They are converted before the
             // trackbars are refreshed, the same order the defaults button uses.
-            byte[] tempesc = GetCurrentSettings();
-            ConvertValuesTakenFromESC(tempesc);
+            ConvertValuesTakenFromESC(GetCurrentSettings());
             // Update trackbars - second parameter determines whether changelabel text will show on scroll
             bool updatingValues = false;
             UpdateTrackbarsToShowNewValues(updatingValues);
@@ -927,8 +920,6 @@ namespace SelnoMex
             labelReverseTypeLED.BackColor = System.Drawing.Color.DimGray;
 
             trackBarDragBrake.Value = DBMIN;
-
-            int temp = trackBarDragBrake.Value;
 
             labelDragBrakeLED.Text = "Off";
             labelDragBrakeLED.BackColor = System.Drawing.Color.Red;

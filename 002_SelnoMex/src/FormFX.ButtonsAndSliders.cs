@@ -139,8 +139,7 @@ namespace SelnoMex
 			}
 			else
 			{
-				string labelText = DBReading.ToString();
-				labelDragBrakeLED.Text = labelText;
+				labelDragBrakeLED.Text = DBReading.ToString();
 
 
 			}
@@ -170,8 +169,7 @@ namespace SelnoMex
 			}
 			else
 			{
-				string labelText = NWReading.ToString();
-				labelNeutralWidthLED.Text = labelText;
+				labelNeutralWidthLED.Text = NWReading.ToString();
 
 			}
 			labelNeutralWidthLED.BackColor = Color.Red;
@@ -203,8 +201,7 @@ namespace SelnoMex
 			}
 			else
 			{
-				string labelText = CLReading.ToString();
-				labelCurrentLimitLED.Text = labelText;
+				labelCurrentLimitLED.Text = CLReading.ToString();
 
 			}
 			labelCurrentLimitLED.BackColor = Color.Red;
@@ -235,8 +232,7 @@ namespace SelnoMex
 			}
 			else
 			{
-				string labelText = TPReading.ToString();
-				labelThrottleProfileLED.Text = labelText;
+				labelThrottleProfileLED.Text = TPReading.ToString();
 
 			}
 			labelThrottleProfileLED.BackColor = Color.Red;
@@ -266,8 +262,7 @@ namespace SelnoMex
 			}
 			else
 			{
-				string labelText = PCReading.ToString();
-				labelPushControlLED.Text = labelText;
+				labelPushControlLED.Text = PCReading.ToString();
 
 			}
 			labelPushControlLED.BackColor = Color.Red;
@@ -301,8 +296,7 @@ namespace SelnoMex
 			}
 			else
 			{
-				string labelText = VCReading.ToString();
-				labelVoltageCutoffLED.Text = labelText;
+				labelVoltageCutoffLED.Text = VCReading.ToString();
 				numericUpDown1.Visible = false;
 			}
 			if (VCReading == VCMAX)
@@ -382,8 +376,7 @@ namespace SelnoMex
 			}
 			else
 			{
-				string labelText = RSReading.ToString();
-				labelReverseStrengthLED.Text = labelText;
+				labelReverseStrengthLED.Text = RSReading.ToString();
 
 			}
 			labelReverseStrengthLED.BackColor = Color.Red;
@@ -412,8 +405,7 @@ namespace SelnoMex
 			}
 			else
 			{
-				string labelText = BPReading.ToString();
-				labelBrakeProfileLED.Text = labelText;
+				labelBrakeProfileLED.Text = BPReading.ToString();
 
 			}
 			labelBrakeProfileLED.BackColor = Color.Red;
@@ -444,8 +436,7 @@ namespace SelnoMex
 			}
 			else
 			{
-				string labelText = BSReading.ToString();
-				labelBrakeStrengthLED.Text = labelText;
+				labelBrakeStrengthLED.Text = BSReading.ToString();
 
 			}
 			labelBrakeStrengthLED.BackColor = Color.Red;
@@ -474,8 +465,7 @@ namespace SelnoMex
 			}
 			else
 			{
-				string labelText = TMINReading.ToString();
-				labelThrottleMinimumLED.Text = labelText;
+				labelThrottleMinimumLED.Text = TMINReading.ToString();
 
 			}
 			labelThrottleMinimumLED.BackColor = Color.Red;
@@ -660,8 +650,7 @@ namespace SelnoMex
 		{
 			// Reads the ESC's stored settings and displays them without writing anything back,
 			// following the same convert-then-display order as the defaults path.
-			byte[] convertedStringToNumbers = GetCurrentSettings();
-			ConvertValuesTakenFromESC(convertedStringToNumbers);
+			ConvertValuesTakenFromESC(GetCurrentSettings());
 			bool updatingValues = false;
 			UpdateTrackbarsToShowNewValues(updatingValues);
 
@@ -1071,8 +1060,7 @@ namespace SelnoMex
 
 			trackBarDragBrake.Value = DBMAX;
 			int DBreading = trackBarDragBrake.Value;
-			string labelText = DBreading.ToString();
-			labelDragBrakeLED.Text = labelText;
+			labelDragBrakeLED.Text = DBreading.ToString();
 			labelDragBrakeLED.BackColor = Color.Red;
 			bool updatingValues = true;
 			UpdateTrackbarsToShowNewValues(updatingValues);
@@ -1090,9 +1078,7 @@ namespace SelnoMex
 			labelVoltageCutoffLED.BackColor = Color.DimGray;
 			labelReverseStrengthLED.BackColor = Color.DimGray;
 			trackBarDragBrake.Value = DBMIN;
-			int DBreading = trackBarDragBrake.Value;
-			string labelText = "Off";
-			labelDragBrakeLED.Text = labelText;
+			labelDragBrakeLED.Text = "Off";
 			labelDragBrakeLED.BackColor = Color.Red;
 			bool updatingValues = true;
 			UpdateTrackbarsToShowNewValues(updatingValues);
@@ -1109,8 +1095,7 @@ namespace SelnoMex
 			labelVoltageCutoffLED.BackColor = Color.DimGray;
 			labelReverseStrengthLED.BackColor = Color.DimGray;
 			trackBarDragBrake.Value = DBDEFAULT;
-			string labelText = "Off";
-			labelDragBrakeLED.Text = labelText;
+			labelDragBrakeLED.Text = "Off";
 			labelDragBrakeLED.BackColor = Color.Red;
 			bool updatingValues = true;
 			UpdateTrackbarsToShowNewValues(updatingValues);

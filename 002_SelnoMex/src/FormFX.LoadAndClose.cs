@@ -454,10 +454,8 @@ namespace SelnoMex
 
                 if (theAnswer.Equals("2"))
                 {
-                    string theAnswer2;
-                    // The returned answer is not read. The box only informs the user before the
-                    // application closes.
-                    theAnswer2 = MyMessageBox.ShowBox(3, "Update skipped,\nshutting down the HotWire.", 255, 0, 0);
+                    // The box only informs the user before the application closes.
+                    MyMessageBox.ShowBox(3, "Update skipped,\nshutting down the HotWire.", 255, 0, 0);
 
                     System.Diagnostics.Debug.WriteLine("Mandatory update skipped, closing");
                     // false makes the closing handler end the whole application.
@@ -557,9 +555,7 @@ namespace SelnoMex
         private string ExtractESCType()
         {
             checkConnection = false;
-            string boottypestring = _commDev.GetBootloaderVersion();
-            string strescType = boottypestring.ToString();
-            string c = strescType.Remove(4, 3);
+            string c = _commDev.GetBootloaderVersion().Remove(4, 3);
             System.Diagnostics.Debug.WriteLine("Device Type");
             System.Diagnostics.Debug.WriteLine(c);
             checkConnection = true;
@@ -579,9 +575,7 @@ namespace SelnoMex
         private string ExtractCurrentVersion()
         {
             checkConnection = false;
-            string bootversionstring = _commDev.GetBootloaderVersion();
-            string strVersion = bootversionstring.ToString();
-            string b = strVersion.Remove(0, 4);
+            string b = _commDev.GetBootloaderVersion().Remove(0, 4);
             textBoxCurrentVersion.Text = b;
             //This function compares the FXF/FXR version number so that dependent features are enabled or disabled 
             SetArrayIndexesForCurrentSoftwareVersion(b);
@@ -886,8 +880,7 @@ namespace SelnoMex
                     for (int i = 2; i <= 25; i++)
                     {
 
-                        int k = rs.GetInt32(i);
-                        defaultvals[i - 2] = (byte)k;
+                        defaultvals[i - 2] = (byte)rs.GetInt32(i);
                         System.Diagnostics.Debug.Write(defaultvals[i - 2]);
                         System.Diagnostics.Debug.Write(",");
                     }
@@ -946,15 +939,13 @@ namespace SelnoMex
         {
 
 
-            string o = strdeviceVersion;
-            int currentvers = Convert.ToInt32(o);
+            int currentvers = Convert.ToInt32(strdeviceVersion);
 
             // newerrecordquantity counts all loaded rows, so every row is compared, including
             // older ones.
             for (int b = 0; b < newerrecordquantity; b++)
             {
-                string connvers = firmwareVersions[b];
-                int connectvers = Convert.ToInt32(connvers);
+                int connectvers = Convert.ToInt32(firmwareVersions[b]);
 
                 if (currentvers < connectvers)
                 {

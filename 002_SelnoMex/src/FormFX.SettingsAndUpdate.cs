@@ -205,7 +205,7 @@ namespace SelnoMex
 			// subtracted and VC_MINIMUM added, so entering exactly VC_VOLT_MIN sends VC_MINIMUM,
 			// and every 0.075 V above it adds 1. For example, 0.3 V above the minimum sends
 			// VC_MINIMUM + 4.
-			decimal retval = Decimal.Divide((decimal)numericUpDown1.Value, multiplier);
+			decimal retval = Decimal.Divide(numericUpDown1.Value, multiplier);
 			int whatVals = System.Convert.ToInt16(retval);
 
 			int notomitdigitswholenumberonly = System.Convert.ToInt16(VC_VOLT_MIN / 0.075);
@@ -744,7 +744,7 @@ namespace SelnoMex
 				trd3.Name = "Stage3";
 				trd3.Start();
 
-				string strdevname = _commDev.GetName();
+				_commDev.GetName();
 
 				// The reboot happens while the stage 3 pop-up thread is still running, and that
 				// thread is joined afterwards.
@@ -819,7 +819,7 @@ namespace SelnoMex
 				// connection checking is turned back on.
 				continueOn = false;
 				int typeOfCustomMessageBox = 4;
-				string retValFromBox = CustomMessageBox.MyMessageBox.ShowBox(typeOfCustomMessageBox, "Software Update may have failed! \nDisconnect and reconnect ESC, restart HotWire program, \nthen try updating again", 255, 0, 0);
+				CustomMessageBox.MyMessageBox.ShowBox(typeOfCustomMessageBox, "Software Update may have failed! \nDisconnect and reconnect ESC, restart HotWire program, \nthen try updating again", 255, 0, 0);
 				checkConnection = true;
 
 				return continueOn;
@@ -900,9 +900,7 @@ namespace SelnoMex
 		/// </summary>
 		private CustomUIControls.TaskbarNotifier CreateTaskBarNotifier()
 		{
-			string tempstrpath = Application.StartupPath;
-			
-			string imgpath = tempstrpath + "\\skf\\FXpopup.bmp";
+			string imgpath = Application.StartupPath + "\\skf\\FXpopup.bmp";
 			
 			string titlestr = "ESC Update";
 			string contentstr = "Click Here To View Newer Versions of Software That Are Available For Your Speed Control";
@@ -956,8 +954,7 @@ namespace SelnoMex
 		   }
 		   else
 		   {
-		       string converseconvertdb = Convert.ToString(lblDB);
-		       labelDragBrakeLED.Text = converseconvertdb;
+		       labelDragBrakeLED.Text = Convert.ToString(lblDB);
 		   }
 		   labelDragBrakeLED.BackColor = Color.Red;
 
@@ -973,8 +970,7 @@ namespace SelnoMex
 		   }
 		   else
 		   {
-		       string converseconvertdb = Convert.ToString(lblNW);
-		       labelNeutralWidthLED.Text = converseconvertdb;
+		       labelNeutralWidthLED.Text = Convert.ToString(lblNW);
 		   }
 			
 		   labelNeutralWidthLED.BackColor = Color.DimGray;
@@ -990,8 +986,7 @@ namespace SelnoMex
 		   }
 		   else
 		   {
-		       string converseconvertdb = Convert.ToString(lblCL);
-		       labelCurrentLimitLED.Text = converseconvertdb;
+		       labelCurrentLimitLED.Text = Convert.ToString(lblCL);
 		   }
 		   labelCurrentLimitLED.BackColor = Color.DimGray;
 		   //END CURRENT LIMIT
@@ -1008,8 +1003,7 @@ namespace SelnoMex
 		   }
 		   else
 		   {
-			   string converseconvertdb = Convert.ToString(lblTP);
-			   labelThrottleProfileLED.Text = converseconvertdb;
+			   labelThrottleProfileLED.Text = Convert.ToString(lblTP);
 		   }
 		   labelThrottleProfileLED.BackColor = Color.DimGray;
 
@@ -1027,8 +1021,7 @@ namespace SelnoMex
 		   }
 		   else
 		   {
-		       string converseconvertdb = Convert.ToString(lblPC);
-		       labelPushControlLED.Text = converseconvertdb;
+		       labelPushControlLED.Text = Convert.ToString(lblPC);
 		   }
 			
 		   labelPushControlLED.BackColor = Color.DimGray;
@@ -1055,8 +1048,7 @@ namespace SelnoMex
 		   }
 		   else
 		   {
-		       string converseconvertdb = Convert.ToString(lblVC);
-		       labelVoltageCutoffLED.Text = converseconvertdb;
+		       labelVoltageCutoffLED.Text = Convert.ToString(lblVC);
 		   }
 			
 		   labelVoltageCutoffLED.BackColor = Color.DimGray;
@@ -1097,8 +1089,7 @@ namespace SelnoMex
 		   }
 		   else
 		   {
-		       string converseconvertdb = Convert.ToString(lblRS);
-		       labelReverseStrengthLED.Text = converseconvertdb;
+		       labelReverseStrengthLED.Text = Convert.ToString(lblRS);
 		   }
 			
 		   labelReverseStrengthLED.BackColor = Color.DimGray;
@@ -1116,8 +1107,7 @@ namespace SelnoMex
 		   }
 		   else
 		   {
-			   string converseconvertdb = Convert.ToString(lblBP);
-			   labelBrakeProfileLED.Text = converseconvertdb;
+			   labelBrakeProfileLED.Text = Convert.ToString(lblBP);
 		   }
 		   labelBrakeProfileLED.BackColor = Color.DimGray;
 
@@ -1133,8 +1123,7 @@ namespace SelnoMex
 		   }
 		   else
 		   {
-		       string converseconvertdb = Convert.ToString(lblBS);
-		       labelBrakeStrengthLED.Text = converseconvertdb;
+		       labelBrakeStrengthLED.Text = Convert.ToString(lblBS);
 		   }
 			
 		   labelBrakeStrengthLED.BackColor = Color.DimGray;
@@ -1151,8 +1140,7 @@ namespace SelnoMex
 		   }
 		   else
 		   {
-			   string converseconvertdb = Convert.ToString(lblTMIN);
-			   labelThrottleMinimumLED.Text = converseconvertdb;
+			   labelThrottleMinimumLED.Text = Convert.ToString(lblTMIN);
 		   }
 		   labelThrottleMinimumLED.BackColor = Color.DimGray;
 	   }
