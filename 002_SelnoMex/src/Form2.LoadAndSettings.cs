@@ -738,9 +738,9 @@ namespace SelnoMex
             }
 
             // Custom cutoff in 0.075 V steps, VC_VOLT_MIN being sent as VC_MINIMUM
-            int whatVals = Convert.ToInt16(Decimal.Divide(numericUpDown1.Value, (decimal)0.075));
-            int notomitdigitswholenumberonly = Convert.ToInt16(VC_VOLT_MIN / 0.075);
-            _tempreturnarray[custom_v_cutoff] = (byte)(whatVals - notomitdigitswholenumberonly + VC_MINIMUM);
+            int customVoltSteps = Convert.ToInt16(Decimal.Divide(numericUpDown1.Value, (decimal)0.075));
+            int minimumVoltSteps = Convert.ToInt16(VC_VOLT_MIN / 0.075);
+            _tempreturnarray[custom_v_cutoff] = (byte)(customVoltSteps - minimumVoltSteps + VC_MINIMUM);
 
             if (strdeviceType.Equals("B1R0"))
             {

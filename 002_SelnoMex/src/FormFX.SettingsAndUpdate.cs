@@ -206,11 +206,11 @@ namespace SelnoMex
 			// and every 0.075 V above it adds 1. For example, 0.3 V above the minimum sends
 			// VC_MINIMUM + 4.
 			decimal retval = Decimal.Divide(numericUpDown1.Value, multiplier);
-			int whatVals = System.Convert.ToInt16(retval);
+			int customVoltSteps = System.Convert.ToInt16(retval);
 
-			int notomitdigitswholenumberonly = System.Convert.ToInt16(VC_VOLT_MIN / 0.075);
+			int minimumVoltSteps = System.Convert.ToInt16(VC_VOLT_MIN / 0.075);
 
-			long sendVals = (whatVals - notomitdigitswholenumberonly) + VC_MINIMUM;
+			long sendVals = (customVoltSteps - minimumVoltSteps) + VC_MINIMUM;
 
 			System.Diagnostics.Debug.WriteLine(sendVals, "VC going to ESC");
 
