@@ -1,11 +1,11 @@
 /*
- * The B1F0/B1R0 settings form's start and its work with the speed control, after their FormFX
- * twins: the constructor, the Load and Closing handlers, reading and writing the three 8-byte
- * settings rows, the conversion between those bytes and the trackbars, the firmware lists and
- * defaults from the database, and the firmware update. The settings bytes follow the order of
- * the B1 defaults in Form2.DefaultsAndLimits.cs below version 29 and FormFX's order for 29 from
- * there, and the built-in defaults are placed by that layout. B1R0 adds reverse type and
- * strength, where B1F0 always sends forward-only values.
+ * The B1F0/B1R0 settings form's start and its work with the speed control: the constructor, the
+ * Load and Closing handlers, reading and writing the three 8-byte settings rows, the conversion
+ * between those bytes and the trackbars, the firmware lists and defaults from the database, and
+ * the firmware update. The settings bytes follow the order of the B1 defaults in
+ * Form2.DefaultsAndLimits.cs below version 29 and FormFX's order for 29 from there, and the
+ * built-in defaults are placed by that layout. B1R0 adds reverse type and strength, where B1F0
+ * always sends forward-only values.
  */
 using System;
 using System.ComponentModel;
@@ -25,7 +25,7 @@ namespace SelnoMex
         #region constructor
         /// <summary>
         /// The communication device comes from the state manager, which Form2_Closing also reads to
-        /// find the main form again. The limits, value tables and arrays take FormFX's values.
+        /// find the main form again.
         /// </summary>
         public Form2(StateManager sm)
         {

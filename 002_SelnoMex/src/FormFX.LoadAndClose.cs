@@ -108,8 +108,6 @@ namespace SelnoMex
         /// <summary>
         /// This integer variable stores the acutal location in the Fx speed controls memory
         /// where its throttle profiles are stored as referenced by running HIMEM 32 0001 on the device's console
-        /// 
-        /// var was int = 32
         /// </summary>
         int throttleprofilememoryaddress = 32;
 
@@ -118,8 +116,6 @@ namespace SelnoMex
         /// throttle profile memory area.  Example: if v29 and above have throttle profiles 
         /// that can be read, then set this variable equal to 29.  If v30 and above is able to
         /// give us the throttle profile memory area, then set this variable equal to 30.
-        /// 
-        /// var was int = 30
         /// </summary>
         int abletoreadthrottleprofilememoryarea = 30;
 
