@@ -78,10 +78,10 @@ namespace SelnoMex
 					ConvertValuesTakenFromESC(defaultvalues);
 					bool updatingValues = false;
 					UpdateTrackbarsToShowNewValues(updatingValues);
-					bool converToUnformattedValue = false;
+					bool mergeWithUserVals = false;
 					// Passes false, whereas buttonUpdateUserSettings_Click passes true. The
 					// returned bytes are sent right after the erase above.
-					formattedValuesFromDB = ConvertValuesToGiveToESC(converToUnformattedValue);
+					formattedValuesFromDB = ConvertValuesToGiveToESC(mergeWithUserVals);
 					SendFormattedSettingsToESC(formattedValuesFromDB);
 
 				}
@@ -691,8 +691,8 @@ namespace SelnoMex
 			if (theResponse.Equals("1")) //user clicked yes
 			{
 				Debug.WriteLine("Saving the radio settings");
-				bool convertTheSelectedValuesBackForTheESC = true;
-				convertedValuesToGiveTheESC = ConvertValuesToGiveToESC(convertTheSelectedValuesBackForTheESC);
+				bool mergeWithUserVals = true;
+				convertedValuesToGiveTheESC = ConvertValuesToGiveToESC(mergeWithUserVals);
 				//firmware version and radioslot should not be overwritten since it.
 				//will set the radio back to version 1.0, slot 1 if so.
 
