@@ -404,10 +404,9 @@ namespace SelnoMex
                 userUnformattedCurrentValues = GetCurrentSettings();
 
                 //This function extracts the throttle profiles from the ESC and writes them to an array (userThrottleProfileValues)*/
-                int deviceversiondummy = Convert.ToInt16(strdeviceVersion);
                 // Devices below the profile-capable version skip the read, and
                 // userThrottleProfileValues stays as the initial 100 zero bytes.
-                if (deviceversiondummy >= abletoreadthrottleprofilememoryarea)
+                if (deviceversion >= abletoreadthrottleprofilememoryarea)
                 {
                     userThrottleProfileValues = GetThrottleProfiles();
                 }
