@@ -76,12 +76,12 @@ namespace SelnoMex
 					// Converting and then displaying with false is the same sequence used by
 					// buttonDisplayDefaults_Click and buttonGetCurrentValues_Click.
 					ConvertValuesTakenFromESC(defaultvalues);
-					bool updateSucceeded = false;
-					UpdateTrackbarsToShowNewValues(updateSucceeded);
-					bool converToUnformattedValue = false;
+					bool updatingValues = false;
+					UpdateTrackbarsToShowNewValues(updatingValues);
+					bool mergeWithUserVals = false;
 					// Passes false, whereas buttonUpdateUserSettings_Click passes true. The
 					// returned bytes are sent right after the erase above.
-					formattedValuesFromDB = ConvertValuesToGiveToESC(converToUnformattedValue);
+					formattedValuesFromDB = ConvertValuesToGiveToESC(mergeWithUserVals);
 					SendFormattedSettingsToESC(formattedValuesFromDB);
 
 				}
@@ -139,8 +139,7 @@ namespace SelnoMex
 			}
 			else
 			{
-				string labelText = DBReading.ToString();
-				labelDragBrakeLED.Text = labelText;
+				labelDragBrakeLED.Text = DBReading.ToString();
 
 
 			}
@@ -170,8 +169,7 @@ namespace SelnoMex
 			}
 			else
 			{
-				string labelText = NWReading.ToString();
-				labelNeutralWidthLED.Text = labelText;
+				labelNeutralWidthLED.Text = NWReading.ToString();
 
 			}
 			labelNeutralWidthLED.BackColor = Color.Red;
@@ -203,8 +201,7 @@ namespace SelnoMex
 			}
 			else
 			{
-				string labelText = CLReading.ToString();
-				labelCurrentLimitLED.Text = labelText;
+				labelCurrentLimitLED.Text = CLReading.ToString();
 
 			}
 			labelCurrentLimitLED.BackColor = Color.Red;
@@ -235,8 +232,7 @@ namespace SelnoMex
 			}
 			else
 			{
-				string labelText = TPReading.ToString();
-				labelThrottleProfileLED.Text = labelText;
+				labelThrottleProfileLED.Text = TPReading.ToString();
 
 			}
 			labelThrottleProfileLED.BackColor = Color.Red;
@@ -266,8 +262,7 @@ namespace SelnoMex
 			}
 			else
 			{
-				string labelText = PCReading.ToString();
-				labelPushControlLED.Text = labelText;
+				labelPushControlLED.Text = PCReading.ToString();
 
 			}
 			labelPushControlLED.BackColor = Color.Red;
@@ -301,8 +296,7 @@ namespace SelnoMex
 			}
 			else
 			{
-				string labelText = VCReading.ToString();
-				labelVoltageCutoffLED.Text = labelText;
+				labelVoltageCutoffLED.Text = VCReading.ToString();
 				numericUpDown1.Visible = false;
 			}
 			if (VCReading == VCMAX)
@@ -382,8 +376,7 @@ namespace SelnoMex
 			}
 			else
 			{
-				string labelText = RSReading.ToString();
-				labelReverseStrengthLED.Text = labelText;
+				labelReverseStrengthLED.Text = RSReading.ToString();
 
 			}
 			labelReverseStrengthLED.BackColor = Color.Red;
@@ -412,8 +405,7 @@ namespace SelnoMex
 			}
 			else
 			{
-				string labelText = BPReading.ToString();
-				labelBrakeProfileLED.Text = labelText;
+				labelBrakeProfileLED.Text = BPReading.ToString();
 
 			}
 			labelBrakeProfileLED.BackColor = Color.Red;
@@ -444,8 +436,7 @@ namespace SelnoMex
 			}
 			else
 			{
-				string labelText = BSReading.ToString();
-				labelBrakeStrengthLED.Text = labelText;
+				labelBrakeStrengthLED.Text = BSReading.ToString();
 
 			}
 			labelBrakeStrengthLED.BackColor = Color.Red;
@@ -474,8 +465,7 @@ namespace SelnoMex
 			}
 			else
 			{
-				string labelText = TMINReading.ToString();
-				labelThrottleMinimumLED.Text = labelText;
+				labelThrottleMinimumLED.Text = TMINReading.ToString();
 
 			}
 			labelThrottleMinimumLED.BackColor = Color.Red;
@@ -492,8 +482,8 @@ namespace SelnoMex
 		{
 			defaultvalues = GetDefaultValuesForFirmwareVersion(defaultkey);
 			ConvertValuesTakenFromESC(defaultvalues);
-			bool updateSucceeded = false;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = false;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 
 		}//End of method buttonDisplayDefaults_Click()
 
@@ -660,10 +650,9 @@ namespace SelnoMex
 		{
 			// Reads the ESC's stored settings and displays them without writing anything back,
 			// following the same convert-then-display order as the defaults path.
-			byte[] convertedStringToNumbers = GetCurrentSettings();
-			ConvertValuesTakenFromESC(convertedStringToNumbers);
-			bool updateSucceeded = false;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			ConvertValuesTakenFromESC(GetCurrentSettings());
+			bool updatingValues = false;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 
 		}//End of method buttonGetCurrentValues_Click()
 
@@ -702,8 +691,8 @@ namespace SelnoMex
 			if (theResponse.Equals("1")) //user clicked yes
 			{
 				Debug.WriteLine("Saving the radio settings");
-				bool convertTheSelectedValuesBackForTheESC = true;
-				convertedValuesToGiveTheESC = ConvertValuesToGiveToESC(convertTheSelectedValuesBackForTheESC);
+				bool mergeWithUserVals = true;
+				convertedValuesToGiveTheESC = ConvertValuesToGiveToESC(mergeWithUserVals);
 				//firmware version and radioslot should not be overwritten since it.
 				//will set the radio back to version 1.0, slot 1 if so.
 
@@ -762,8 +751,8 @@ namespace SelnoMex
 			if (trackBarDragBrake.Value > DBMIN)
 			{
 				trackBarDragBrake.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbutton0_Click()
@@ -776,8 +765,8 @@ namespace SelnoMex
 			if (trackBarNeutralWidth.Value > NWMIN)
 			{
 				trackBarNeutralWidth.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbutton1_Click()
@@ -790,8 +779,8 @@ namespace SelnoMex
 			if (trackBarReverseStrength.Value > RSMIN)
 			{
 				trackBarReverseStrength.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbutton1b_Click()
@@ -805,8 +794,8 @@ namespace SelnoMex
 			if (trackBarCurrentLimit.Value > CLMIN)
 			{
 				trackBarCurrentLimit.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbutton2_Click()
@@ -819,8 +808,8 @@ namespace SelnoMex
 			if (trackBarPushControl.Value > PCMIN)
 			{
 				trackBarPushControl.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbutton3_Click()
@@ -833,8 +822,8 @@ namespace SelnoMex
 			if (trackBarThrottleProfile.Value > TPMIN)
 			{
 				trackBarThrottleProfile.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbutton4_Click()
@@ -847,8 +836,8 @@ namespace SelnoMex
 			if (trackBarReverseType.Value > RTMIN)
 			{
 				trackBarReverseType.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbutton4b__Click()
@@ -861,8 +850,8 @@ namespace SelnoMex
 			if (trackBarVoltageCutoff.Value > VCMIN)
 			{
 				trackBarVoltageCutoff.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbutton5_Click()
@@ -875,8 +864,8 @@ namespace SelnoMex
 			if (trackBarBrakeProfile.Value > BPMIN)
 			{
 				trackBarBrakeProfile.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbutton6_Click()
@@ -889,8 +878,8 @@ namespace SelnoMex
 			if (trackBarBrakeStrength.Value > BSMIN)
 			{
 				trackBarBrakeStrength.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbutton7_Click()
@@ -903,8 +892,8 @@ namespace SelnoMex
 			if (trackBarThrottleMinimum.Value > THMIN)
 			{
 				trackBarThrottleMinimum.Value -= 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method downbuttonThrottleMinimum_Click()
@@ -918,8 +907,8 @@ namespace SelnoMex
 			if (trackBarDragBrake.Value < DBMAX)
 			{
 				trackBarDragBrake.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbutton0_Click()
@@ -930,8 +919,8 @@ namespace SelnoMex
 			if (trackBarNeutralWidth.Value < NWMAX)
 			{
 				trackBarNeutralWidth.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbutton1_Click()
@@ -942,8 +931,8 @@ namespace SelnoMex
 			if (trackBarReverseStrength.Value < RSMAX)
 			{
 				trackBarReverseStrength.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbutton1b_Click()
@@ -954,8 +943,8 @@ namespace SelnoMex
 			if (trackBarCurrentLimit.Value < CLMAX)
 			{
 				trackBarCurrentLimit.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbutton2_Click()
@@ -966,8 +955,8 @@ namespace SelnoMex
 			if (trackBarPushControl.Value < PCMAX)
 			{
 				trackBarPushControl.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbutton3_Click()
@@ -978,8 +967,8 @@ namespace SelnoMex
 			if (trackBarThrottleProfile.Value < TPMAX)
 			{
 				trackBarThrottleProfile.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbutton4_Click()
@@ -990,8 +979,8 @@ namespace SelnoMex
 			if (trackBarReverseType.Value < RTMAX)
 			{
 				trackBarReverseType.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbutton4b__Click()
@@ -1002,8 +991,8 @@ namespace SelnoMex
 			if (trackBarVoltageCutoff.Value < VCMAX)
 			{
 				trackBarVoltageCutoff.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbutton5_Click()
@@ -1014,8 +1003,8 @@ namespace SelnoMex
 			if (trackBarBrakeProfile.Value < BPMAX)
 			{
 				trackBarBrakeProfile.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbutton6_Click()
@@ -1026,8 +1015,8 @@ namespace SelnoMex
 			if (trackBarBrakeStrength.Value < BSMAX)
 			{
 				trackBarBrakeStrength.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbutton7_Click()
@@ -1039,8 +1028,8 @@ namespace SelnoMex
 			if (trackBarThrottleMinimum.Value < THMAX)
 			{
 				trackBarThrottleMinimum.Value += 1;
-				bool updateSucceeded = true;
-				UpdateTrackbarsToShowNewValues(updateSucceeded);
+				bool updatingValues = true;
+				UpdateTrackbarsToShowNewValues(updatingValues);
 			}
 
 		}//End of method upbuttonThrottleMinimum_Click()
@@ -1071,11 +1060,10 @@ namespace SelnoMex
 
 			trackBarDragBrake.Value = DBMAX;
 			int DBreading = trackBarDragBrake.Value;
-			string labelText = DBreading.ToString();
-			labelDragBrakeLED.Text = labelText;
+			labelDragBrakeLED.Text = DBreading.ToString();
 			labelDragBrakeLED.BackColor = Color.Red;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method maximumToolStripMenuItem_Click()
 		/// <summary>
 		/// At DBMIN the label is set to "Off", matching what the scroll handler shows at that
@@ -1090,12 +1078,10 @@ namespace SelnoMex
 			labelVoltageCutoffLED.BackColor = Color.DimGray;
 			labelReverseStrengthLED.BackColor = Color.DimGray;
 			trackBarDragBrake.Value = DBMIN;
-			int DBreading = trackBarDragBrake.Value;
-			string labelText = "Off";
-			labelDragBrakeLED.Text = labelText;
+			labelDragBrakeLED.Text = "Off";
 			labelDragBrakeLED.BackColor = Color.Red;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method minimumToolStripMenuItem_Click()
 		/// <summary>
 		/// Sets the slider to DBDEFAULT and writes the drag brake label directly before refreshing.
@@ -1109,11 +1095,10 @@ namespace SelnoMex
 			labelVoltageCutoffLED.BackColor = Color.DimGray;
 			labelReverseStrengthLED.BackColor = Color.DimGray;
 			trackBarDragBrake.Value = DBDEFAULT;
-			string labelText = "Off";
-			labelDragBrakeLED.Text = labelText;
+			labelDragBrakeLED.Text = "Off";
 			labelDragBrakeLED.BackColor = Color.Red;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method defaultToolStripMenuItem_Click()
 
 		/// <summary>
@@ -1123,41 +1108,41 @@ namespace SelnoMex
 		private void maximumBSToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarBrakeStrength.Value = BSMAX;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method maximumBSToolStripMenuItem_Click()
 		private void minimumBSToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			// BSMIN is the position the scroll handler labels "Off".
 			trackBarBrakeStrength.Value = BSMIN;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method minimumBSToolStripMenuItem_Click()
 		private void defaultBSToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarBrakeStrength.Value = BSDEFAULT;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method defaultBSToolStripMenuItem_Click()
 
 		private void maximumRSToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarReverseStrength.Value = RSMAX;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method maximumRSToolStripMenuItem_Click()
 		private void minimumRSToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			// RSMIN is the position the scroll handler labels "Off".
 			trackBarReverseStrength.Value = RSMIN;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method minimumRSToolStripMenuItem_Click()
 		private void defaultRSToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarReverseStrength.Value = RSDEFAULT;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method defaultRSToolStripMenuItem_Click()
 
 		private void maximumCLToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -1165,42 +1150,42 @@ namespace SelnoMex
 			// For current limit, the maximum item selects CLMAX, which the scroll handler labels
 			// "Off".
 			trackBarCurrentLimit.Value = CLMAX;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method maximumCLToolStripMenuItem_Click()
 		private void minimumCLToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			// CLMIN is the lowest current limit the buttons can reach.
 			trackBarCurrentLimit.Value = CLMIN;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method minimumCLToolStripMenuItem_Click()
 		private void defaultCLToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarCurrentLimit.Value = CLDEFAULT;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method defaultCLToolStripMenuItem_Click()
 		private void toolStripMenuItemNeutralWidthMax_Click(object sender, System.EventArgs e)
 		{
 			trackBarNeutralWidth.Value = NWMAX;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method toolStripMenuItemNeutralWidthMax_Click()
 
 		private void toolStripMenuItemNeutralWidthMin_Click(object sender, System.EventArgs e)
 		{
 			// NWMIN is the position the scroll handler labels "Min".
 			trackBarNeutralWidth.Value = NWMIN;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method toolStripMenuItemNeutralWidthMin_Click()
 
 		private void toolStripMenuItemNeutralWidthDefault_Click(object sender, System.EventArgs e)
 		{
 			trackBarNeutralWidth.Value = NWDEFAULT;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method toolStripMenuItemNeutralWidthDefault_Click()
 
 		/// <summary>
@@ -1209,8 +1194,8 @@ namespace SelnoMex
 		private void ReverseTypeDefaultToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarReverseType.Value = RTDEFAULT;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method ReverseTypeDefaultToolStripMenuItem_Click()
 
 		private void ReverseType1ToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -1218,31 +1203,31 @@ namespace SelnoMex
 			// The reverse type items set the fixed positions 1, 2 and 3. Assigning a value outside
 			// the trackbar's Minimum..Maximum throws ArgumentOutOfRangeException.
 			trackBarReverseType.Value = 1;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method ReverseType1ToolStripMenuItem_Click()
 
 		private void ReverseType2ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			// The value 2 is the position the scroll handler labels "F/R".
 			trackBarReverseType.Value = 2;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method ReverseType2ToolStripMenuItem_Click()
 
 		private void ReverseType3ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			trackBarReverseType.Value = 3;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method ReverseType3ToolStripMenuItem_Click()
 
 		private void TP6ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			// TPMAX is the position the scroll handler labels "CST".
 			trackBarThrottleProfile.Value = TPMAX;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of TP6ToolStripMenuItem_Click()
 
 		private void TP5ToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -1250,8 +1235,8 @@ namespace SelnoMex
 			// Selects the fixed throttle profile position 5, which the scroll handler shows as "5"
 			// unless 5 equals TPMAX.
 			trackBarThrottleProfile.Value = 5;
-			bool updateSucceeded = true;
-			UpdateTrackbarsToShowNewValues(updateSucceeded);
+			bool updatingValues = true;
+			UpdateTrackbarsToShowNewValues(updatingValues);
 		}//End of method TP5ToolStripMenuItem_Click()
 
 
